@@ -1,0 +1,8 @@
+using System;
+
+/// <summary>
+/// Marker attribute with no members; it carries no data.
+/// </summary>
+public class NoSwapParam : Attribute
+{
+}

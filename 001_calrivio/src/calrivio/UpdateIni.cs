@@ -1,0 +1,60 @@
+using UnityEngine;
+
+namespace calrivio
+{
+    /// <summary>
+    /// Thin PlayerPrefs wrapper. Keys are the plain concatenation of both parts, so ("ab","c") and
+    /// ("a","bc") share a key.
+    /// </summary>
+    public class UpdateIni : TSingleton<UpdateIni>
+    {
+        /// <summary>
+        /// Stored only; none of the accessors read this path.
+        /// </summary>
+        private static string m_ConfigFile;
+        public string GetConfigPath()
+        {
+            return m_ConfigFile;
+        }
+
+        public void SetPath(string szValue)
+        {
+            m_ConfigFile = szValue;
+        }
+
+
+        public void SetString(string szStr, string szName, string szValue)
+        {
+            PlayerPrefs.SetString(szStr + szName, szValue);
+        }
+
+        public void SetInt(string szStr, string szName, int nValue)
+        {
+            PlayerPrefs.SetInt(szStr + szName, nValue);
+        }
+
+        public int GetInt(string szStr, string szName, int nDefault)
+        {
+            if (!PlayerPrefs.HasKey(szStr + szName))
+            {
+                return nDefault;
+            }
+
+            return PlayerPrefs.GetInt(szStr + szName);
+        }
+
+        /// <summary>
+        /// A missing key returns "" and ignores def; def only reaches PlayerPrefs when the key
+        /// exists.
+        /// </summary>
+        public string GetString(string szStr, string szName, string def)
+        {
+            if (!PlayerPrefs.HasKey(szStr + szName))
+            {
+                return "";
+            }
+
+            return PlayerPrefs.GetString(szStr + szName, def);
+        }
+    }
+}

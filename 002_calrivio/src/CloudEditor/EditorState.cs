@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace CloudEditor
+{
+    /// <summary>
+    /// Empty marker component.
+    /// </summary>
+    public class EditorState : MonoBehaviour
+    {
+    }
+}
