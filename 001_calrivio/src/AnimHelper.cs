@@ -28,6 +28,24 @@ public class AnimationEventGlobal
 		GlobalEffectTrigger = 13,	// 全局特效
 		BodyPartVisiableTrigger = 14,	// 身体部件显隐
 		BodyPartReattachTrigger = 15,	// 身体部件重挂载
+		SelfEffect = SelfEffectTrigger, HitEffect = HitEffectTrigger, TargetEffect = TargetEffectTrigger, FlyEffectHit = FlyEffectHitTrigger,
+	}
+
+	/// <summary>
+	/// Negative frames mark events fired on state over-time and on state leave instead of at a frame.
+	/// </summary>
+	public static class DynamicStateTiggerTime
+	{
+		public const int StateOverTime = -2;
+		public const int LeaveState = -3;
+	}
+
+	public struct EventFlags
+	{
+		public readonly uint UInt32;
+		private EventFlags(uint v) { UInt32 = v; }
+		public static readonly EventFlags Default = new EventFlags(0);
+		public static readonly EventFlags MultiTrigger = new EventFlags(1);
 	}
 
 	//不配反射函数名称

@@ -147,7 +147,7 @@ public class AssetExtractComponent : MonoBehaviour
                             continue;
                         }
 
-                        calrivio.calrivioLogUtil.UnityLog("CompareFileListVersion : " + filelistNames[i] + " , " + streamFileVersion.ToString() + " --> " + sandboxFileVersion.ToString());
+                        calrivioLogUtil.UnityLog("CompareFileListVersion : " + filelistNames[i] + " , " + streamFileVersion.ToString() + " --> " + sandboxFileVersion.ToString());
 
                         // Only an older sandbox version forces a full copy; an equal or newer one
                         // falls through to a per-file hash comparison.
@@ -183,7 +183,7 @@ public class AssetExtractComponent : MonoBehaviour
             }
         }
 
-        calrivio.calrivioLogUtil.UnityLog("file copy count : " + copyFileList.Count.ToString());
+        calrivioLogUtil.UnityLog("file copy count : " + copyFileList.Count.ToString());
         for (int i = 0; i < copyFileList.Count; ++i)
         {
             if (showTips)

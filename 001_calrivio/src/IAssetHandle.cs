@@ -1,6 +1,7 @@
 using UnityEngine;
 using calrivioLog;
 
+namespace calrivio {
 /// <summary>
 /// Base asset handle whose members all return neutral defaults. Negative wait times are markers:
 /// PERSISTENT is never freed, and LEVELUNLOAD is freed only while a level is unloading.
@@ -59,4 +60,5 @@ public class IAssetHandle
     {
         return null;
     }
+}
 }

@@ -859,14 +859,14 @@ public static class calrivioNavUtility
         if (startOnWater || isTargetWater)
         {
             var offNodeArray = navGraph.FindNearestNodes(sourcePosition, startOnWater, MinDistanceUseNavGraph, startOnWater ? 3 : 1);//上下找3个点
-            var path = new NavMeshPath();
+            var navPath = new NavMeshPath();
             for (int i = 1; i < offNodeArray.Length; ++i)
             {
                 if (offNodeArray[i] == null)//前面加过水上至少有一个
                 {
                     break;
                 }
-                if (!NavMesh.CalculatePath(sourcePosition, offNodeArray[i].position, WalkableAndWaterAreaMask, path) || path.status != NavMeshPathStatus.PathComplete)
+                if (!NavMesh.CalculatePath(sourcePosition, offNodeArray[i].position, WalkableAndWaterAreaMask, navPath) || navPath.status != NavMeshPathStatus.PathComplete)
                 {
                     offNodeArray[i] = null;
                 }
@@ -878,7 +878,7 @@ public static class calrivioNavUtility
                 {
                     break;
                 }
-                if (!NavMesh.CalculatePath(targetPosition, offNodeArray1[i].position, WalkableAndWaterAreaMask, path) || path.status != NavMeshPathStatus.PathComplete)
+                if (!NavMesh.CalculatePath(targetPosition, offNodeArray1[i].position, WalkableAndWaterAreaMask, navPath) || navPath.status != NavMeshPathStatus.PathComplete)
                 {
                     offNodeArray1[i] = null;
                 }

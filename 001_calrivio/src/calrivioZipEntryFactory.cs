@@ -42,4 +42,18 @@ public sealed class calrivioZipEntryFactory : IEntryFactory
 		e.DateTime = FixedEntryDateTime;
 		return e;
 	}
+	public ZipEntry MakeFileEntry(string fileName, string entryName, bool useFileSystem)
+	{
+		var e = m_Impl.MakeFileEntry(fileName, entryName, useFileSystem);
+		e.DateTime = FixedEntryDateTime;
+		return e;
+	}
+	public ZipEntryFactory.TimeSetting Setting
+	{
+		get { return ZipEntryFactory.TimeSetting.Fixed; }
+	}
+	public DateTime FixedDateTime
+	{
+		get { return FixedEntryDateTime; }
+	}
 }

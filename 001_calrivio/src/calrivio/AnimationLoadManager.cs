@@ -102,7 +102,7 @@ namespace calrivio
             AnimClipLoadInfo animClipLoardInfo = m_animClipLoadDict[aniClipPath];
             if (null != animClipLoardInfo.userList && animClipLoardInfo.userList.Contains(userId))
             {
-                GResources.DecReferenceCount(aniClipPath, GResources.CacheOption.CacheOption_Normal);
+                GResources.DecReferenceCount(aniClipPath);
                 animClipLoardInfo.userList.Remove(userId);
             }
 

@@ -324,7 +324,7 @@ namespace calrivio
             var asset = AppReviewCheck.RenameAsset(url);
             // In review mode, when RenameAsset changes the name, a persistent copy stored under
             // the unrenamed name takes priority over the renamed one.
-            if (AppReviewCheck.appReviewState == AppReviewCheck.AppReviewState.ReviewMode && asset != url)
+            if (AppReviewCheck.appReviewState == AppReviewCheck.APPREVIEW_STATE_DOING && asset != url)
             {
                 var pp = UnityPath.FromPersistentDataPath(url);
                 if (!string.IsNullOrEmpty(pp) && FileExists(pp))
@@ -344,7 +344,7 @@ namespace calrivio
         public string Bundle_Path(string url)
         {
             var asset = AppReviewCheck.RenameAsset(url);
-            if (AppReviewCheck.appReviewState == AppReviewCheck.AppReviewState.ReviewMode && asset != url)
+            if (AppReviewCheck.appReviewState == AppReviewCheck.APPREVIEW_STATE_DOING && asset != url)
             {
                 var pp = UnityPath.FromPersistentDataPath(url);
                 if (!string.IsNullOrEmpty(pp) && FileExists(pp))
@@ -392,7 +392,7 @@ namespace calrivio
                     {
                         cbLoad(path, resobj, userData);
                         resobj.Release();
-                    });
+                    }, null);
             }
             else
             {
@@ -1208,7 +1208,7 @@ namespace calrivio
 
                         bundle.priority = priority;
                     }
-                    bundle.LoadAsync();
+                    bundle.LoadAsync(null, null);
                 }
             }            
 
@@ -1252,7 +1252,7 @@ namespace calrivio
 
             if (null != bundle) {
                 if (!bundle.loaded) {
-                    bundle.LoadAsync();
+                    bundle.LoadAsync(null, null);
                 }
         }
 
@@ -1508,7 +1508,7 @@ namespace calrivio
                 return;
             }
 
-            GResources.onInitalizeFinish();
+            GResources.onInitalizeFinish.Invoke();
         }
 
         public void AddDownloadedFile(string url)
@@ -1676,6 +1676,7 @@ namespace calrivio
             StartWith = 0,
             SubStr = 1,
             Regex = 2,
+            EffectPrefab = 3,
         }
     }
 }

@@ -131,7 +131,7 @@ namespace calrivio
             if (loaded || !loading) return;
 
             if (CoreUtility.IsMiniClient() && isDownloading) {
-                AssetDownloadThread.Me.Download(AppReviewCheck.RenameAsset(Url), this.priority);
+                AssetDownloadThread.Me.Download(AppReviewCheck.RenameAsset(Url), this.priority, null);
             } else {
                 AssetWorkerQuene.Me.PriorityChanged(this);
             }

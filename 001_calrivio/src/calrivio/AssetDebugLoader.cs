@@ -46,7 +46,7 @@ namespace calrivio
         public void Initalize()
         {
             // Nothing needs preparing, so completion is signalled at once.
-            GResources.onInitalizeFinish();
+            GResources.onInitalizeFinish.Invoke();
         }
 
         static System.Collections.IEnumerator simulate_LoadAsync(string path, System.Type type, AssetLoadCallbck callback, object userData)

@@ -53,6 +53,7 @@ namespace calrivio
         /// Invalid is -1, so it stays clear of the positional values 0 to 2.
         /// </summary>
         Invalid = -1,
+        Buildin = 3,
     }
 
     [NoToLuaAttribute]

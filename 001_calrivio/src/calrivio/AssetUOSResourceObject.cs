@@ -179,7 +179,7 @@ namespace calrivio
                             {
                                 callback();
                                 Release(0);
-                            }
+                            }, null
                         );
                     }
                 }
@@ -554,11 +554,11 @@ namespace calrivio
                         assetSize = AssetBundleManager.Me.GetAssetSize(relativePath);
                     }
 
-                    GResources.onAssetBeginLoad(refItem.Url, assetSize);
+                    GResources.onAssetBeginLoad.Invoke(refItem.Url, assetSize);
 
                     if (result)
                     {
-                        GResources.onAssetFinishLoad(refItem.Url);
+                        GResources.onAssetFinishLoad.Invoke(refItem.Url);
                     }
                 }
             }// while (m_WaittingList.Count > 0)
@@ -587,7 +587,7 @@ namespace calrivio
                     m_RemovingList.Add(item);
                     if (cast != null)
                     {
-                        GResources.onAssetFinishLoad(cast.Url);
+                        GResources.onAssetFinishLoad.Invoke(cast.Url);
                         calrivioLogUtil.GDebug("{0} finished.", cast.Url);
                     }
                 }

@@ -184,7 +184,7 @@ namespace calrivio
             {
                 calrivio.HttpDownloadThread.Me.Update();
             }
-            calrivio.calrivioLogUtil.Update();
+            calrivioLogUtil.Update();
 
             CheckScreenOrientation();
         }
@@ -229,7 +229,7 @@ namespace calrivio
 
         static void OnLowMemoryCallback()
         {
-            calrivio.calrivioLogUtil.UnityLog("OnLowMemoryCallback");
+            calrivioLogUtil.UnityLog("OnLowMemoryCallback");
             LuaState ls = calrivio.LuaHelper.GetLuaState();
             if (null != ls)
             {

@@ -169,7 +169,7 @@ namespace calrivio
             try
             {
                 calrivioLogUtil.GLog("Begin Create Socket.");
-                Socket socket = new Socket(pServerIP.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+                Socket socket = new Socket(pServerIP.AddressFamily, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
 
                 socket.NoDelay = true;
 

@@ -20,6 +20,7 @@ namespace calrivio
         tEntity_Class_GoodsPet,
         tEntity_Class_JiaRen,
         tEntity_Class_Block,
+        tEntity_Class_Builing,
         tEntity_Class_Max = 15,
     }
 
@@ -81,7 +82,18 @@ namespace calrivio
         SubPart_Ext_4,
         SubPart_Ext_5,
         SubPart_Ext_6,
+        SubPart_Ext_7,
+        SubPart_Ext_8,
+        SubPart_Ext_9,
+        SubPart_Ext_10,
+        SubPart_Ext_11,
+        SubPart_Ext_12,
+        SubPart_Ext_13,
+        SubPart_Ext_14,
         AnimatorPartMax,
+        Count = AnimatorPartMax, BodyPartMaxNum = AnimatorPartMax, MaxCount = AnimatorPartMax,
+        NIL = -1, Body = Skeleton, HEAD = Skeleton, FULL = HorsePart, Horse = HorsePart, VEHICLE = WingPart, Wing = WingPart, WING = WingPart,
+        WEAPON = RWeaponPart, RightWeapon = RWeaponPart, LeftWeapon = LWeaponPart, TREASURE = MagicWeapon, Elf = ElfPart,
 
         /// <summary>
         /// Starts at 51 so mesh parts never overlap animator part indices.
@@ -180,6 +192,13 @@ namespace calrivio
         ActorSkip = SkeletonSkip | HorseSkip,
         ActorHideByDist = SkeletonHideByDist | HorseHideByDist,
         ActorHideByLogic = SkeletonHideByLogic | HorseHideByLogic,
+
+        HideActorHeadAll = SkeletonAllMask, HideSkipActorHead = SkeletonSkip, HideDistActorHead = SkeletonHideByDist, HideActorHead = SkeletonHideByLogic,
+        HideActorAll = HorseAllMask, HideSkipActorFull = HorseSkip, HideDistActorFull = HorseHideByDist, HideActorFull = HorseHideByLogic,
+        HideWingAll = WingAllMask, HideSkipWing = WingSkip, HideDistWing = WingHideByDist, HideWing = WingHideByLogic,
+        HideTreasureAll = MagicWeaponAllMask, HideSkipTreasure = MagicWeaponSkip, HideDistTreasure = MagicWeaponHideByDist, HideTreasure = MagicWeaponHideByLogic,
+        HideTitleAll = TitleAllMask, HideSkipTitle = TitleSkip, HideDistTitle = TitleHideByDist, Title = TitleHideByLogic, HidePetTitle = TitleHideByEvent,
+        HideAllShadowQuad = ShadowAllMask, HideSkipShadowQuad = ShadowSkip, HideDistShadowQuad = ShadowHideByDist, HidePetShadowQuad = ShadowHideByEvent,
     }
 
     public enum EntityShadowLevel
@@ -203,8 +222,10 @@ namespace calrivio
         /// Jumps to 10, leaving 7 to 9 unnamed; do not assume the values run without gaps.
         /// </summary>
         FollowOffset = 10,
+        Hero,
     }
 
+#if false // duplicate of EntityMoveComponent.cs:EntityMoveType (other numbering); that copy is built
     public enum EntityMoveType
     {
         Normal = 0,
@@ -217,6 +238,7 @@ namespace calrivio
         /// </summary>
         MoveTypeMax,
     }
+#endif
 
     public enum EntityDodgeStages
     {
@@ -225,6 +247,7 @@ namespace calrivio
         DodgeStage_Showy,
         DodgeStage_Land,
         DodgeStage_Max,
+        Jump = DodgeStage_Rise,
     }
 
     public enum DodgeFinishReason
@@ -297,6 +320,7 @@ namespace calrivio
         unknown = 0,
         off,
         on,
+        onLiteMode,
     }
 
     /// <summary>

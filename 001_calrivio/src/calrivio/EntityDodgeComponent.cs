@@ -229,7 +229,7 @@ namespace calrivio
 
             var context = new calrivio.EntitySkillEffectContext();
             context.AnimName = Owner.Property.RollGroundName;
-            context.BodyPart = EntityBodyPart.Skeleton;
+            context.BodyPart = (int)EntityBodyPart.Skeleton;
             context.RevertToStandAnim = true;
             effectCom.PlayExhibit(context);
         }

@@ -343,7 +343,7 @@ namespace calrivio
 		{
 			EntityBodyPart bodyPart = evtData.bodyPart;
 
-			m_CommonEffectTrigger.ForceEffectDestoryEx(bodyPart, 1);
+			m_CommonEffectTrigger.ForceEffectDestoryEx(bodyPart, 1, null);
 
 			for (int index = m_EffectTriggers.Count - 1; index >= 0; --index)
 			{
@@ -388,7 +388,7 @@ namespace calrivio
 				return;
 
 			EntityBodyPart bodyPart = bodyPartActiveChanged.bodyPart;
-			m_CommonEffectTrigger.ForceEffectDestoryEx(bodyPart, 1);
+			m_CommonEffectTrigger.ForceEffectDestoryEx(bodyPart, 1, null);
 			for (int index = m_EffectTriggers.Count - 1; index >=0; --index)
 			{
 				EntityEffectTrigger newTrigger = m_EffectTriggers[index];

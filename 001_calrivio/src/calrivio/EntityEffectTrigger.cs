@@ -293,7 +293,7 @@ namespace calrivio
                 else
                 {
                     TSingleton<AnimationEventStructManager>.Me.FetchEventList(
-                        ctx.SpecificAnimEventPath, this.OnSpecificAnimEventListFetched);
+                        ctx.SpecificAnimEventPath, this.OnSpecificAnimEventListFetched, null);
                 }
             }
             else
@@ -773,7 +773,7 @@ namespace calrivio
                 // the hit before the general OnEntityEffectHitTarget event is raised.
                 if (m_EntityEffect.Owner.GetSkillSyncEntity(true) != null)
                 {
-                    m_EntityEffect.Owner.GetSkillSyncEntity().OnEntityViewTargetHited(evt, compEffect == null ? null : compEffect.Owner.entityView);
+                    m_EntityEffect.Owner.GetSkillSyncEntity(false).OnEntityViewTargetHited(evt, compEffect == null ? null : compEffect.Owner.entityView);
                 }
                 m_EntityEffect.Owner.TriggerEvent(EntityEvent.OnEntityEffectHitTarget, evt);
             }
@@ -855,7 +855,7 @@ namespace calrivio
             evt.HitIndex = val.HitIndex;
             if (m_EntityEffect.Owner.GetSkillSyncEntity(true) != null)
             {
-                m_EntityEffect.Owner.GetSkillSyncEntity().OnEntityViewTargetHited(evt, TargetComp == null ? null : TargetComp.Owner.entityView);
+                m_EntityEffect.Owner.GetSkillSyncEntity(false).OnEntityViewTargetHited(evt, TargetComp == null ? null : TargetComp.Owner.entityView);
             }
             m_EntityEffect.Owner.TriggerEvent(EntityEvent.OnEntityEffectHitTarget, evt);
         }
@@ -939,7 +939,7 @@ namespace calrivio
             evt.HitIndex = val.HitIndex;
             if (m_EntityEffect.Owner.GetSkillSyncEntity(true) != null)
             {
-                m_EntityEffect.Owner.GetSkillSyncEntity().OnEntityViewTargetHited(evt, TargetComp == null ? null : TargetComp.Owner.entityView);
+                m_EntityEffect.Owner.GetSkillSyncEntity(false).OnEntityViewTargetHited(evt, TargetComp == null ? null : TargetComp.Owner.entityView);
             }
             m_EntityEffect.Owner.TriggerEvent(EntityEvent.OnEntityEffectHitTarget, evt);
         }

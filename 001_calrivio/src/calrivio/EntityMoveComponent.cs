@@ -13,7 +13,8 @@ namespace calrivio
         GravityFalling = 1,
         GravityLand = 2,
         SwimmingMove = 3,
-        DodgeMove = 4
+        DodgeMove = 4,
+        NullMode = 0, FollowMove = 1, CutDirectionMove = 2, JumpImpactMove = 3, SkillMove = 4, CutPointMove = 5, OffsetMove = 6, BeatBackMove = 7,
     }
 
     public class EntityMoveComponent : EntityComponent
@@ -226,7 +227,7 @@ namespace calrivio
             if (m_ProxyLeader != null)
             {
                 if (Owner.entityView != null)
-                    Owner.entityView.UseEntityBodyPart(EntityBodyPart.HorsePart, m_ProxyLeader.EntityID, "");
+                    Owner.entityView.UseEntityBodyPart((int)EntityBodyPart.HorsePart, m_ProxyLeader.EntityID, "");
                 m_ProxyLeader = null;
             }
 
@@ -235,7 +236,7 @@ namespace calrivio
             for (int i = m_ProxyMoverList.Count - 1; i >= 0; --i)
             {
                 if (m_ProxyMoverList[i].Owner.entityView != null)
-                    m_ProxyMoverList[i].Owner.entityView.UseEntityBodyPart(EntityBodyPart.HorsePart, Owner.EntityID, "");
+                    m_ProxyMoverList[i].Owner.entityView.UseEntityBodyPart((int)EntityBodyPart.HorsePart, Owner.EntityID, "");
             }
             m_ProxyMoverList.Clear();
         }
@@ -1787,7 +1788,7 @@ namespace calrivio
 
             EntitySkillEffectContext context = new EntitySkillEffectContext();
             context.AnimName = Owner.Property.JumpGroundAnim;
-            context.BodyPart = EntityBodyPart.Skeleton;
+            context.BodyPart = (int)EntityBodyPart.Skeleton;
             context.RevertToStandAnim = true;
 
             Owner.CachedEntityEffect.PlayExhibit(context);

@@ -1252,7 +1252,7 @@ namespace calrivio
             }
             else if ((int)EntityMoveType.OffsetMove == mode)
             {
-                moveComp.FollowOffset(path[0], false);
+                moveComp.FollowOffset(path[0], false, false);
                 if (anim)
                 {
                     moveComp.PlayMoveAnim(false);
@@ -1353,7 +1353,7 @@ namespace calrivio
             }
             else if ((int)EntityMoveType.OffsetMove == mode)
             {
-                moveComp.FollowOffset(path[0], false);
+                moveComp.FollowOffset(path[0], false, false);
                 if (anim) {
                     moveComp.PlayMoveAnim(false);
                 }
@@ -1590,7 +1590,7 @@ namespace calrivio
             m_Entity.CachedEntityMover.enabled = true;
             if (null != m_Entity.CachedEntityDodge)
             {
-                m_Entity.CachedEntityDodge.dodgeEnd(true);
+                m_Entity.CachedEntityDodge.dodgeEnd(true, false);
             }
         }
 

@@ -168,7 +168,7 @@ namespace calrivio
                 }
                 else
                 {
-                    ClientHelper.ShowConfirmWindow(mo._GT("网络不可以连接，是否需要重试？"), new Action(OnNetworkOK), new Action(OnNetworkCancel));
+                    ClientHelper.ShowConfirmWindow(Localization.Convert("网络不可以连接，是否需要重试？"), new Action(OnNetworkOK), new Action(OnNetworkCancel));
                     Debug.LogError("网络无法联接！(Network Invalid!)");
                 }
             });
@@ -196,7 +196,7 @@ namespace calrivio
             {
                 if (mLoadCount >= 6)
                 {
-                    ClientHelper.ShowConfirmWindow(mo._GT("网络不可以连接，是否需要重试？"), new Action(OnNetworkOK), new Action(OnNetworkCancel));
+                    ClientHelper.ShowConfirmWindow(Localization.Convert("网络不可以连接，是否需要重试？"), new Action(OnNetworkOK), new Action(OnNetworkCancel));
 
                     Debug.LogError("网络连接超时！(Network connection timeout!)");
                 }

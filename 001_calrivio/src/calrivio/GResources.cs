@@ -86,7 +86,7 @@ namespace calrivio
         /// <param name="userData"></param>
         /// <param name="priority"></param>
         [NoToLua]
-        public static void LoadAsync(string path, System.Type type, AssetLoadCallbck callback, object userData, int priority, bool isSync = false, bool immReturn=false)
+        public static void LoadAsync(string path, System.Type type, AssetLoadCallbck callback, object userData = null, int priority = 0, bool isSync = false, bool immReturn=false)
         {
             if(m_AssetLoader != null)
             {

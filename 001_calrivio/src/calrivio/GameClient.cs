@@ -35,6 +35,11 @@ namespace calrivio
         HorseHideCheck = 1 << 8,
         HorseSkipCheck = 1 << 9,
         PetHideCheck = 1 << 10,
+        HideByDistPet = 1 << 11,
+        HideByNumEntity = 1 << 12,
+        HideByDistTitle = 1 << 13,
+        HideByDistEntity = 1 << 14,
+        HideByDistEffect = 1 << 15,
     }
 
     /// <summary>
@@ -54,6 +59,8 @@ namespace calrivio
         PassiveLookAtEntityTween, // 被动视角看向target，带Fade参数
         PassiveLookAtEntityOperateStory,   // 被动视角追terget, 剧情时候的拖尾
         ScriptControl,    // 完全由脚本控制
+        LOOK_AT = PassiveLookAt, LOOK_AT_ENTITY = PassiveLookAtEntity, FOLLOW = PassiveLookAtEntity, FOLLOW_TRANSFORM = FollowTransform,
+        AreaLookAtEntity = SceneAreaLookAtEntity, bindEntityStoryOperate = PassiveLookAtEntityOperateStory,
     }
 
     // 动作相机相关参数，最终要计算出 动作相机的坐标和朝向
@@ -80,6 +87,8 @@ namespace calrivio
         None = 0,
         IsAttackingHero = 1,
         AttackedByHero = 2,
+        ATTACKLV1 = IsAttackingHero,
+        ATTACKLV2 = AttackedByHero,
     }
 
     /// <summary>

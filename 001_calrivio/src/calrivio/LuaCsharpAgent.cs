@@ -13,6 +13,8 @@ namespace calrivio
         Inactive,
         Loading,
         Loaded,
+        FINDING_PATH,
+        RUNNING_SCRIPT,
     }
 
     //For LuaJIT-3rdparty.LuaCsharpAgent.cs

@@ -73,7 +73,7 @@ namespace calrivio
             mDestPath = Application.persistentDataPath;
 
             UpdateThread = new Thread(PreUpdateRun);
-            UpdateThread.Priority = ThreadPriority.BelowNormal;
+            UpdateThread.Priority = System.Threading.ThreadPriority.BelowNormal;
             UpdateThread.IsBackground = true;
             UpdateThread.Start();
         }

@@ -133,7 +133,7 @@ namespace calrivio
         System.Collections.IEnumerator DoConnectProfServer()
         {
             mProfServerConnected = false;
-            mConnect = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            mConnect = new Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
             // OnConnected runs on a thread-pool thread and only sets flags, so the device-name
             // send happens here, back on the coroutine.
             mConnect.BeginConnect(sProfServer, sProfSvrPort, OnConnected, null);

@@ -13,6 +13,7 @@ namespace calrivio
         Middle,
         High,
         VeryHigh,
+        Medium = Middle, LOWEST_QUALITY = Low, HIGHEST_QUALITY = VeryHigh, Ultra = VeryHigh,
     }
 
     public interface IQualitySetting

@@ -126,7 +126,8 @@ namespace calrivio
 				this.m_HitedSlashColor = slashColor;
 				return;
 			}
-			this.m_HitedSlashColor = this.m_EntityEffect.Owner.Property.HitedSlashColor;
+			Vector3 propColor = this.m_EntityEffect.Owner.Property.HitedSlashColor;
+			this.m_HitedSlashColor = new Color(propColor.x, propColor.y, propColor.z);
 		}
 
 		public void TriggerHitedHurtAnim(List<string> hurtAnims, bool hitBack, EffectOptionParameter opt)
@@ -166,12 +167,12 @@ namespace calrivio
 			EntitySkillEffectContext entitySkillEffectContext = new EntitySkillEffectContext();
 			entitySkillEffectContext.AnimName = hurt_anim;
 			entitySkillEffectContext.RevertToStandAnim = true;
-			entitySkillEffectContext.BodyPart = EntityBodyPart.NIL;
+			entitySkillEffectContext.BodyPart = (int)EntityBodyPart.NIL;
 			this.m_EntityEffect.PlayExhibit(entitySkillEffectContext);
 			EntitySkillEffectContext entitySkillEffectContext2 = new EntitySkillEffectContext();
 			entitySkillEffectContext2.AnimName = hurt_anim;
 			entitySkillEffectContext2.RevertToStandAnim = true;
-			entitySkillEffectContext2.BodyPart = EntityBodyPart.WEAPON;
+			entitySkillEffectContext2.BodyPart = (int)EntityBodyPart.WEAPON;
 			this.m_EntityEffect.PlayExhibit(entitySkillEffectContext2);
 		}
 

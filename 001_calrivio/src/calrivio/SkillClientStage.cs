@@ -249,7 +249,7 @@ namespace calrivio {
                     }
                     // When the selected target reports zero HP left, the selection is cleared to
                     // uid 0. Later entries in the same message then no longer match it.
-                    if (damage.uidWho == uid_select_target && damage.equalHP == 0) {
+                    if ((long)damage.uidWho == uid_select_target && damage.equalHP == 0) {
                         receive_no_damage = true;
                         SkillStatement.update_target_state(this, 0);
                     }

@@ -45,6 +45,10 @@ namespace calrivio
 		/// MaxAttackResultType is a count sentinel equal to 13, not a real result.
 		/// </summary>
 		MaxAttackResultType,
+		AttackResult_Miss,
+		AttackResult_Absorb,
+		AttackResult_Null = AttackResult_Unknow,
+		AttackResult_BasicMax = MaxAttackResultType,
 	}
 
 	public enum emBreakSkillType
@@ -62,6 +66,7 @@ namespace calrivio
 		emFeedbackForward_FaceToCaster = 0,
 		emFeedbackForward_NoAdjust,
 		emFeedbackForward_FaceToSourceCaster,
+		emFeedbackForward_FaceToSkillCaster = emFeedbackForward_FaceToCaster,
 	}
 
 	public enum emSkillClass

@@ -242,7 +242,7 @@ namespace calrivio {
             List<string> effects = new List<string>();
             if (target.Owner.Property.IsDead) {
                 ctx.RevertToStandAnim = false;
-                if (target.Property.EntityType == (int)csvEntity.enumType.Bill)
+                if (target.Property.EntityType == (int)EntityType.tEntity_Class_Monster)
                     effects.Add("Assets/PeltaZa_Resources/Projects/Prefabs/TY_effect/ef_siwang.prefab");
             }
 

@@ -343,7 +343,7 @@ namespace calrivio
         {
             for (int i = 0; i < m_AdorningDataList.Count; ++i)
             {
-                GResources.LoadAsync(m_AdorningDataList[i].adorningPath);
+                GResources.LoadAsync(m_AdorningDataList[i].adorningPath, typeof(GameObject), null, null, 400);
             }
         }
 

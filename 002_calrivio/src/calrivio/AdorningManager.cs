@@ -309,7 +309,7 @@ namespace calrivio
                 if (null == s_adorningPrefabLoadedCallback) {
                     s_adorningPrefabLoadedCallback = new AssetLoadCallbck(OnAdorningPrefabLoaded);
                 }
-                GResources.LoadAsync(path, assetType, s_adorningPrefabLoadedCallback, loadUserData, 100 - prioLevel * 10, loadImmediate: false, delayDestroy: false);
+                GResources.LoadAsync(path, assetType, s_adorningPrefabLoadedCallback, loadUserData, 100 - prioLevel * 10);
             }
             ar.sharedCount++;
         }
@@ -925,7 +925,7 @@ namespace calrivio
                 if (null == s_lightmapColorTexLoadedCallback) {
                     s_lightmapColorTexLoadedCallback = new AssetLoadCallbck(onLightmapColorTexLoaded);
                 }
-                GResources.LoadAsync(path, assetType, s_lightmapColorTexLoadedCallback, loaduserData, 100 - prioLevel * 10 - 5, loadImmediate: false, delayDestroy: false);
+                GResources.LoadAsync(path, assetType, s_lightmapColorTexLoadedCallback, loaduserData, 100 - prioLevel * 10 - 5);
             }
 
 
@@ -947,7 +947,7 @@ namespace calrivio
                     if (null == s_lightmapDirTexLoadedCallback) {
                         s_lightmapDirTexLoadedCallback = new AssetLoadCallbck(onLightmapDirTexLoaded);
                     }
-                    GResources.LoadAsync(path, assetType, s_lightmapDirTexLoadedCallback, loaduserData, 100 - prioLevel * 10 - 5, loadImmediate: false, delayDestroy: false);
+                    GResources.LoadAsync(path, assetType, s_lightmapDirTexLoadedCallback, loaduserData, 100 - prioLevel * 10 - 5);
                 }
             }
         }

@@ -313,7 +313,7 @@ namespace calrivio
         /// </summary>
         void CheckEntityEffectCount()
         {
-            if ((visibilityCheckType & global::VisibilityCheckType.HideByDistEffect) == 0)
+            if ((visibilityCheckType & VisibilityCheckType.HideByDistEffect) == 0)
             {
                 return;
             }

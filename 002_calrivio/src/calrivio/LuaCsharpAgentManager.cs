@@ -164,17 +164,17 @@ namespace calrivio
                 }
 
                 #region 长路径使用NavGraph
-                if (calrivioNavUtility.CreateLongPathNavGraph(sharp.mStartPos, sharp.mEndPos, out pNavMeshPath, out navGraphList, out navGraphPathList, out startPos, out endPos))
+                if (calrivioNavUtility.CreateLongPathNavGraph(sharp.mStartPos, sharp.mEndPos, ref pNavMeshPath, ref navGraphList, ref navGraphPathList, ref startPos, ref endPos))
                 {
                     yield return null;
 
                     // 第一段路径
-                    if (calrivioNavUtility.CreateLongPathStart(startPos, out pNavMeshPath, out navGraphList, out navGraphPathList))
+                    if (calrivioNavUtility.CreateLongPathStart(startPos, ref pNavMeshPath, ref navGraphList, ref navGraphPathList))
                     {
                         yield return null;
                         // The last-leg call overwrites navGraphPathList, so only its result
                         // reaches mLongPathList when the first leg succeeds.
-                        calrivioNavUtility.CreateLongPathEnd(endPos, out pNavMeshPath, out navGraphList, out navGraphPathList);
+                        calrivioNavUtility.CreateLongPathEnd(endPos, ref pNavMeshPath, ref navGraphList, ref navGraphPathList);
 
                         // NavGraph寻路结果
                         if (null != navGraphPathList)

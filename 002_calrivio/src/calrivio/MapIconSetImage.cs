@@ -92,7 +92,7 @@ namespace calrivio
             }
 
             // uv 坐标 xy 为左下角，zw 为右上角
-            var uv = Sprites.DataUtility.GetOuterUV(m_Sprite);
+            var uv = UnityEngine.Sprites.DataUtility.GetOuterUV(m_Sprite);
 
             Color32 color32 = color;
 

@@ -236,7 +236,7 @@ namespace calrivio
               // thumb and this object are recycled directly.
               UIJoyStick.RsetThumb(JoyStickID);
               joyStick.Holder.gameObject.SetActive(false);
-              joyStick.onPointUp(JoyStickID);
+              joyStick.onPointUp.Invoke(JoyStickID);
             }
             else
             {

@@ -97,7 +97,7 @@ namespace calrivio.gcloud_voice_sdk
                 Debug.Log("RealTimeVoice.m_voiceengine is null");
                 return false;
             }
-            GCloudVoiceRole _role = role == VoiceRole.Anchor ? GCloudVoiceRole.Anchor : GCloudVoiceRole.Audience;
+            GCloudVoiceRole _role = role == VoiceRole.Anchor ? GCloudVoiceRole.ANCHOR : GCloudVoiceRole.AUDIENCE;
             int ret = m_voiceengine.JoinNationalRoom(roomName, _role, 15000);
             Debug.Log("GCloudVoiceSDK JoinNationalRoom , roomName := " + roomName + " , _role := " + _role + " , ret := " + ret);
             if (ret != 0)
@@ -264,7 +264,7 @@ namespace calrivio.gcloud_voice_sdk
                 return false;
             }
 
-            GCloudVoiceRole _role = newRole == VoiceRole.Anchor ? GCloudVoiceRole.Anchor : GCloudVoiceRole.Audience;
+            GCloudVoiceRole _role = newRole == VoiceRole.Anchor ? GCloudVoiceRole.ANCHOR : GCloudVoiceRole.AUDIENCE;
 
             int ret = m_voiceengine.ChangeRole(_role, string.Empty);
             Debug.Log("GCloudVoiceSDK ChangeRole , role := " + _role + " , ret := " + ret);

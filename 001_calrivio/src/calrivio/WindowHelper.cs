@@ -1,0 +1,7 @@
+namespace calrivio
+{
+    public class WindowHelper
+    {
+        public static IUIWindow Instance = null;
+    }
+}

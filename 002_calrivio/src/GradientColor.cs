@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace UiEffect
+{
+    public class GradientColor : MonoBehaviour
+    {
+    }
+}

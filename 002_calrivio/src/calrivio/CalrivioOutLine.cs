@@ -1,0 +1,8 @@
+using UnityEngine.UI;
+
+namespace calrivio
+{
+    public class CalrivioOutLine : Shadow
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace calrivio
+{
+    public static class ShenQiMJSDK
+    {
+    }
+}

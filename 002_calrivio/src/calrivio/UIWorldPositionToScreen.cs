@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace calrivio
+{
+    public class UIWorldPositionToScreen : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,66 @@
+// Stand-in for tolua#'s LuaState stack wrappers (Lua* members) used by the project's protocol and table code.
+using System;
+
+namespace LuaInterface
+{
+    public partial class LuaState
+    {
+        public void AddSearchPath(string fullPath) { LuaFileUtils.Instance.AddSearchPath(fullPath); }
+        public void RemoveSearchPath(string fullPath) { LuaFileUtils.Instance.RemoveSearchPath(fullPath); }
+
+        public int LuaGetTop() { return LuaDLL.lua_gettop(Cur); }
+        public void LuaSetTop(int newTop) { LuaDLL.lua_settop(Cur, newTop); }
+        public void LuaPop(int n) { LuaDLL.lua_pop(Cur, n); }
+        public void LuaPushNil() { LuaDLL.lua_pushnil(Cur); }
+        public void LuaPushBoolean(bool b) { LuaDLL.lua_pushboolean(Cur, b); }
+        public void LuaPushInteger(long n) { LuaDLL.lua_pushinteger(Cur, n); }
+        public void LuaPushNumber(double n) { LuaDLL.lua_pushnumber(Cur, n); }
+        public void LuaPushString(string s) { LuaDLL.lua_pushstring(Cur, s); }
+        public void LuaPushValue(int idx) { LuaDLL.lua_pushvalue(Cur, idx); }
+        public LuaTypes LuaType(int idx) { return LuaDLL.lua_type(Cur, idx); }
+        public double LuaToNumber(int idx) { return LuaDLL.lua_tonumber(Cur, idx); }
+        public string LuaToString(int idx) { return LuaDLL.lua_tostring(Cur, idx); }
+        public bool LuaToBoolean(int idx) { return LuaDLL.lua_toboolean(Cur, idx); }
+        public void LuaGetRef(int reference) { LuaDLL.lua_getref(Cur, reference); }
+        public void LuaRawGetI(int tableIndex, int n) { LuaDLL.lua_rawgeti(Cur, tableIndex, n); }
+        public void LuaRawSetI(int tableIndex, int n) { LuaDLL.lua_rawseti(Cur, tableIndex, n); }
+        public bool LuaNext(int idx) { return LuaDLL.lua_next(Cur, idx); }
+        public int LuaGC(LuaGCOptions what, int data = 0) { return LuaDLL.lua_gc(Cur, (int)what, data, 0); }
+        public void LuaSetTable(int idx) { LuaDLL.lua_settable(Cur, idx); }
+
+        public void LuaGetTable(int idx)
+        {
+            IntPtr l = Cur;
+            idx = LuaDLL.lua_absindex(l, idx);
+            if (LuaDLL.lua_type(l, idx) == LuaTypes.LUA_TTABLE && LuaDLL.lua_getmetatable(l, idx) == 0)
+            {
+                LuaDLL.lua_rawget(l, idx);
+                return;
+            }
+            if (LuaDLL.lua_type(l, idx) == LuaTypes.LUA_TTABLE) LuaDLL.lua_pop(l, 1);
+            ProtectedGet(l, idx);
+        }
+
+        public void LuaGetField(int idx, string key)
+        {
+            IntPtr l = Cur;
+            idx = LuaDLL.lua_absindex(l, idx);
+            LuaDLL.lua_pushstring(l, key);
+            LuaGetTable(idx);
+        }
+
+        public void LuaSetField(int idx, string key)
+        {
+            IntPtr l = Cur;
+            idx = LuaDLL.lua_absindex(l, idx);
+            LuaDLL.lua_pushstring(l, key);
+            LuaDLL.lua_insert(l, -2);
+            LuaDLL.lua_settable(l, idx);
+        }
+
+        public void Push(object o) { ToLua.Push(Cur, o); }
+        public void Push<T>(T o) { ToLua.PushGeneric(Cur, o); }
+        public void PushByteBuffer(byte[] buffer) { ToLua.PushByteBuffer(Cur, buffer); }
+        public object ToVariant(int idx) { return ToLua.ToVarObject(Cur, idx); }
+    }
+}
