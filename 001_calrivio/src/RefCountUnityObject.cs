@@ -302,7 +302,7 @@ public class RefCountUnityObject : IAssetHandle, IAssetWorkerItem
             else
                 InvokeAsyncLoadCallBack();
             calrivioLogUtil.GLog("Download callback OK");
-        }, DownloadThread.DownloadFlag.Remote);
+        });
     }
 
     protected void ResetLoadingCostAccumTime()

@@ -7,7 +7,6 @@ using mjb;
 using UnityEngine.Rendering;
 using System.Security.Cryptography;
 using UnityEngine.Events;
-using Debugger;
 
 
 public class mjbAssetLoader : IAssetLoader

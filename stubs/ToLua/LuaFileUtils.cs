@@ -40,11 +40,6 @@ namespace LuaInterface
             return true;
         }
 
-        public bool RemoveSearchPath(string path)
-        {
-            return m_searchPaths.Remove(path.Replace('\\', '/'));
-        }
-
         public string FindFile(string fileName)
         {
             if (string.IsNullOrEmpty(fileName)) return null;

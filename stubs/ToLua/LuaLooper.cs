@@ -13,13 +13,12 @@ public class LuaLooper : MonoBehaviour
         if (luaState == null || luaState.L == IntPtr.Zero) return;
         IntPtr L = luaState.L;
         int top = LuaDLL.lua_gettop(L);
-        LuaDLL.lua_getglobal(L, name);
-        if (LuaDLL.lua_type(L, -1) != LuaTypes.LUA_TFUNCTION)
-        {
-            LuaDLL.lua_settop(L, top);
-            return;
-        }
-        LuaDLL.lua_pop(L, 1);
+        LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, LuaDLL.LUA_RIDX_GLOBALS);
+        LuaDLL.lua_pushstring(L, name);
+        LuaDLL.lua_rawget(L, -2);
+        bool isFunction = LuaDLL.lua_type(L, -1) == LuaTypes.LUA_TFUNCTION;
+        LuaDLL.lua_settop(L, top);
+        if (!isFunction) return;
         try
         {
             using (LuaFunction f = luaState.GetFunction(name, false))

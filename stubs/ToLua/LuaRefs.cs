@@ -60,7 +60,13 @@ namespace LuaInterface
 
         public void Push()
         {
-            LuaDLL.lua_getref(luaState.Cur, reference);
+            LuaDLL.lua_getref(Alive().Cur, reference);
+        }
+
+        protected LuaState Alive()
+        {
+            if (!IsAlive) throw new LuaException("the Lua reference or its state is disposed");
+            return luaState;
         }
 
         internal IntPtr Pointer
@@ -165,11 +171,6 @@ namespace LuaInterface
             ToLua.PushGeneric(TopL, o);
         }
 
-        public void PushArgs(object[] args)
-        {
-            for (int i = 0; args != null && i < args.Length; i++) ToLua.Push(TopL, args[i]);
-        }
-
         public double CheckNumber() { return LuaDLL.luaL_checknumber(TopL, NextResult()); }
         public bool CheckBoolean() { return LuaDLL.luaL_checkboolean(TopL, NextResult()); }
         public string CheckString() { return ToLua.CheckString(TopL, NextResult()); }
@@ -179,25 +180,6 @@ namespace LuaInterface
         public LuaFunction CheckLuaFunction() { return ToLua.CheckLuaFunction(TopL, NextResult()); }
         public object CheckObject(Type t) { return ToLua.CheckObject(TopL, NextResult(), t); }
         public T CheckValue<T>() { return StackTraits<T>.Check(TopL, NextResult()); }
-        public object[] PopArgs()
-        {
-            Frame f = m_frames[m_frames.Count - 1];
-            int n = LuaDLL.lua_gettop(f.L) - f.Pos - 0;
-            var r = new List<object>();
-            for (int i = f.Pos + 1; i <= LuaDLL.lua_gettop(f.L); i++) r.Add(ToLua.ToVarObject(f.L, i));
-            return r.ToArray();
-        }
-
-        public object[] LazyCall(params object[] args)
-        {
-            BeginPCall();
-            PushArgs(args);
-            PCall();
-            object[] r = PopArgs();
-            EndPCall();
-            return r;
-        }
-
         public void Call()
         {
             BeginPCall();
@@ -334,7 +316,7 @@ namespace LuaInterface
 
         object Get(Action<IntPtr> pushKey)
         {
-            IntPtr l = luaState.Cur;
+            IntPtr l = Alive().Cur;
             int top = LuaDLL.lua_gettop(l);
             LuaDLL.lua_getref(l, reference);
             pushKey(l);
@@ -346,7 +328,7 @@ namespace LuaInterface
 
         void Set(Action<IntPtr> pushKey, object value)
         {
-            IntPtr l = luaState.Cur;
+            IntPtr l = Alive().Cur;
             int top = LuaDLL.lua_gettop(l);
             LuaDLL.lua_getref(l, reference);
             pushKey(l);
@@ -371,7 +353,7 @@ namespace LuaInterface
         {
             get
             {
-                IntPtr l = luaState.Cur;
+                IntPtr l = Alive().Cur;
                 LuaDLL.lua_getref(l, reference);
                 int n = (int)LuaDLL.lua_rawlen(l, -1);
                 LuaDLL.lua_pop(l, 1);
@@ -382,19 +364,6 @@ namespace LuaInterface
         public LuaFunction GetLuaFunction(string key)
         {
             return this[key] as LuaFunction;
-        }
-
-        public LuaTable GetLuaTable(string key)
-        {
-            return this[key] as LuaTable;
-        }
-
-        public object[] ToArray()
-        {
-            int n = Length;
-            object[] r = new object[n];
-            for (int i = 0; i < n; i++) r[i] = this[i + 1];
-            return r;
         }
     }
 

@@ -6,21 +6,26 @@ namespace LuaInterface
     public partial class LuaState
     {
         public void AddSearchPath(string fullPath) { LuaFileUtils.Instance.AddSearchPath(fullPath); }
-        public void RemoveSearchPath(string fullPath) { LuaFileUtils.Instance.RemoveSearchPath(fullPath); }
+
+        // the C API gives no room check on push; protocol decoding pushes many values from plain C# frames
+        IntPtr Room()
+        {
+            IntPtr l = Cur;
+            LuaDLL.lua_checkstack(l, 8);
+            return l;
+        }
 
         public int LuaGetTop() { return LuaDLL.lua_gettop(Cur); }
         public void LuaSetTop(int newTop) { LuaDLL.lua_settop(Cur, newTop); }
         public void LuaPop(int n) { LuaDLL.lua_pop(Cur, n); }
-        public void LuaPushNil() { LuaDLL.lua_pushnil(Cur); }
-        public void LuaPushBoolean(bool b) { LuaDLL.lua_pushboolean(Cur, b); }
-        public void LuaPushInteger(long n) { LuaDLL.lua_pushinteger(Cur, n); }
-        public void LuaPushNumber(double n) { LuaDLL.lua_pushnumber(Cur, n); }
-        public void LuaPushString(string s) { LuaDLL.lua_pushstring(Cur, s); }
-        public void LuaPushValue(int idx) { LuaDLL.lua_pushvalue(Cur, idx); }
+        public void LuaPushNil() { IntPtr l = Room(); LuaDLL.lua_pushnil(l); }
+        public void LuaPushBoolean(bool b) { IntPtr l = Room(); LuaDLL.lua_pushboolean(l, b); }
+        public void LuaPushInteger(long n) { IntPtr l = Room(); LuaDLL.lua_pushinteger(l, n); }
+        public void LuaPushNumber(double n) { IntPtr l = Room(); LuaDLL.lua_pushnumber(l, n); }
+        public void LuaPushString(string s) { IntPtr l = Room(); LuaDLL.lua_pushstring(l, s); }
         public LuaTypes LuaType(int idx) { return LuaDLL.lua_type(Cur, idx); }
         public double LuaToNumber(int idx) { return LuaDLL.lua_tonumber(Cur, idx); }
         public string LuaToString(int idx) { return LuaDLL.lua_tostring(Cur, idx); }
-        public bool LuaToBoolean(int idx) { return LuaDLL.lua_toboolean(Cur, idx); }
         public void LuaGetRef(int reference) { LuaDLL.lua_getref(Cur, reference); }
         public void LuaRawGetI(int tableIndex, int n) { LuaDLL.lua_rawgeti(Cur, tableIndex, n); }
         public void LuaRawSetI(int tableIndex, int n) { LuaDLL.lua_rawseti(Cur, tableIndex, n); }

@@ -16,7 +16,8 @@ namespace LuaInterface
         static readonly List<LuaState> s_states = new List<LuaState> { null };
         static volatile LuaState[] s_stateArr = new LuaState[1];
         static readonly List<LuaCSFunction> s_funcs = new List<LuaCSFunction>();
-        static readonly Dictionary<LuaCSFunction, int> s_funcIds = new Dictionary<LuaCSFunction, int>();
+        // keyed by method and target: delegates of static methods all share one hash code
+        static readonly Dictionary<(IntPtr, object), int> s_funcIds = new Dictionary<(IntPtr, object), int>();
         [ThreadStatic] static IntPtr t_curL;
 
         public IntPtr L;
@@ -64,6 +65,7 @@ namespace LuaInterface
         {
             get
             {
+                if (L == IntPtr.Zero) throw new LuaException("the Lua state is disposed");
                 IntPtr c = t_curL;
                 return c != IntPtr.Zero && c != L && OwnerId(c) == m_id ? c : L;
             }
@@ -110,11 +112,12 @@ namespace LuaInterface
             lock (s_funcs)
             {
                 int id;
-                if (!s_funcIds.TryGetValue(fn, out id))
+                var key = (fn.Method.MethodHandle.Value, fn.Target);
+                if (!s_funcIds.TryGetValue(key, out id))
                 {
                     id = s_funcs.Count;
                     s_funcs.Add(fn);
-                    s_funcIds.Add(fn, id);
+                    s_funcIds.Add(key, id);
                 }
                 return id;
             }
@@ -331,6 +334,17 @@ namespace LuaInterface
             return id > 0 && id < m_objects.Count ? m_objects[id] : null;
         }
 
+        // a struct changed in C# is written back into the userdata that carries it
+        internal void SetBack(IntPtr L, int idx, object o)
+        {
+            if (LuaDLL.lua_type(L, idx) != LuaTypes.LUA_TUSERDATA || (int)LuaDLL.lua_rawlen(L, idx) != 8 || o == null) return;
+            int id = *(int*)LuaDLL.lua_touserdata(L, idx);
+            if (id <= 0 || id >= m_objects.Count || m_objects[id] == null) return;
+            m_objIds.Remove(m_objects[id]);
+            m_objects[id] = o;
+            m_objIds[o] = id;
+        }
+
         int GetMetaRefFor(IntPtr L, Type type)
         {
             int r;
@@ -476,6 +490,7 @@ namespace LuaInterface
             m_metaCache.Clear();
             PushTable(cls, t == null);
             if (t != null && typeof(Delegate).IsAssignableFrom(t)) RegFunction("__call", DelegateCall);
+            if (isEnum) RegFunction("__tostring", ToLua.op_ToString);
             return cls;
         }
 
@@ -627,7 +642,8 @@ namespace LuaInterface
             IntPtr l = Cur;
             LuaDLL.lua_pushstring(l, name);
             PushFunction(l, func);
-            CallHelper(l, "addpreload", 2, 0);
+            LuaDLL.lua_pushboolean(l, type == null);
+            CallHelper(l, "addpreload", 3, 0);
             if (type != null) m_preloadTypes[type] = name;
         }
 
@@ -659,6 +675,7 @@ namespace LuaInterface
         {
             IntPtr l = Cur;
             ProcessPending(l);
+            LuaDLL.lua_checkstack(l, 24);
             int top = LuaDLL.lua_gettop(l);
             LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, tracebackRef);
             LoadBufferOrPop(l, code, chunkName, top);
@@ -734,6 +751,7 @@ namespace LuaInterface
         public int BeginPCall(int reference)
         {
             IntPtr l = Cur;
+            LuaDLL.lua_checkstack(l, 24);
             LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, tracebackRef);
             int errfunc = LuaDLL.lua_gettop(l);
             LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, reference);
@@ -823,6 +841,7 @@ namespace LuaInterface
 
         public void Collect()
         {
+            if (L == IntPtr.Zero) return;
             for (int i = 0; i < m_delayDispose.Count; i++) m_delayDispose[i].Dispose();
             m_delayDispose.Clear();
             ProcessPending(L);
@@ -830,6 +849,7 @@ namespace LuaInterface
 
         public void CheckTop()
         {
+            if (L == IntPtr.Zero) return;
             int top = LuaDLL.lua_gettop(L);
             if (top != 0)
             {
@@ -899,15 +919,22 @@ namespace LuaInterface
             if (LuaDLL.lua_type(l, idx) != LuaTypes.LUA_TTABLE || LuaDLL.lua_getmetatable(l, idx) == 0) return ValueClass.Count;
             IntPtr mt = LuaDLL.lua_topointer(l, -1);
             LuaDLL.lua_pop(l, 1);
-            for (int i = 0; i < (int)ValueClass.Count; i++)
+            if (m_valuePtrs == null)
             {
-                LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, valueRefs[i]);
-                IntPtr p = LuaDLL.lua_topointer(l, -1);
-                LuaDLL.lua_pop(l, 1);
-                if (p == mt) return (ValueClass)i;
+                m_valuePtrs = new IntPtr[(int)ValueClass.Count];
+                for (int i = 0; i < m_valuePtrs.Length; i++)
+                {
+                    LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, valueRefs[i]);
+                    m_valuePtrs[i] = LuaDLL.lua_topointer(l, -1);
+                    LuaDLL.lua_pop(l, 1);
+                }
             }
+            for (int i = 0; i < m_valuePtrs.Length; i++)
+                if (m_valuePtrs[i] == mt) return (ValueClass)i;
             return ValueClass.Count;
         }
+
+        IntPtr[] m_valuePtrs;
 
         static readonly string[] s_vecFields = { "x", "y", "z", "w" };
         static readonly string[] s_colorFields = { "r", "g", "b", "a" };

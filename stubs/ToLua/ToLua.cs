@@ -51,6 +51,11 @@ namespace LuaInterface
         public static void PushSealed<T>(IntPtr L, T o) { PushObject(L, o); }
         public static void PushValue(IntPtr L, ValueType v) { S(L).PushObject(L, v); }
 
+        public static void SetBack<T>(IntPtr L, int stackPos, T o)
+        {
+            S(L).SetBack(L, stackPos, o);
+        }
+
         public static void PushByteBuffer(IntPtr L, byte[] buffer)
         {
             if (buffer == null) LuaDLL.lua_pushnil(L);
@@ -167,6 +172,19 @@ namespace LuaInterface
             object o = ToObject(L, stackPos);
             if (o is string) return (string)o;
             throw TypeError(L, stackPos, "string");
+        }
+
+        public static string ToString(IntPtr L, int stackPos)
+        {
+            switch (LuaDLL.lua_type(L, stackPos))
+            {
+                case LuaTypes.LUA_TSTRING:
+                case LuaTypes.LUA_TNUMBER: return LuaDLL.lua_tostring(L, stackPos);
+                case LuaTypes.LUA_TUSERDATA:
+                    object o = ToObject(L, stackPos);
+                    return o == null ? null : o.ToString();
+                default: return null;
+            }
         }
 
         public static byte[] ToByteBuffer(IntPtr L, int stackPos)

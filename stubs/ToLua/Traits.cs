@@ -19,14 +19,6 @@ namespace LuaInterface
     {
         public static Action<IntPtr, T> Push = null;
         public static Func<IntPtr, int, T> Check = (L, pos) => (T)ToLua.CheckVarObject(L, pos, typeof(T));
-        public static Func<IntPtr, int, T> To = (L, pos) => (T)ToLua.CheckVarObject(L, pos, typeof(T));
-
-        public static void Init(Action<IntPtr, T> push, Func<IntPtr, int, T> check, Func<IntPtr, int, T> to)
-        {
-            Push = push;
-            Check = check;
-            To = to;
-        }
     }
 
     public static class DelegateTraits<T>
@@ -123,11 +115,6 @@ namespace LuaInterface
         public static bool CheckTypes<T1, T2, T3, T4, T5, T6>(IntPtr L, int pos)
         {
             return CheckTypes<T1, T2, T3, T4, T5>(L, pos) && CheckType<T6>(L, pos + 5);
-        }
-
-        public static bool CheckTypes<T1, T2, T3, T4, T5, T6, T7>(IntPtr L, int pos)
-        {
-            return CheckTypes<T1, T2, T3, T4, T5, T6>(L, pos) && CheckType<T7>(L, pos + 6);
         }
 
         public static bool CheckType<T>(IntPtr L, int pos)

@@ -4,8 +4,21 @@ local error, select, rawget, rawset, rawequal, type, tostring = error, select, r
 local setmetatable, getmetatable, require = setmetatable, getmetatable, require
 local T = {}
 
+-- the message gets the position of the nearest calling line (a tail call leaves no line of its own)
+local getinfo = debug.getinfo
+local function raise(msg)
+  local level = 3
+  while true do
+    local info = getinfo(level, 'Sl')
+    if info == nil then break end
+    if info.currentline and info.currentline > 0 then error(info.short_src .. ':' .. info.currentline .. ': ' .. tostring(msg), 0) end
+    level = level + 1
+  end
+  error(msg, 0)
+end
+
 local function check(...)
-  if rawequal((...), MARKER) then error((select(2, ...)), 2) end
+  if rawequal((...), MARKER) then raise((select(2, ...))) end
   return ...
 end
 function T.wrap(cf) return function(...) return check(cf(...)) end end
@@ -47,8 +60,9 @@ function T.module(parent, name)
   return m
 end
 
-function T.addpreload(name, f)
+function T.addpreload(name, f, noprefix)
   preload[name] = f
+  if noprefix then return end
   local p = name:match('^(.*)%.[^%.]+$')
   while p do
     prefixes[p] = true
@@ -143,8 +157,12 @@ function T.setup(cls, parent, name, base)
 end
 
 function T.modulepath(path)
-  local m = _G
-  for part in path:gmatch('[^%.]+') do m = T.module(m, part) end
+  local m, n = _G, nil
+  for part in path:gmatch('[^%.]+') do
+    n = n and (n .. '.' .. part) or part
+    if rawget(m, part) == nil and preload[n] ~= nil then require(n) end
+    m = T.module(m, part)
+  end
   return m
 end
 

@@ -24,7 +24,6 @@ namespace UnityEngine.AI
         public Vector3[] corners { get { return (Vector3[])m_Corners.Clone(); } }
         public NavMeshPathStatus status { get; internal set; }
         public void ClearCorners() { m_Corners = new Vector3[0]; }
-        public int GetCornersNonAlloc(Vector3[] results) { int n = Math.Min(results.Length, m_Corners.Length); Array.Copy(m_Corners, results, n); return n; }
     }
 
     public static class NavMesh
@@ -56,11 +55,6 @@ namespace UnityEngine.AI
             return false;
         }
         public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, int areaMask)
-        {
-            hit = new NavMeshHit { position = sourcePosition };
-            return false;
-        }
-        public static bool FindClosestEdge(Vector3 sourcePosition, out NavMeshHit hit, int areaMask)
         {
             hit = new NavMeshHit { position = sourcePosition };
             return false;

@@ -8,9 +8,7 @@ namespace UnityEngine
 {
     public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
     public enum AnimatorRecorderMode { Offline = 0, Playback = 1, Record = 2 }
-    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
     public class Motion : Object { }
 
@@ -130,7 +128,6 @@ namespace UnityEngine
         private readonly Dictionary<int, AnimatorControllerParameter> m_Params = new Dictionary<int, AnimatorControllerParameter>();
         private readonly Dictionary<int, object> m_Values = new Dictionary<int, object>();
         private readonly Dictionary<int, AnimatorStateInfo> m_Current = new Dictionary<int, AnimatorStateInfo>();
-        private readonly Dictionary<int, float> m_LayerWeights = new Dictionary<int, float>();
         private readonly HashSet<int> m_KnownStates = new HashSet<int>();
 
         private static uint[] MakeCrc()
@@ -148,22 +145,14 @@ namespace UnityEngine
         }
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public Avatar avatar { get; set; }
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
         public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
         public bool logWarnings { get; set; } = true;
-        public bool keepAnimatorControllerStateOnDisable { get; set; }
         public AnimatorRecorderMode recorderMode { get; private set; }
         public float recorderStartTime { get; set; }
-        public float recorderStopTime { get; set; }
-        public float playbackTime { get; set; }
-        public bool isInitialized { get { return runtimeAnimatorController != null; } }
-        public bool hasBoundPlayables { get { return false; } }
         public int layerCount { get { return runtimeAnimatorController != null ? 1 : 0; } }
         public AnimatorControllerParameter[] parameters { get { return new List<AnimatorControllerParameter>(m_Params.Values).ToArray(); } }
-        public int parameterCount { get { return m_Params.Count; } }
 
         private void SetParam(int id, string name, AnimatorControllerParameterType type, object v)
         {
@@ -183,13 +172,8 @@ namespace UnityEngine
         public void SetInteger(int id, int value) { SetParam(id, null, AnimatorControllerParameterType.Int, value); }
         public int GetInteger(string name) { return GetParam<int>(StringToHash(name)); }
         public int GetInteger(int id) { return GetParam<int>(id); }
-        public void SetTrigger(string name) { SetParam(StringToHash(name), name, AnimatorControllerParameterType.Trigger, true); }
-        public void SetTrigger(int id) { SetParam(id, null, AnimatorControllerParameterType.Trigger, true); }
-        public void ResetTrigger(string name) { SetParam(StringToHash(name), name, AnimatorControllerParameterType.Trigger, false); }
-        public void ResetTrigger(int id) { SetParam(id, null, AnimatorControllerParameterType.Trigger, false); }
 
-        public float GetLayerWeight(int layerIndex) { float w; return m_LayerWeights.TryGetValue(layerIndex, out w) ? w : (layerIndex == 0 ? 1f : 0f); }
-        public void SetLayerWeight(int layerIndex, float weight) { m_LayerWeights[layerIndex] = weight; }
+        public float GetLayerWeight(int layerIndex) { return layerIndex == 0 ? 1f : 0f; }
 
         private AnimationClip FindClip(int shortHash)
         {
@@ -217,22 +201,11 @@ namespace UnityEngine
         }
         public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) { EnterByName(stateName, layer, normalizedTime); }
         public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity) { Enter(stateNameHash, stateNameHash, layer, normalizedTime); }
-        public void PlayInFixedTime(string stateName, int layer = -1, float fixedTime = float.NegativeInfinity) { EnterByName(stateName, layer, 0f); }
-        public void PlayInFixedTime(int stateNameHash, int layer = -1, float fixedTime = float.NegativeInfinity) { Enter(stateNameHash, stateNameHash, layer, 0f); }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer = -1, float normalizedTimeOffset = float.NegativeInfinity) { EnterByName(stateName, layer, normalizedTimeOffset); }
         public void CrossFade(int stateHashName, float normalizedTransitionDuration, int layer = -1, float normalizedTimeOffset = float.NegativeInfinity) { Enter(stateHashName, stateHashName, layer, normalizedTimeOffset); }
-        public void CrossFadeInFixedTime(string stateName, float fixedTransitionDuration, int layer = -1, float fixedTimeOffset = 0f) { EnterByName(stateName, layer, 0f); }
-        public void CrossFadeInFixedTime(int stateHashName, float fixedTransitionDuration, int layer = -1, float fixedTimeOffset = 0f) { Enter(stateHashName, stateHashName, layer, 0f); }
         public bool HasState(int layerIndex, int stateID) { return runtimeAnimatorController != null && (m_KnownStates.Contains(stateID) || FindClip(stateID) != null || runtimeAnimatorController.animationClips.Length == 0); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { AnimatorStateInfo s; m_Current.TryGetValue(layerIndex, out s); return s; }
         public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return default(AnimatorStateInfo); }
-        public bool IsInTransition(int layerIndex) { return false; }
-        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
-        {
-            AnimatorStateInfo s; AnimationClip c;
-            if (!m_Current.TryGetValue(layerIndex, out s) || (c = FindClip(s.m_Short)) == null) return new AnimatorClipInfo[0];
-            return new[] { new AnimatorClipInfo(c, 1f) };
-        }
         // Advances the played states' normalized time by deltaTime * speed over their clip length.
         public void Update(float deltaTime)
         {
@@ -240,32 +213,13 @@ namespace UnityEngine
             {
                 AnimatorStateInfo s = m_Current[layer];
                 if (s.m_Length > 0f) s.m_Normalized += deltaTime * speed / s.m_Length;
-                if (!s.m_Loop && s.m_Normalized > 1f && s.m_Length > 0f) s.m_Normalized = Math.Max(1f, s.m_Normalized);
                 m_Current[layer] = s;
             }
         }
-        public void Rebind() { m_Current.Clear(); }
         public void StartPlayback() { recorderMode = AnimatorRecorderMode.Playback; }
         public void StopPlayback() { recorderMode = AnimatorRecorderMode.Offline; }
         public void StartRecording(int frameCount) { recorderMode = AnimatorRecorderMode.Record; recorderStartTime = 0f; }
-        public void StopRecording() { recorderMode = AnimatorRecorderMode.Offline; recorderStopTime = playbackTime; }
-        public T GetBehaviour<T>() where T : StateMachineBehaviour { return null; }
-        public T[] GetBehaviours<T>() where T : StateMachineBehaviour { return new T[0]; }
-    }
-
-    public struct AnimatorClipInfo
-    {
-        private readonly AnimationClip m_Clip;
-        private readonly float m_Weight;
-        internal AnimatorClipInfo(AnimationClip clip, float weight) { m_Clip = clip; m_Weight = weight; }
-        public AnimationClip clip { get { return m_Clip; } }
-        public float weight { get { return m_Weight; } }
-    }
-
-    public class Avatar : Object
-    {
-        public bool isValid { get { return true; } }
-        public bool isHuman { get { return false; } }
+        public void StopRecording() { recorderMode = AnimatorRecorderMode.Offline; }
     }
 
     public class TrackedReference { }
@@ -288,16 +242,12 @@ namespace UnityEngine
         private readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
         private AnimationState m_Playing;
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public bool isPlaying { get { return m_Playing != null; } }
         public AnimationState this[string name] { get { AnimationState s; return m_States.TryGetValue(name, out s) ? s : null; } }
         public void AddClip(AnimationClip c, string newName) { if (c != null) m_States[newName] = new AnimationState { clip = c, name = newName }; }
-        public void RemoveClip(string clipName) { m_States.Remove(clipName); }
         public AnimationClip GetClip(string name) { AnimationState s = this[name]; if (s != null) return s.clip; return clip != null && clip.name == name ? clip : null; }
-        public int GetClipCount() { return m_States.Count; }
         public bool Play() { return clip != null && Play(clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation)
         {
             AnimationState s = this[animation];
@@ -306,13 +256,11 @@ namespace UnityEngine
             s.time = 0f; s.enabled = true; m_Playing = s;
             return true;
         }
-        public bool Play(string animation, PlayMode mode) { return Play(animation); }
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public bool IsPlaying(string name) { return m_Playing != null && m_Playing.name == name; }
         public void Stop() { if (m_Playing != null) m_Playing.enabled = false; m_Playing = null; }
         public void Stop(string name) { if (IsPlaying(name)) Stop(); }
-        public void Sample() { }
         public System.Collections.IEnumerator GetEnumerator() { return m_States.Values.GetEnumerator(); }
     }
 }

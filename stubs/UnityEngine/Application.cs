@@ -67,10 +67,19 @@ namespace UnityEngine
             set { s_DataPath = value; }
         }
 
+        // Like the engine's, the persistent and cache folders exist once asked for.
         public static string persistentDataPath
         {
-            get { return s_PersistentDataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "persistent"); }
+            get { return Ensure(s_PersistentDataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "persistent")); }
             set { s_PersistentDataPath = value; }
+        }
+
+        private static string Ensure(string dir)
+        {
+            try { Directory.CreateDirectory(dir); }
+            catch (IOException) { }
+            catch (UnauthorizedAccessException) { }
+            return dir;
         }
 
         public static string streamingAssetsPath
@@ -81,7 +90,7 @@ namespace UnityEngine
 
         public static string temporaryCachePath
         {
-            get { return s_TemporaryCachePath ?? Path.Combine(Path.GetTempPath(), "calrivio-cache"); }
+            get { return Ensure(s_TemporaryCachePath ?? Path.Combine(Path.GetTempPath(), "calrivio-cache")); }
             set { s_TemporaryCachePath = value; }
         }
 
@@ -288,6 +297,8 @@ namespace UnityEngine
             }
             return sb.ToString();
         }
+
+        internal static void ForgetCache() { lock (s_Lock) { s_Values = null; s_LoadedFrom = null; } }
 
         public static void SetInt(string key, int value) { lock (s_Lock) Values[key] = value; }
         public static void SetFloat(string key, float value) { lock (s_Lock) Values[key] = value; }

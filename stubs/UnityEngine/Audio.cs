@@ -4,8 +4,6 @@ using System;
 namespace UnityEngine
 {
     public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
-    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
-    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, MPEG = 13, OGGVORBIS = 14, WAV = 20 }
 
     public sealed class AudioClip : Object
     {
@@ -13,9 +11,6 @@ namespace UnityEngine
         public int samples { get; private set; }
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; }
-        public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
-        public bool LoadAudioData() { return true; }
-        public bool UnloadAudioData() { return true; }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             AudioClip c = new AudioClip { samples = lengthSamples, channels = channels, frequency = frequency };
@@ -55,8 +50,6 @@ namespace UnityEngine
         public bool bypassEffects { get; set; }
         public bool bypassListenerEffects { get; set; }
         public bool bypassReverbZones { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool ignoreListenerPause { get; set; }
 
         private float Elapsed { get { return (m_Paused ? m_PausedAt : Time.time) - m_StartTime; } }
         // Plays from Play until Stop, or until a non-looping clip of known length has run out.
@@ -74,16 +67,12 @@ namespace UnityEngine
             get { if (!m_Playing || clip == null || clip.length <= 0f) return 0f; float t = Elapsed * Mathf.Abs(pitch); return loop ? t % clip.length : Mathf.Min(t, clip.length); }
             set { m_StartTime = (m_Paused ? m_PausedAt : Time.time) - value / Mathf.Max(Mathf.Abs(pitch), 1e-6f); }
         }
-        public int timeSamples { get { return clip != null ? (int)(time * clip.frequency) : 0; } set { if (clip != null && clip.frequency > 0) time = (float)value / clip.frequency; } }
         public void Play() { m_Playing = true; m_Paused = false; m_StartTime = Time.time; }
-        public void Play(ulong delay) { Play(); }
         public void PlayDelayed(float delay) { Play(); m_StartTime += delay; }
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { m_Playing = false; m_Paused = false; }
         public void Pause() { if (m_Playing && !m_Paused) { m_Paused = true; m_PausedAt = Time.time; } }
         public void UnPause() { if (m_Paused) { m_Paused = false; m_StartTime += Time.time - m_PausedAt; } }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
     }
 }

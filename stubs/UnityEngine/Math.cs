@@ -1225,8 +1225,6 @@ namespace UnityEngine
 
         public int value { get { return m_Mask; } set { m_Mask = value; } }
 
-        public static void SetLayerName(int layer, string name) { s_Names[layer] = name; }
-
         // The project's layer table is not in the repository: a name seen for the first time takes the next free user layer.
         public static int NameToLayer(string layerName)
         {

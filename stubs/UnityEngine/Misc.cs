@@ -8,7 +8,6 @@ namespace UnityEngine
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
     public enum BatteryStatus { Unknown = 0, Charging = 1, Discharging = 2, NotCharging = 3, Full = 4 }
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
     public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
     public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
 
@@ -27,11 +26,7 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 96f;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static int sleepTimeout { get; set; } = -1;
-        public static bool fullScreen { get; set; }
-        public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; fullScreen = fullscreen; }
     }
 
     public static class SystemInfo
@@ -47,7 +42,6 @@ namespace UnityEngine
                 return Environment.MachineName;
             }
         }
-        public static DeviceType deviceType { get { return DeviceType.Desktop; } }
         public static string operatingSystem { get { return System.Runtime.InteropServices.RuntimeInformation.OSDescription; } }
         public static string processorType { get { return System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString(); } }
         public static int processorCount { get { return Environment.ProcessorCount; } }
@@ -76,11 +70,11 @@ namespace UnityEngine
         public static float batteryLevel { get { return -1f; } }
         public static BatteryStatus batteryStatus { get { return BatteryStatus.Unknown; } }
         public static Rendering.GraphicsDeviceType graphicsDeviceType { get { return Rendering.GraphicsDeviceType.Null; } }
-        public static string graphicsDeviceName { get { return "Null Device"; } }
+        public static string graphicsDeviceName { get { return "None"; } }
         public static string graphicsDeviceVendor { get { return string.Empty; } }
         public static int graphicsDeviceID { get { return 0; } }
         public static int graphicsDeviceVendorID { get { return 0; } }
-        public static string graphicsDeviceVersion { get { return "NULL 1.0 [1.0]"; } }
+        public static string graphicsDeviceVersion { get { return string.Empty; } }
         public static int graphicsMemorySize { get { return 0; } }
         public static bool graphicsMultiThreaded { get { return false; } }
         public static int graphicsShaderLevel { get { return 50; } }
@@ -136,7 +130,6 @@ namespace UnityEngine
         private static readonly List<Touch> s_Touches = new List<Touch>();
         private static bool Edge(Dictionary<KeyCode, int> d, KeyCode k) { int f; return d.TryGetValue(k, out f) && f == Time.frameCount; }
         public static Vector3 mousePosition { get; set; }
-        public static bool multiTouchEnabled { get; set; } = true;
         public static bool anyKey { get { return s_Held.Count > 0; } }
         public static bool anyKeyDown { get { foreach (KeyCode k in s_DownFrame.Keys) if (Edge(s_DownFrame, k)) return true; return false; } }
         public static int touchCount { get { return s_Touches.Count; } }
@@ -146,8 +139,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return Edge(s_DownFrame, key); }
         public static bool GetKeyUp(KeyCode key) { return Edge(s_UpFrame, key); }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
         public static float GetAxis(string axisName) { float v; return s_Axes.TryGetValue(axisName, out v) ? v : 0f; }
 
         public static void SetKey(KeyCode key, bool down)
@@ -184,35 +175,17 @@ namespace UnityEngine
 
     public class GUIStyle
     {
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { if (other != null) { fontSize = other.fontSize; normal.textColor = other.normal.textColor; alignment = other.alignment; } }
         public GUIStyleState normal { get; set; } = new GUIStyleState();
         public int fontSize { get; set; }
-        public FontStyle fontStyle { get; set; }
-        public TextAnchor alignment { get; set; }
-        public bool wordWrap { get; set; }
-        public bool richText { get; set; } = true;
     }
 
     public static class GUI
     {
-        public static Color color { get; set; } = Color.white;
-        public static Color backgroundColor { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
         public static bool Button(Rect position, string text) { return false; }
-        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
         public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
         public static bool Toggle(Rect position, bool value, string text) { return value; }
         public static void DrawTexture(Rect position, Texture image) { }
-        public static void Box(Rect position, string text) { }
-        public static string TextField(Rect position, string text) { return text; }
-    }
-
-    public static class GUILayout
-    {
-        public static bool Button(string text, params object[] options) { return false; }
-        public static void Label(string text, params object[] options) { }
     }
 
     public class GUIElement : Behaviour { }
@@ -230,7 +203,6 @@ namespace UnityEngine
     public static class Handheld
     {
         public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { return false; }
-        public static void Vibrate() { }
     }
 
     public static class Caching
@@ -269,14 +241,7 @@ namespace UnityEngine.Profiling
 {
     public static class Profiler
     {
-        public static bool enabled { get; set; }
         public static long usedHeapSizeLong { get { return GC.GetTotalMemory(false); } }
-        public static long GetTotalAllocatedMemoryLong() { return GC.GetTotalMemory(false); }
-        public static long GetTotalReservedMemoryLong() { return Environment.WorkingSet; }
-        public static long GetMonoHeapSizeLong() { return GC.GetGCMemoryInfo().HeapSizeBytes; }
-        public static long GetMonoUsedSizeLong() { return GC.GetTotalMemory(false); }
-        public static void BeginSample(string name) { }
-        public static void EndSample() { }
     }
 }
 

@@ -354,8 +354,8 @@ namespace UnityEngine
         {
             Messages.Invoke(this, "OnDisable");
             Messages.Invoke(this, "OnDestroy");
-            m_Destroyed = true;
             EngineLoop.UnregisterScriptable(this);
+            m_Destroyed = true;
         }
 
         public void SetDirty() { }
@@ -433,10 +433,10 @@ namespace UnityEngine
             {
                 foreach (GameObject g in tree)
                     foreach (MonoBehaviour mb in g.SnapshotBehaviours())
-                        if (!mb.m_Awoken && IsAlive(mb)) AwakeBehaviour(mb);
-                foreach (GameObject g in tree)
-                    foreach (MonoBehaviour mb in g.SnapshotBehaviours())
+                    {
+                        if (!mb.m_Awoken && IsAlive(mb) && g.activeInHierarchy) AwakeBehaviour(mb);
                         if (IsAlive(mb) && mb.m_Enabled && g.activeInHierarchy) mb.DoEnable();
+                    }
             }
             else
             {
@@ -800,16 +800,14 @@ namespace UnityEngine
                 Component dst = (Component)kv.Value;
                 for (Type t = src.GetType(); t != null && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour); t = t.BaseType)
                 {
+                    // Engine components (this assembly) copy all their state; scripts copy the fields Unity would serialize.
+                    bool engine = t.Assembly == typeof(Component).Assembly;
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (f.IsInitOnly || f.IsLiteral) continue;
-                        if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
-                        if (f.IsNotSerialized) continue;
-                        object v = f.GetValue(src);
-                        Object uo = v as Object;
-                        Object mapped;
-                        if (uo != null && map.TryGetValue(uo, out mapped)) v = mapped;
-                        f.SetValue(dst, v);
+                        if (f.IsInitOnly || f.IsLiteral || f.IsNotSerialized) continue;
+                        if (typeof(Delegate).IsAssignableFrom(f.FieldType) || typeof(Events.UnityEventBase).IsAssignableFrom(f.FieldType) && engine) continue;
+                        if (!engine && ((!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) || !IsSerializable(f.FieldType, 0))) continue;
+                        f.SetValue(dst, CopyValue(f.GetValue(src), map));
                     }
                 }
                 Behaviour sb = src as Behaviour;
@@ -824,6 +822,41 @@ namespace UnityEngine
                 if (mb != null) EngineLoop.RegisterBehaviour(mb);
                 dst.OnAddedToGameObject();
             }
+        }
+
+        private static bool IsSerializable(Type t, int depth)
+        {
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || typeof(Object).IsAssignableFrom(t)) return true;
+            if (depth > 2) return false;
+            if (t.IsArray) return t.GetArrayRank() == 1 && IsSerializable(t.GetElementType(), depth + 1);
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return IsSerializable(t.GetGenericArguments()[0], depth + 1);
+            if (t.IsGenericType || t.IsInterface || t.IsAbstract || typeof(Delegate).IsAssignableFrom(t)) return false;
+            if (t.IsValueType && t.Assembly == typeof(Object).Assembly) return true;
+            return t.IsSerializable;
+        }
+
+        // Shallow copy; references into the cloned tree point at their copies, arrays and lists are new containers.
+        private static object CopyValue(object v, Dictionary<Object, Object> map)
+        {
+            Object uo = v as Object;
+            Object mapped;
+            if (uo != null) return map.TryGetValue(uo, out mapped) ? mapped : v;
+            Array arr = v as Array;
+            if (arr != null)
+            {
+                Array a = (Array)arr.Clone();
+                if (typeof(Object).IsAssignableFrom(arr.GetType().GetElementType()))
+                    for (int i = 0; i < a.Length; i++) a.SetValue(CopyValue(a.GetValue(i), map), i);
+                return a;
+            }
+            IList list = v as IList;
+            if (list != null && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList l = (IList)Activator.CreateInstance(v.GetType());
+                foreach (object o in list) l.Add(CopyValue(o, map));
+                return l;
+            }
+            return v;
         }
 
         internal void ActivateTree()

@@ -35,11 +35,8 @@ namespace calrivio
         HorseHideCheck = 1 << 8,
         HorseSkipCheck = 1 << 9,
         PetHideCheck = 1 << 10,
-        HideByDistPet = 1 << 11,
-        HideByNumEntity = 1 << 12,
-        HideByDistTitle = 1 << 13,
-        HideByDistEntity = 1 << 14,
-        HideByDistEffect = 1 << 15,
+        HideByDistEntity = ActorHideCheck, HideByNumEntity = ActorSkipCheck, HideByDistTitle = TitleHideCheck,
+        HideByDistEffect = EffectSkipCheck, HideByDistPet = PetHideCheck,
     }
 
     /// <summary>
@@ -59,7 +56,7 @@ namespace calrivio
         PassiveLookAtEntityTween, // 被动视角看向target，带Fade参数
         PassiveLookAtEntityOperateStory,   // 被动视角追terget, 剧情时候的拖尾
         ScriptControl,    // 完全由脚本控制
-        LOOK_AT = PassiveLookAt, LOOK_AT_ENTITY = PassiveLookAtEntity, FOLLOW = PassiveLookAtEntity, FOLLOW_TRANSFORM = FollowTransform,
+        LOOK_AT = PassiveLookAt, LOOK_AT_ENTITY = PassiveLookAtEntity, FOLLOW = FollowTransform, FOLLOW_TRANSFORM = FollowTransform,
         AreaLookAtEntity = SceneAreaLookAtEntity, bindEntityStoryOperate = PassiveLookAtEntityOperateStory,
     }
 

@@ -17,7 +17,7 @@ namespace calrivio
     /// </summary>
     public class ProfMonitor
     {
-        static string sProfServer = "203.0.113.9";
+        static string sProfServer = BundlePostConfig.GetValue("ProfServer") ?? "203.0.113.9";
         static int sProfSvrPort = 8002;
 
         /// <summary>

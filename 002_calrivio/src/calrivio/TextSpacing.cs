@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -7,7 +8,7 @@ namespace calrivio
     /// 文字间距
     /// Mesh effect for a Text: moves every character TextSpace units from the one before it on its
     /// line (keeping the line's alignment) and, with NeedBold, draws each character a second time
-    /// one unit to the right. The text mesh has four vertices per character.
+    /// one unit to the right. The text mesh has four vertices per visible character.
     /// </summary>
     public class TextSpacing : BaseMeshEffect
     {
@@ -51,10 +52,6 @@ namespace calrivio
                 size.x = text.preferredWidth + TextSpace * Mathf.Max(0, longest - 1);
                 rect.sizeDelta = size;
             }
-        }
-
-        public override void ModifyMesh(Mesh mesh)
-        {
         }
 
         public override void ModifyMesh(VertexHelper vh)
@@ -106,22 +103,31 @@ namespace calrivio
                     alignFactor = 1f;
                     break;
             }
-            string[] lines = text.text.Split('\n');
+            // A quad left of the one before it starts a new line (spaces and tags have no quad).
+            int[] indexInLine = new int[quadCount];
+            int[] lineOf = new int[quadCount];
+            List<int> lineCounts = new List<int>();
             UIVertex vertex = new UIVertex();
-            int quad = 0;
-            for (int l = 0; l < lines.Length && quad < quadCount; ++l)
+            float lastX = float.MinValue;
+            for (int q = 0; q < quadCount; ++q)
             {
-                int count = lines[l].Length;
-                float lineOffset = -alignFactor * TextSpace * Mathf.Max(0, count - 1);
-                for (int c = 0; c < count && quad < quadCount; ++c, ++quad)
+                vh.PopulateUIVertex(ref vertex, q * 4);
+                if (0 == lineCounts.Count || vertex.position.x < lastX)
                 {
-                    float offset = lineOffset + TextSpace * c;
-                    for (int k = 0; k < 4; ++k)
-                    {
-                        vh.PopulateUIVertex(ref vertex, quad * 4 + k);
-                        vertex.position += new Vector3(offset, 0f, 0f);
-                        vh.SetUIVertex(vertex, quad * 4 + k);
-                    }
+                    lineCounts.Add(0);
+                }
+                lastX = vertex.position.x;
+                lineOf[q] = lineCounts.Count - 1;
+                indexInLine[q] = lineCounts[lineOf[q]]++;
+            }
+            for (int q = 0; q < quadCount; ++q)
+            {
+                float offset = TextSpace * (indexInLine[q] - alignFactor * (lineCounts[lineOf[q]] - 1));
+                for (int k = 0; k < 4; ++k)
+                {
+                    vh.PopulateUIVertex(ref vertex, q * 4 + k);
+                    vertex.position += new Vector3(offset, 0f, 0f);
+                    vh.SetUIVertex(vertex, q * 4 + k);
                 }
             }
         }

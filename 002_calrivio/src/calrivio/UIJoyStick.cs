@@ -53,6 +53,7 @@ namespace calrivio
         public JoyStickEvent onPauseOrLostFocus = new JoyStickEvent();
 
         private Vector3 m_OriginPosition;
+        private bool m_OriginSet = false;
         private Vector2 m_Direction = Vector2.zero;
         private float m_Intensity = 0f;
         private bool m_IsDraging = false;
@@ -202,9 +203,18 @@ namespace calrivio
 
         void Awake()
         {
-            if (null != Holder)
+            KeepOrigin();
+        }
+
+        /// <summary>
+        /// The holder's rest position is taken the first time a holder is there to read.
+        /// </summary>
+        private void KeepOrigin()
+        {
+            if (!m_OriginSet && null != Holder)
             {
                 m_OriginPosition = Holder.localPosition;
+                m_OriginSet = true;
             }
         }
 
@@ -231,6 +241,7 @@ namespace calrivio
             {
                 return;
             }
+            KeepOrigin();
             m_IsPressed = true;
             m_PointUpPlaySkill = true;
             m_PressCamera = eventData.pressEventCamera;
@@ -365,6 +376,7 @@ namespace calrivio
 
         private void ResetThumb()
         {
+            KeepOrigin();
             m_Direction = Vector2.zero;
             m_Intensity = 0f;
             if (null != Thumb)

@@ -50,4 +50,23 @@ namespace calrivio.protocol
         KEY_ACTION,
         MESSAGE_INFO_MAX,
     }
+
+    /// <summary>
+    /// Value types of ProtocolWrapper.GetValue; the same numbers as FieldType. It has no byte type:
+    /// TYPE_STRING takes the byte slot, read as single bytes, a UTF-8 string or a byte array.
+    /// </summary>
+    public enum ProtocolType
+    {
+        TYPE_INT = FieldType.TypeInt,
+        TYPE_UINT = FieldType.TypeUInt,
+        TYPE_STRING = FieldType.TypeByte,
+        TYPE_SHORT = FieldType.TypeInt16,
+        TYPE_USHORT = FieldType.TypeUInt16,
+        TYPE_LONG = FieldType.TypeInt64,
+        TYPE_ULONG = FieldType.TypeUInt64,
+        TYPE_BOOL = FieldType.TypeBool,
+        TYPE_FLOAT = FieldType.TypeFloat,
+        TYPE_DOUBLE = FieldType.TypeDouble,
+        TYPE_VECTOR3 = FieldType.TypeVector3,
+    }
 }

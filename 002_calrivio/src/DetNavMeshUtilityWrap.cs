@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class DetNavMeshUtilityWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("DetNavMeshUtility");
+		L.EndStaticLibs();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class SystemIOWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("SystemIO");
+		L.EndStaticLibs();
+	}
+}

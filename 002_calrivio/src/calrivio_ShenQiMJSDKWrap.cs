@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class calrivio_ShenQiMJSDKWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("ShenQiMJSDK");
+		L.EndStaticLibs();
+	}
+}

@@ -1,0 +1,14 @@
+-- The launcher's Lua entry: LauncherStart.cs calls Awake once, OnLateUpdate every frame, OnApplicationDestroy at quit.
+local lateUpdates = 0
+
+function Awake()
+    print("LauncherStart.lua: Awake")
+end
+
+function OnLateUpdate()
+    lateUpdates = lateUpdates + 1
+end
+
+function OnApplicationDestroy()
+    print("LauncherStart.lua: OnApplicationDestroy after " .. lateUpdates .. " OnLateUpdate calls")
+end
