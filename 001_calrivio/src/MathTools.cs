@@ -21,9 +21,8 @@ public static class MathTools
 
     public static float RadianToAngle(float radian)
     {
-        // The remainder uses pi, not 2 pi, so results lie only in (-180, 180): 4 radians gives
-        // about 49.2 rather than 229.2.
-        return radian % MathTools._PI / MathTools._PI * 180f;
+        // The remainder over 2 pi keeps results in (-360, 360): 4 radians gives about 229.2.
+        return radian % (2f * MathTools._PI) / MathTools._PI * 180f;
     }
 
     public static float AngleIn180(float angle)

@@ -197,8 +197,8 @@ public sealed class calrivioZipFile
 				while (len > 0)
 				{
 					int readLen = stream.Read(buf, 0, buf.Length);
-					// Read returning 0 before Size bytes arrive leaves len unchanged and the loop
-					// does not end.
+					if (readLen <= 0)
+						throw new EndOfStreamException();
 					len -= readLen;
 					outStream.Write(buf, 0, readLen);
 				}
@@ -220,9 +220,8 @@ public sealed class calrivioZipFile
 	public static calrivioZipFile Merge(calrivioZipFile oldFile, calrivioZipFile newFile)
 	{
 		Dictionary<string, bool> entries = new Dictionary<string, bool>();
-		// One shared buffer sized to the largest entry, with a minimum of 100 bytes plus 10 spare,
-		// is reused for every entry. Add only keeps a reference to it, so entries buffered before
-		// the commit all point at the same bytes.
+		// One buffer sized to the largest entry, with a minimum of 100 bytes plus 10 spare, reads
+		// every entry; Add keeps a reference until the commit, so each entry gets its own copy.
 		long maxLength = 100;
 		foreach (ZipEntry entry in oldFile.m_ZipFile)
 		{
@@ -265,7 +264,7 @@ public sealed class calrivioZipFile
 
 			// Entries that are empty or fail to read are dropped from the result.
 			if (len > 0)
-				result.Add(data.Key, buf, len);
+				result.Add(data.Key, (byte[])buf.Clone(), len);
 		}
 		result.CommitUpdate();
 		return result;

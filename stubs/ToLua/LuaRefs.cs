@@ -182,6 +182,7 @@ namespace LuaInterface
         public T CheckValue<T>() { return StackTraits<T>.Check(TopL, NextResult()); }
         public void Call()
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             PCall();
             EndPCall();
@@ -189,6 +190,7 @@ namespace LuaInterface
 
         public void Call<T1>(T1 a1)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1);
             PCall();
@@ -197,6 +199,7 @@ namespace LuaInterface
 
         public void Call<T1, T2>(T1 a1, T2 a2)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2);
             PCall();
@@ -205,6 +208,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2); Push(a3);
             PCall();
@@ -213,6 +217,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4);
             PCall();
@@ -221,6 +226,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5);
             PCall();
@@ -229,6 +235,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5, T6>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6);
             PCall();
@@ -237,6 +244,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5, T6, T7>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6); Push(a7);
             PCall();
@@ -245,6 +253,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5, T6, T7, T8>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7, T8 a8)
         {
+            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6); Push(a7); Push(a8);
             PCall();
@@ -261,12 +270,14 @@ namespace LuaInterface
 
         public R Invoke<R>()
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             return Result<R>();
         }
 
         public R Invoke<T1, R>(T1 a1)
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             Push(a1);
             return Result<R>();
@@ -274,6 +285,7 @@ namespace LuaInterface
 
         public R Invoke<T1, T2, R>(T1 a1, T2 a2)
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             Push(a1); Push(a2);
             return Result<R>();
@@ -281,6 +293,7 @@ namespace LuaInterface
 
         public R Invoke<T1, T2, T3, R>(T1 a1, T2 a2, T3 a3)
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             Push(a1); Push(a2); Push(a3);
             return Result<R>();
@@ -288,6 +301,7 @@ namespace LuaInterface
 
         public R Invoke<T1, T2, T3, T4, R>(T1 a1, T2 a2, T3 a3, T4 a4)
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4);
             return Result<R>();
@@ -295,6 +309,7 @@ namespace LuaInterface
 
         public R Invoke<T1, T2, T3, T4, T5, R>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5)
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5);
             return Result<R>();
@@ -302,6 +317,7 @@ namespace LuaInterface
 
         public R Invoke<T1, T2, T3, T4, T5, T6, R>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6)
         {
+            if (luaState == null) return default(R);
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6);
             return Result<R>();

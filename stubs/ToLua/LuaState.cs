@@ -204,6 +204,11 @@ namespace LuaInterface
             RegFunction("ToInt", EnumToInt);
             RegFunction("__tostring", ToLua.op_ToString);
             PopTable();
+            LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, LuaDLL.LUA_RIDX_GLOBALS);
+            LuaDLL.lua_pushstring(L, "typeof");
+            PushFunction(L, TypeOf);
+            LuaDLL.lua_rawset(L, -3);
+            LuaDLL.lua_pop(L, 1);
             PushHelper(L, "searcher");
             PushFunction(L, LuaFileUtils.Searcher);
             if (LuaDLL.lua_pcall(L, 1, 0, 0) != 0) throw PopError(L, 0);
@@ -529,6 +534,38 @@ namespace LuaInterface
             object o = ToLua.ToObject(L, 1);
             LuaDLL.lua_pushinteger(L, o == null ? 0 : Convert.ToInt64(o));
             return 1;
+        }
+
+        // typeof(UnityEngine.UI.Button): the System.Type of a registered class table (or of a type name)
+        static int TypeOf(IntPtr L)
+        {
+            LuaState state = Get(L);
+            Type t = null;
+            switch (LuaDLL.lua_type(L, 1))
+            {
+                case LuaTypes.LUA_TTABLE:
+                    IntPtr p = LuaDLL.lua_topointer(L, 1);
+                    foreach (var kv in state.m_classRefs)
+                        if (state.RefPointer(kv.Value) == p) { t = kv.Key; break; }
+                    if (t == null) t = ToLua.TypeOfValueClass(state.GetValueClassOfTable(L, p));
+                    break;
+                case LuaTypes.LUA_TSTRING:
+                    t = ToLua.CheckMonoType(L, 1);
+                    break;
+                case LuaTypes.LUA_TUSERDATA:
+                    object o = ToLua.ToObject(L, 1);
+                    t = o as Type ?? (o == null ? null : o.GetType());
+                    break;
+            }
+            ToLua.Push(L, t);
+            return 1;
+        }
+
+        ValueClass GetValueClassOfTable(IntPtr l, IntPtr p)
+        {
+            for (int i = 0; i < (int)ValueClass.Count; i++)
+                if (RefPointer(valueRefs[i]) == p) return (ValueClass)i;
+            return ValueClass.Count;
         }
 
         // a C# delegate pushed to Lua is called like a function

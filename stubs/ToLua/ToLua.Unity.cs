@@ -173,6 +173,24 @@ namespace LuaInterface
             return ValueClass.Count;
         }
 
+        internal static Type TypeOfValueClass(ValueClass vc)
+        {
+            switch (vc)
+            {
+                case ValueClass.Vector3: return typeof(Vector3);
+                case ValueClass.Vector2: return typeof(Vector2);
+                case ValueClass.Vector4: return typeof(Vector4);
+                case ValueClass.Quaternion: return typeof(Quaternion);
+                case ValueClass.Color: return typeof(Color);
+                case ValueClass.Ray: return typeof(Ray);
+                case ValueClass.Bounds: return typeof(Bounds);
+                case ValueClass.LayerMask: return typeof(LayerMask);
+                case ValueClass.RaycastHit: return typeof(RaycastHit);
+                case ValueClass.Touch: return typeof(Touch);
+                default: return null;
+            }
+        }
+
         internal static ValueClass GetValueClass(IntPtr L, int pos)
         {
             return S(L).GetValueClass(L, pos);

@@ -70,13 +70,13 @@ namespace LuaInterface
             {
                 if (!s_create.TryGetValue(t, out m))
                 {
-                    m = typeof(DelegateTraits<>).MakeGenericType(t).GetMethod("Create", new[] { typeof(LuaFunction), typeof(LuaTable) });
+                    m = typeof(DelegateTraits<>).MakeGenericType(t).GetMethod("Create", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(LuaFunction), typeof(LuaTable), typeof(bool) }, null);
                     s_create[t] = m;
                 }
             }
             try
             {
-                return m.Invoke(null, new object[] { func, self });
+                return m.Invoke(null, new object[] { func, self, self != null });
             }
             catch (TargetInvocationException e)
             {

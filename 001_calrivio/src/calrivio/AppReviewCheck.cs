@@ -292,8 +292,8 @@ namespace calrivio
                 return;
             }
 
-            // Any non-empty value turns this on, including "false".
-            m_useRenameFile = !string.IsNullOrEmpty(GetValue("UseRenameFile"));
+            // Only "true" (any case) turns this on.
+            m_useRenameFile = string.Compare(GetValue("UseRenameFile"), "true", true) == 0;
             try
             {
                 TextAsset tb = Resources.Load<TextAsset>("RenameFileMap");

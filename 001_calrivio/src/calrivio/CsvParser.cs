@@ -1142,10 +1142,8 @@ namespace calrivio
                     }
                     else if (ft == Types.TYPE_FLOAT)
                     {
-                        // luaL_checknumber yields a double, while find(object[]) requires a float
-                        // for float keys, so a float key always makes find return -1 before
-                        // searching.
-                        vals[i] = LuaDLL.luaL_checknumber(L, i + 2);
+                        // find(object[]) requires a float for float keys.
+                        vals[i] = (float)LuaDLL.luaL_checknumber(L, i + 2);
                     }
                     else if (ft == Types.TYPE_STRING)
                     {

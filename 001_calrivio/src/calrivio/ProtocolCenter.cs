@@ -343,8 +343,6 @@ namespace calrivio
 				break ;
 			case (int)CPP_TYPE.CPPTYPE_INT8 :
 				if( field.STRING ){
-					// Only logs a truncated string; ReadString is still called with the full
-					// count.
 					ProtocolCenter.CheckBreakedString ( buffer , offset , count ) ;
 					L.LuaPushString ( MsgConvert.ReadString(buffer , ref offset , count));
 				}else if( field.BYTES ){
@@ -375,6 +373,7 @@ namespace calrivio
 				if( field.STRING ){
 					// UINT16 strings take two bytes per character, e.g. count 10 needs 20 bytes.
 					ProtocolCenter.CheckBreakedString ( buffer , offset , count * 2 ) ;
+					if ( count * 2 > remain ) return false ;
 					L.LuaPushString ( MsgConvert.ReadUString( buffer , ref offset , count ) );
 				}else {
 					LuaDLL.lua_createtable (L.nativePointer,count, 0);
@@ -1028,10 +1027,9 @@ namespace calrivio
 										buffer.FillZeroBytes ( 4 * 3 * aryCount ) ;
 										break ;
 									case (int)CPP_TYPE.CPPTYPE_STRUCT : {
-										// Only logged: nothing is written and the method goes on,
-										// so the packet comes out shorter than the layout.
+										// Fails like a short struct table: nothing can fill the layout.
 										Debug.LogErrorFormat ("excepted struct array got nil , field : {0} in struct : {1}" , field.name , des.name ) ;
-										break ;
+										return false ;
 									}
 									}
 								}

@@ -7,8 +7,9 @@ namespace calrivio
 {
     /// <summary>
     /// The game's Lua VM, carried by the game scene's client object. On Awake it opens a state
-    /// with every C# binding, starts the looper and registers itself with BaseHelper, so that
-    /// LuaHelper reaches this state; invokers are looked up once per name and kept.
+    /// with every C# binding (the generated ones, the data-table and protocol functions), starts
+    /// the looper and registers itself with BaseHelper, so that LuaHelper reaches this state;
+    /// invokers are looked up once per name and kept.
     /// </summary>
     public class calrivioLuaClient : MonoBehaviour, ILuaClient
     {
@@ -34,6 +35,8 @@ namespace calrivio
 
             LuaBinder.Bind(luaState);
             DelegateFactory.Init();
+            CsvParser.Register(luaState);
+            ProtocolWrapper.Register(luaState);
             LuaCoroutine.Register(luaState, this);
 
             luaState.Start();
