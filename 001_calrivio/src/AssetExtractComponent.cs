@@ -209,7 +209,7 @@ public class AssetExtractComponent : MonoBehaviour
             try
             {
                 // Parent folders are created first because names may contain subdirectories.
-                CoreUtility.CheckAndCreateFolder(sandboxFilePath);
+                CoreUtility.CheckAndCreateFolder(Path.GetDirectoryName(sandboxFilePath));
                 File.WriteAllBytes(sandboxFilePath, streamFile.bytes);
             }
             catch (Exception ex)

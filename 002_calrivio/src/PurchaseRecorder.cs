@@ -25,10 +25,6 @@ public class PurchaseRecorder
 		public string orderid = string.Empty;
 		public string receipt = string.Empty;
 		public string time = string.Empty;
-		/// <summary>
-		/// sign is kept in memory and updated by UpdateData, but SaveToDisk and ReadFromDisk leave
-		/// it out, so it is lost after a restart.
-		/// </summary>
 		public string sign = string.Empty;
 	}
 
@@ -93,6 +89,7 @@ public class PurchaseRecorder
 			dataitem.orderid = (string)item["orderid"];
 			dataitem.receipt = (string)item["receipt"];
 			dataitem.time = (string)item["time"];
+			dataitem.sign = item.ContainsKey("sign") ? (string)item["sign"] : string.Empty;
 
 			Datas.Add (dataitem);
 		}
@@ -124,6 +121,7 @@ public class PurchaseRecorder
 				childItem ["orderid"] = item.orderid;
 				childItem ["receipt"] = item.receipt;
 				childItem ["time"] = item.time;
+				childItem ["sign"] = item.sign;
 
 				data.Add (childItem);
 			}

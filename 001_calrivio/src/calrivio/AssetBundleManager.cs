@@ -415,14 +415,15 @@ namespace calrivio
         {
                 calrivioLogUtil.GInfo("Begin load asset: {0} ({1}).", path, priority);
                 
-                // Until the map has loaded, every request is dropped without calling the callback,
-                // so callers waiting on it will never hear back.
+                // Until the map has loaded, every request is answered with the empty asset.
                 if (m_Asset2BundleMap == null || m_Asset2BundleMap.Count == 0)
                 {
                     if (CoreUtility.isDebugBuild)
                     {
                         Debug.LogError("[EditorOnly] Asset2Bundle 配置文件还未加载完成");
                     }
+                    if (null != callback)
+                        callback(path, EmptyAsset, userData);
 
                     return;
                 }

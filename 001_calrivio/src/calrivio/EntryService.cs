@@ -247,10 +247,8 @@ namespace calrivio
             }
 
             calrivioLogUtil.GLog("EntryService.LoadServiceEntries_OnInitalizeFinish");
-            // Listeners run before IsInitialized becomes true, so a callback that checks the flag
-            // still sees false.
-            OnInitalizeFinish.Invoke();
             IsInitialized = true;
+            OnInitalizeFinish.Invoke();
         }
 
         /// <summary>
@@ -373,8 +371,7 @@ namespace calrivio
         }
 
         /// <summary>
-        /// Lazily retries loading defaults. If no source defines "default", mDefaults stays null
-        /// and ContainsKey throws.
+        /// Lazily retries loading defaults. If no source defines "default", the result is "".
         /// </summary>
         string GetDefaultEntry(string key)
         {
@@ -382,7 +379,7 @@ namespace calrivio
             {
                 InitDefaultEntry();
             }
-            if (mDefaults.ContainsKey(key))
+            if (mDefaults != null && mDefaults.ContainsKey(key))
             {
                 return mDefaults[key];
             }

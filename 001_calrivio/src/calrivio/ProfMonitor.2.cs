@@ -584,9 +584,7 @@ namespace calrivio
                 return;
             }
 
-            // The divisor treats timestamps as 100 ns ticks, which assumes Stopwatch.Frequency is
-            // 10,000,000. For example, 25,000 ticks gives 0.0025 s.
-            double elapsed = (Stopwatch.GetTimestamp() - node.beg) / 10000000.0;
+            double elapsed = (Stopwatch.GetTimestamp() - node.beg) / (double)Stopwatch.Frequency;
             if (elapsed > node.max)
                 node.max = elapsed;
             if (elapsed < node.min)
@@ -657,7 +655,7 @@ namespace calrivio
 
             // Performs the same accounting as LeaveNode, but for the root, which LeaveNode will
             // not close.
-            double elapsed = (Stopwatch.GetTimestamp() - pi.root.beg) / 10000000.0;
+            double elapsed = (Stopwatch.GetTimestamp() - pi.root.beg) / (double)Stopwatch.Frequency;
             if (elapsed > pi.root.max)
                 pi.root.max = elapsed;
             if (elapsed < pi.root.min)

@@ -470,18 +470,12 @@ namespace calrivio
 		                        FieldDescriptor field ,
 		                        int index ){
 			if ( !field.ARRAY ) {
-				if ( !PushValue(ls , buffer , ref offset , field ) ){
-					return false ;
-				}
-				// With V3UNPACK, three values are pushed but one LuaRawSetI stores only the top
-				// one at index; the other two stay on the stack.
+				// With V3UNPACK, the three floats are stored at index as one vector, as Serialize
+				// writes them.
 				if( field.V3UNPACK ){
-					if ( !PushValue(ls , buffer , ref offset , field ) ){
-						return false ;
-					}
-					if ( !PushValue(ls , buffer , ref offset , field ) ){
-						return false ;
-					}
+					ls.Push ( MsgConvert.ReadVector3 ( buffer , ref offset ) ) ;
+				}else if ( !PushValue(ls , buffer , ref offset , field ) ){
+					return false ;
 				}
 			} else {
 				if (!PushArray(ls, buffer, ref offset, field , tbl , true )) {

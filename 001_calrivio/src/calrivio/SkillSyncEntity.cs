@@ -500,9 +500,8 @@ public class SkillSyncEntity
     {
         // Packs server_no, skill id and segment into one key. Skill ids below 10000 and segments
         // below 100 keep the parts apart. Example: server_no 7, skill 1203, segment 2 gives
-        // 7000000 + 120300 + 2 = 7120302. The multiply is done in 32-bit unsigned arithmetic
-        // before widening, so a server_no above about 4294 wraps around.
-        long unique_key = server_no * 1000000 + skillId * 100 + segment;
+        // 7000000 + 120300 + 2 = 7120302.
+        long unique_key = (long)server_no * 1000000 + skillId * 100 + segment;
         // Stores hitCount in the hundreds and hitIndex in the units. Example: 3 hits, index 1
         // gives 301. This holds only while hitIndex stays below 100.
         uint hitCountIndex = (uint)(hitCount * 100 + hitIndex);
@@ -511,7 +510,7 @@ public class SkillSyncEntity
 
     public bool IsEntityViewTargetHited(uint server_no, int skillId, int segment, int hitIndex)
     {
-        long unique_key = server_no * 1000000 + skillId * 100 + segment;
+        long unique_key = (long)server_no * 1000000 + skillId * 100 + segment;
         uint value = 0;
         // A stored value of 0 counts as not hit. That value only arises from hitCount 0 with
         // hitIndex 0.

@@ -43,15 +43,11 @@ namespace calrivio
             return PlayerPrefs.GetInt(szStr + szName);
         }
 
-        /// <summary>
-        /// A missing key returns "" and ignores def; def only reaches PlayerPrefs when the key
-        /// exists.
-        /// </summary>
         public string GetString(string szStr, string szName, string def)
         {
             if (!PlayerPrefs.HasKey(szStr + szName))
             {
-                return "";
+                return def;
             }
 
             return PlayerPrefs.GetString(szStr + szName, def);

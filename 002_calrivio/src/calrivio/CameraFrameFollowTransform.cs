@@ -31,8 +31,8 @@ namespace calrivio {
         /// </summary>
         /// <param name="audioListener">音频听取对象</param>
         public virtual void UpdateAudioListener(Transform audioListener) {
-            // The listener is put at the world origin rather than at this object.
-            audioListener.transform.position = Vector3.zero;
+            // The listener sits on the camera's local origin.
+            audioListener.transform.localPosition = Vector3.zero;
             audioListener.transform.localRotation = Quaternion.identity;
         }
     }

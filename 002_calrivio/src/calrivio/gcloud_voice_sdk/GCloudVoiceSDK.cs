@@ -11,10 +11,6 @@ namespace calrivio.gcloud_voice_sdk
     /// </summary>
     public static class GCloudVoiceSDK
     {
-        /// <summary>
-        /// Set before the engine's Init result is known, so it stays non-null after a failed Init
-        /// or an exception.
-        /// </summary>
         private static IGCloudVoice m_voiceengine;
 
         /// <summary>
@@ -32,7 +28,7 @@ namespace calrivio.gcloud_voice_sdk
         }
         /// <summary>
         /// App and server info must be set before the engine's Init. The wrappers subscribe only
-        /// when Init returns 0, and each successful call adds another subscription.
+        /// when Init returns 0, once per engine.
         /// </summary>
         public static bool Init(string appId, string appKey, string openID, string url)
         {
@@ -54,12 +50,14 @@ namespace calrivio.gcloud_voice_sdk
                 }
                 else
                 {
+                    m_voiceengine = null;
                     return false;
                 }
             }
             catch (Exception e)
             {
                 Debug.LogError("GCloudVoiceSDK Init , exception := " + e.Message);
+                m_voiceengine = null;
                 return false;
             }
 

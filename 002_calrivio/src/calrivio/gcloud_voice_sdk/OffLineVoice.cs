@@ -25,6 +25,7 @@ namespace calrivio.gcloud_voice_sdk
 
         public static void Init(IGCloudVoice voiceEngine)
         {
+            if (m_voiceengine == voiceEngine) return;
             m_voiceengine = voiceEngine;
             SubcribeCompleteEvents();
         }

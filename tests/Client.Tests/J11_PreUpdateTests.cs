@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using calrivio;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J11_PreUpdateTests
+    {
+        internal static string Md5(byte[] b)
+        {
+            return Convert.ToHexString(MD5.HashData(b)).ToLowerInvariant();
+        }
+
+        // The service entries come from the stand-in server as at start: entrylist.json -> entry.json on 127.0.0.1.
+        internal static void InitEntryService(string root, int port)
+        {
+            File.WriteAllText(Path.Combine(root, "entrylist.json"), "{\"entry\":\"http://127.0.0.1:" + port + "/entry.json\"}");
+            File.WriteAllText(Path.Combine(root, "srv/entry.json"), "{\"entry\":{\"game_entry\":\"http://127.0.0.1:{HTTP_PORT}/\",\"game_entry_bak\":\"http://127.0.0.1:{HTTP_PORT}/\"}}");
+            EntryService.sEntryListPath = Path.Combine(root, "entrylist.json");
+            var worker = BackgroundWorker.Me;
+            EntryService.Me.Initialize();
+            EngineLoop.RunUntil(() => { Thread.Sleep(5); return EntryService.IsInitialized; }, 0.02f, 400);
+            Assert.Equal("http://127.0.0.1:" + port + "/", EntryService.Me.game_entry);
+        }
+
+        [Fact]
+        public void PreUpdateThreadFetchesNewerFilesVerifiesAndLogsThem()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "j11-" + Guid.NewGuid().ToString("N"));
+            string srv = Path.Combine(root, "srv"), dest = Path.Combine(root, "data");
+            Directory.CreateDirectory(Path.Combine(srv, "android/0/7/ui"));
+            Directory.CreateDirectory(Path.Combine(srv, "android/0/6"));
+            Directory.CreateDirectory(dest);
+            byte[] a = Encoding.ASCII.GetBytes("new ui atlas"), b = Encoding.ASCII.GetBytes(new string('b', 3000));
+            File.WriteAllBytes(Path.Combine(srv, "android/0/7/ui/a.txt"), a);
+            var z = new calrivioZipFile();
+            z.Add("b.bin", b, b.Length);
+            byte[] bz = z.SaveAsBytes();
+            File.WriteAllBytes(Path.Combine(srv, "android/0/6/b.bin.zip"), bz);
+            File.WriteAllText(Path.Combine(srv, "versionlist.json"), "[{\"channel\":0,\"game\":\"http://127.0.0.1:{HTTP_PORT}/android/0/game.json\",\"game_bak\":\"http://127.0.0.1:{HTTP_PORT}/android/0/game.json\"}]");
+            string F(string file, int ver, string hash, string extra) => "{\"file\":\"" + file + "\",\"chnls\":[0],\"version\":" + ver + ",\"tar\":[\"t\"],\"hash\":\"" + hash + "\",\"size\":1" + extra + "}";
+            File.WriteAllText(Path.Combine(srv, "android/0/game.json"), "{\"version\":5,\"pre\":7,\"files\":[" +
+                F("ui/a.txt", 7, Md5(a), "") + "," + F("b.bin", 6, Md5(b), ",\"zip\":\"zip\",\"zhash\":\"" + Md5(bz) + "\",\"zsize\":1") + "," +
+                F("c.txt", 6, "x", "") + "," + F("p.txt", 6, "x", ",\"pkg\":\"obb\"") + "," + F("old.txt", 5, "x", "") + "]}");
+            File.WriteAllText(Path.Combine(dest, "downloaded"), "c.txt,2026-01-02 03:04:05,6,1\n");
+            var server = new StandInServer.GameServers(srv).Start(0, 0, 0);
+            Application.persistentDataPath = dest;
+            Type type = typeof(CoreUtility).Assembly.GetType("calrivio.PreUpdateThread");
+            object pre = type.GetProperty("Instance").GetValue(null);
+            try
+            {
+                InitEntryService(root, server.HttpPort);
+                type.GetMethod("Start").Invoke(pre, null);
+                var thread = (Thread)type.GetField("UpdateThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                // the thread waits until the network manager has counted 9 quiet seconds of frames
+                EngineLoop.SimulatedRealtime = true;
+                EngineLoop.RunFrame(3600f);
+                for (int i = 0; i < 300 && thread.IsAlive; i++)
+                {
+                    EngineLoop.RunFrame(1.1f);
+                    Thread.Sleep(20);
+                }
+                Assert.False(thread.IsAlive);
+                Assert.Equal(a, File.ReadAllBytes(Path.Combine(dest, "ui/a.txt.7")));
+                Assert.Equal(b, File.ReadAllBytes(Path.Combine(dest, "b.bin.6")));
+                Assert.False(File.Exists(Path.Combine(dest, "b.bin.zip.6.down")));
+                Assert.False(File.Exists(Path.Combine(dest, "c.txt.6")));
+                Assert.False(File.Exists(Path.Combine(dest, "p.txt.6")));
+                string[] log = File.ReadAllLines(Path.Combine(dest, "downloaded"));
+                Assert.Equal(3, log.Length);
+                Assert.StartsWith("ui/a.txt,", log[1]);
+                Assert.EndsWith(",7,1", log[1]);
+                Assert.StartsWith("b.bin,", log[2]);
+            }
+            finally
+            {
+                EngineLoop.SimulatedRealtime = false;
+                CoreUtility.StopPreupdate();
+                server.Stop();
+                Application.persistentDataPath = null;
+                EntryService.sEntryListPath = Application.persistentDataPath + "/entrylist.json";
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Threading;
+using calrivio;
+using calrivio.protocol;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J13_GameConnectionTests
+    {
+        static FieldDescriptor Field(string name, CPP_TYPE type, int count = 0)
+        {
+            var f = new FieldDescriptor { name = name, cpp_type = (int)type, count = count, array_len_field = "", struct_type = "" };
+            f.ARRAY = count > 0;
+            return f;
+        }
+
+        internal static void LoadProtocols(params StructDescriptor[] structs)
+        {
+            var gp = new GlobalProtocol();
+            foreach (var s in structs)
+                gp.StructMap[s.name] = s;
+            var w = ByteBuffer.CreateWriter();
+            gp.SaveToBinary(w, true);
+            ProtocolCenter.LoadProtocolFromBytes(w.ToBytes());
+            ByteBuffer.Release(w);
+        }
+
+        internal static object Eval(LuaState L, string expr)
+        {
+            L.DoString("__eval = " + expr);
+            return L["__eval"];
+        }
+
+        static void Pump(LuaState L, int count, int frames = 300)
+        {
+            for (int i = 0; i < frames && Convert.ToInt32(Eval(L, "#Net.got")) < count; i++)
+            {
+                Thread.Sleep(10);
+                EngineLoop.RunFrame(0.01f);
+            }
+        }
+
+        // The game's Lua client as the program joins it (BaseHelper, BackgroundWorker pumping the network) and the stand-in server.
+        static void WithClient(Action<LuaState, StandInServer.GameServers> test)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "j13-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            var server = new StandInServer.GameServers(root).Start(0, 0, 0);
+            BaseHelper.Init();
+            var worker = BackgroundWorker.Me;
+            var go = new GameObject("J13Client", typeof(calrivioLuaClient));
+            try
+            {
+                test(LuaHelper.GetLuaState(), server);
+            }
+            finally
+            {
+                CLuaConnection.SetReceive(true);
+                UnityEngine.Object.DestroyImmediate(go);
+                server.Stop();
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void LuaConnectionSendsFramedMessageAndDispatchesEchoAndPingToLua()
+        {
+            var name = Field("name", CPP_TYPE.CPPTYPE_INT8, 6);
+            name.STRING = true;
+            LoadProtocols(new StructDescriptor { name = "J13Chat", fields = new[] { Field("id", CPP_TYPE.CPPTYPE_INT32), name } },
+                new StructDescriptor { name = "J13Ping", fields = new[] { Field("tick", CPP_TYPE.CPPTYPE_INT32), Field("seq", CPP_TYPE.CPPTYPE_INT8) } });
+            WithClient((L, server) =>
+            {
+                if (ProtocolCenter.FindStructName(213, 7) == "")
+                    ProtocolCenter.FillModuleKeyList(Eval(L, "{ [213] = { [7] = 'J13Chat' }, [5] = { [13] = 'J13Ping' } }") as LuaTable);
+                L.DoString(@"
+                    CLuaConnection = require 'calrivio.CLuaConnection'
+                    Net = { got = {} }
+                    function Net.OnConnected(ip, port)
+                        Net.connected = ip .. ':' .. port
+                        local head = { DestEndPoint = 1, SrcEndPoint = 2, KeyModule = 213, KeyAction = 7 }
+                        Net.conn:SendMessage({ MESSAGE_HEAD = head, MESSAGE_BODY = { id = 42, name = 'hello' } })
+                        Net.conn:SendMessage({ MESSAGE_HEAD = { DestEndPoint = 0, SrcEndPoint = 0, KeyModule = 5, KeyAction = 13 },
+                            MESSAGE_BODY = { tick = 99, seq = 3 } })
+                        CLuaConnection.SetReceive(false)
+                    end
+                    function Net.OnRecv(module, action, t, raw)
+                        if module == 213 then table.insert(Net.got, module .. '/' .. action .. ' ' .. t.id .. ' ' .. t.name)
+                        else table.insert(Net.got, 'ping ' .. t.tick .. ' ' .. t.seq) end
+                    end
+                    Net.conn = CLuaConnection.New(Net)");
+                Assert.Equal(true, Eval(L, "Net.conn:Connect('127.0.0.1', " + server.TcpPort + ")"));
+                Pump(L, 1);
+                Assert.Equal("127.0.0.1:" + server.TcpPort, Eval(L, "Net.connected"));
+                // while receiving is held only the gateway ping answer (immediate queue) reaches Lua
+                Thread.Sleep(100);
+                Pump(L, 2, 5);
+                Assert.Equal("ping 99 3", Eval(L, "Net.got[1]"));
+                Assert.Equal(1L, Convert.ToInt64(Eval(L, "#Net.got")));
+                L.DoString("CLuaConnection.SetReceive(true)");
+                Pump(L, 2);
+                Assert.Equal("213/7 42 hello", Eval(L, "Net.got[2]"));
+                Assert.True(server.Messages.TryDequeue(out byte[] chat));
+                Assert.Equal(6 + 4 + 6, chat.Length);
+                Assert.Equal(new byte[] { 2, 1, 213, 0, 7, 0, 42, 0, 0, 0 }, chat[..10]);
+
+                L.DoString("Net.conn:Close()");
+                Assert.Equal(false, Eval(L, "Net.conn.valid"));
+            });
+        }
+
+        [Fact]
+        public void ConnectFailureAndServerCloseReachLuaAndDropTheConnection()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int closedPort = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            WithClient((L, server) =>
+            {
+                L.DoString(@"
+                    CLuaConnection = require 'calrivio.CLuaConnection'
+                    Net = { got = {} }
+                    function Net.OnConnected(ip, port) table.insert(Net.got, 'connected') end
+                    function Net.OnError(code) table.insert(Net.got, 'error ' .. code) end
+                    function Net.OnClose() table.insert(Net.got, 'close') end
+                    Net.conn = CLuaConnection.New(Net)
+                    Net.conn:Connect('127.0.0.1', " + closedPort + ")");
+                Pump(L, 1);
+                Assert.Equal("error 1", Eval(L, "Net.got[1]"));
+                Assert.Equal(false, Eval(L, "Net.conn.isConnected"));
+                L.DoString("Net.conn:Connect('127.0.0.1', " + server.TcpPort + ")");
+                Pump(L, 2);
+                Assert.Equal("connected", Eval(L, "Net.got[2]"));
+                server.Stop();
+                Pump(L, 3);
+                Assert.Equal("close", Eval(L, "Net.got[3]"));
+                Assert.Equal(false, Eval(L, "Net.conn.valid"));
+            });
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using calrivio;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J31_PlatformSdkTests
+    {
+        [Fact]
+        public void SdkCallsFromLuaAnswerUnavailableOffAndroidAndLoginsReachSdkMgr()
+        {
+            BaseHelper.Init();
+            var go = new GameObject("J31Client", typeof(calrivioLuaClient));
+            var sdkObject = new GameObject("PlatformSdkCallback");
+            sdkObject.AddComponent(typeof(NiPlatformSDK).Assembly.GetType("calrivio.PlatformSdkCallback"));
+            try
+            {
+                LuaState L = LuaHelper.GetLuaState();
+                L.DoString(@"
+                    logins = {}
+                    SDKMgr = {
+                        OnSdkLoginSuccess = function(json) table.insert(logins, json) end,
+                        OnSdkPaySuccess = function(json) error('paid without a store') end,
+                        OnSdkLogout = function(json) error('script fault ' .. json) end,
+                    }
+                    calrivio.NiPlatformSDK.SdkInit()
+                    calrivio.NiPlatformSDK.SdkLogin()
+                    calrivio.NiPlatformSDK.SdkPPP(1, 2, 'u', 60, 'gem', 'order-1', 'sign', 'gem60')
+                    calrivio.QtPlatformSDK.SdkLogin()
+                    calrivio.QtPlatformSDK.SdkPPP('{}')
+                    LpPlatformSDK.SdkLogin()
+                    LpPlatformSDK.SdkPPP('gem', 'p', 'pass', 's1', 'r1')
+                    ids = '[' .. calrivioLuaAndroid.ANDROID_ID .. calrivioLuaAndroid.DeviceId_IMEI .. ']'
+                    flags = tostring(calrivio.NiPlatformSDK.Sdk_isEmulator()) .. tostring(calrivioLuaAndroid.assetExists('a.txt'))
+                    activity = tostring(calrivioLuaAndroid.unityPlayerActivity)
+                    calrivio.QH360PcPlatformSDK.SdkLogin('|')
+                    QQGamePcPlatformSDK.Login()");
+                Assert.Equal("[]", L["ids"]);
+                Assert.Equal("falsefalse", L["flags"]);
+                Assert.Equal("nil", L["activity"]);
+                string[] args = Environment.GetCommandLineArgs();
+                Assert.Equal(2L, Convert.ToInt64(L.GetTable("logins").Length));
+                Assert.Equal(LitJson.JsonMapper.ToJson(new { dLen = args.Length, dMsg = string.Join("|", args, 1, args.Length - 1) }), J13_GameConnectionTests.Eval(L, "logins[1]"));
+
+                // the Java side reports through UnitySendMessage; a failing Lua handler does not escape
+                sdkObject.SendMessage("OnSdkLoginSuccess", "{\"uid\":\"7\"}");
+                sdkObject.SendMessage("OnSdkLogout", "{}");
+                Assert.Equal("{\"uid\":\"7\"}", J13_GameConnectionTests.Eval(L, "logins[3]"));
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(sdkObject);
+                UnityEngine.Object.DestroyImmediate(go);
+            }
+        }
+    }
+}

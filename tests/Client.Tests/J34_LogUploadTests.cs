@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using calrivio;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J34_LogUploadTests
+    {
+        static readonly FieldInfo Upload = typeof(calrivioLogUtil).GetField("ms_Upload", BindingFlags.NonPublic | BindingFlags.Static);
+
+        static bool Frames(Func<bool> until)
+        {
+            return EngineLoop.RunUntil(() => { Thread.Sleep(5); return until(); }, 0.02f, 1000);
+        }
+
+        [Fact]
+        public void MatchingRuleUploadsLogLinesToTheLogServerAndRunsItsCommands()
+        {
+            var data = new DataFolder();
+            data.Write("server/logservice.json", "{\"upload\":[{\"uid\":\"other\",\"server-ip\":\"127.0.0.2\"}," +
+                "{\"uid\":\"J34User\",\"end-at\":\"2001-01-01 10:00\"},{\"uid\":\"j34user\",\"start-at\":\"2001/1/2\",\"server-group\":3,\"loglevel\":2}]," +
+                "\"servers\":[{\"id\":1,\"server\":[{\"ip\":\"127.0.0.3\"}]},{\"id\":3,\"server\":[{\"ip\":\"127.0.0.1\",\"port\":{LOG_PORT}}]}]}");
+            var server = new StandInServer.GameServers(Path.Combine(data.Root, "server")).Start(0, 0, 0);
+            data.Write("BinaryAssets/entrylist.json", "{\"entry\":\"served.json\"}");
+            data.Write("BinaryAssets/served.json", "{\"entry\":{\"logservice\":\"http://127.0.0.1:" + server.HttpPort + "/logservice.json\"}}");
+            eLogLevel oldLevel = calrivioLogUtil.LogLevel;
+            var upload = new calrivioLogUpload();
+            string[] got = null;
+            try
+            {
+                typeof(EntryService).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                EntryService.Me.Initialize();
+                BaseHelper.Init();
+                Upload.SetValue(null, upload);
+                calrivioLogUpload.SetKeyValue("uid", "j34user");
+                calrivioLogUpload.Register("j34echo", a => got = a);
+                Assert.NotNull(BackgroundWorker.Me);
+
+                Assert.True(Frames(() => server.LogLines.Contains("@uuid j34user")));
+                Assert.Equal(eLogLevel.LL_LOG, calrivioLogUtil.LogLevel);
+                calrivioLogUtil.GLog("j34 marker line");
+                Assert.True(Frames(() => server.LogLines.Any(l => l.EndsWith("j34 marker line"))));
+                server.SendLogLine("@j34echo a b");
+                server.SendLogLine("@unknown x");
+                Assert.True(Frames(() => got != null));
+                Assert.Equal(new[] { "a", "b" }, got);
+            }
+            finally
+            {
+                typeof(calrivioLogUpload).GetMethod("StopUploadLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(upload, null);
+                Upload.SetValue(null, null);
+                calrivioLogUtil.LogLevel = oldLevel;
+                typeof(EntryService).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                EntryService.IsInitialized = false;
+                server.Stop();
+                data.Dispose();
+            }
+        }
+    }
+}

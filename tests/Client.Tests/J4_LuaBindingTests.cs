@@ -1,0 +1,43 @@
+using System;
+using calrivio;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J4_LuaBindingTests
+    {
+        const string Chunk = @"
+eager = calrivio.EntryService.Me.serviceEntry == calrivio.EntryService.Me.serviceEntry and calrivio.Localization ~= nil
+lazyBefore = rawget(_G, 'calrivioZipFile') == nil
+count = calrivioZipFile.New().Count
+hits = 0
+calrivio.EntryService.OnInitalizeFinish:AddListener(function() hits = hits + 1 end)
+ok, err = pcall(function()
+    local z = calrivioZipFile.New('not a zip')
+end)
+";
+
+        [Fact]
+        public void BoundStateReachesWrapsLoadsPreloadsCallsLuaDelegatesAndRaisesCSharpErrors()
+        {
+            var L = BoundLua.New();
+            try
+            {
+                L.DoString(Chunk, "j4");
+                Assert.Equal(true, L["eager"]);
+                Assert.Equal(true, L["lazyBefore"]);
+                Assert.Equal(0L, Convert.ToInt64(L["count"]));
+                EntryService.OnInitalizeFinish.Invoke();
+                EntryService.OnInitalizeFinish.Invoke();
+                Assert.Equal(2L, Convert.ToInt64(L["hits"]));
+                Assert.Equal(false, L["ok"]);
+                Assert.Contains("j4:8:", (string)L["err"]);
+            }
+            finally
+            {
+                EntryService.OnInitalizeFinish.RemoveAllListeners();
+                L.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Threading;
+using calrivio;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J6_AssetLoadingTests
+    {
+        [Fact]
+        public void LuaLoadsBinaryAssetsCountsReferencesAndReleasesThem()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "j6-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "BinaryAssets/cfg"));
+            File.WriteAllText(Path.Combine(root, "BinaryAssets/cfg/a.bytes"), "table a");
+            Directory.CreateDirectory(Path.Combine(root, "stream/BinaryAssets"));
+            Application.persistentDataPath = root;
+            Application.streamingAssetsPath = Path.Combine(root, "stream");
+            UnityPath.Init();
+            BaseHelper.Init();
+            if (!GResources.isValid)
+                GResources.Initalize(new AssetReleaseLoader());
+            SpinWait.SpinUntil(() => AssetBundleManager.isSandBoxFileCached && AssetBundleManager.isBundleBinaryFileCached, 2000);
+            var go = new GameObject("J6Client", typeof(calrivioLuaClient));
+            try
+            {
+                LuaState L = LuaHelper.GetLuaState();
+                Func<string, object> eval = e => J13_GameConnectionTests.Eval(L, e);
+                L.DoString(@"
+                    G = calrivio.GResources
+                    got = {}
+                    G.LoadBinaryAsync('cfg/a.bytes', function(p, buf, ud) got.bin = p .. '|' .. tostring(buf) .. '|' .. ud end, 'u1')
+                    G.LoadAsync('ui/panel.prefab', typeof(UnityEngine.GameObject), function(p, o, ud) got.res = p .. '|' .. tostring(o) .. '|' .. ud end, 'u2', 0)");
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return eval("got.bin") != null; }, 0.02f, 300);
+                Assert.Equal("cfg/a.bytes|table a|u1", eval("got.bin"));
+                Assert.Equal("ui/panel.prefab|nil|u2", eval("got.res"));
+                Assert.Equal(true, eval("G.IsAssetLoaded('cfg/a.bytes')"));
+
+                // references held by an asset-ref component and by Lua keep the asset; the last release lets it go
+                Assert.Equal(1L, Convert.ToInt64(eval("G.AddReferenceCount('cfg/a.bytes')")));
+                var holder = new GameObject("J6Holder").AddComponent<CalrivioAssetRefComponent>();
+                holder.AssignThisObject("cfg/a.bytes");
+                L.DoString("G.DecReferenceCount('cfg/a.bytes', 0) G.UnloadUnusedAssets(false)");
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(true, eval("G.IsAssetLoaded('cfg/a.bytes')"));
+                UnityEngine.Object.DestroyImmediate(holder.gameObject);
+                L.DoString("G.UnloadUnusedAssets(false)");
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(false, eval("G.IsAssetLoaded('cfg/a.bytes')"));
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(go);
+                Application.persistentDataPath = null;
+                Application.streamingAssetsPath = null;
+                UnityPath.Init();
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}

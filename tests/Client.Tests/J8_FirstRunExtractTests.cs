@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J8_FirstRunExtractTests
+    {
+        static bool? Extract(params string[] lists)
+        {
+            bool? result = null;
+            var go = new GameObject("J8Extract");
+            try
+            {
+                AssetExtractComponent.ExtractAndVerify(go, lists, true, "extract", ok => result = ok);
+                EngineLoop.RunUntil(() => { System.Threading.Thread.Sleep(5); return result != null; }, 0.02f, 400);
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(go);
+            }
+            return result;
+        }
+
+        [Fact]
+        public void ShippedFilesAreCopiedOnceThenOnlyChangedOnes()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "j8-" + Guid.NewGuid().ToString("N"));
+            string stream = Path.Combine(root, "stream"), sandbox = Path.Combine(root, "sandbox");
+            Directory.CreateDirectory(Path.Combine(stream, "sub"));
+            File.WriteAllText(Path.Combine(stream, "list.txt"), "FILELISTVERSION:3\na.txt:h1\nsub/b.txt:h2");
+            File.WriteAllText(Path.Combine(stream, "a.txt"), "A");
+            File.WriteAllText(Path.Combine(stream, "sub/b.txt"), "B");
+            BaseHelper.Init();
+            Application.streamingAssetsPath = stream;
+            Application.persistentDataPath = sandbox;
+            try
+            {
+                Assert.True(Extract("list.txt"));
+                Assert.Equal("A", File.ReadAllText(Path.Combine(sandbox, "a.txt")));
+                Assert.Equal("B", File.ReadAllText(Path.Combine(sandbox, "sub/b.txt")));
+                Assert.Equal(File.ReadAllText(Path.Combine(stream, "list.txt")), File.ReadAllText(Path.Combine(sandbox, "list.txt")));
+
+                // same version: only the file whose hash differs is copied again
+                File.WriteAllText(Path.Combine(sandbox, "list.txt"), "FILELISTVERSION:3\na.txt:h1\nsub/b.txt:old");
+                File.WriteAllText(Path.Combine(sandbox, "a.txt"), "kept");
+                File.WriteAllText(Path.Combine(sandbox, "sub/b.txt"), "stale");
+                Assert.True(Extract("list.txt"));
+                Assert.Equal("kept", File.ReadAllText(Path.Combine(sandbox, "a.txt")));
+                Assert.Equal("B", File.ReadAllText(Path.Combine(sandbox, "sub/b.txt")));
+
+                // an older sandbox list copies everything
+                File.WriteAllText(Path.Combine(sandbox, "list.txt"), "FILELISTVERSION:2\na.txt:h1\nsub/b.txt:h2");
+                Assert.True(Extract("list.txt"));
+                Assert.Equal("A", File.ReadAllText(Path.Combine(sandbox, "a.txt")));
+
+                // a missing or unversioned shipped list fails the run
+                Assert.False(Extract("missing.txt"));
+                File.WriteAllText(Path.Combine(stream, "bad.txt"), "a.txt:h1");
+                Assert.False(Extract("bad.txt"));
+            }
+            finally
+            {
+                Application.streamingAssetsPath = null;
+                Application.persistentDataPath = null;
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Text;
+using System.Threading;
+using calrivio;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class J9_MiniClientDownloadTests
+    {
+        [Fact]
+        public void MiniClientFetchesVerifiesAndUnzipsAssetsAndAsksLuaOnFailure()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "j9-" + Guid.NewGuid().ToString("N"));
+            string srv = Path.Combine(root, "srv"), dest = Path.Combine(root, "data");
+            string assets = Path.Combine(srv, "android/1005/assets");
+            Directory.CreateDirectory(Path.Combine(assets, "ui"));
+            Directory.CreateDirectory(dest);
+            byte[] a = Encoding.ASCII.GetBytes("bundle a"), b = Encoding.ASCII.GetBytes(new string('b', 4000));
+            File.WriteAllBytes(Path.Combine(assets, "ui/a.bundle"), a);
+            File.WriteAllBytes(Path.Combine(assets, "bad.bundle"), a);
+            var z = new calrivioZipFile();
+            z.Add("b.bundle", b, b.Length);
+            byte[] bz = z.SaveAsBytes();
+            File.WriteAllBytes(Path.Combine(assets, "b.bundle"), bz);
+            string F(string file, string hash, string extra) => "{\"file\":\"" + file + "\",\"tar\":[\"t\"],\"size\":1,\"hash\":\"" + hash + "\"" + extra + "}";
+            File.WriteAllText(Path.Combine(assets, "assets.json"), "{\"version\":\"3\",\"files\":[" + F("ui/a.bundle", J11_PreUpdateTests.Md5(a), "") + "," +
+                F("b.bundle", J11_PreUpdateTests.Md5(b), ",\"zip\":\"zip\",\"zsize\":\"1\",\"zhash\":\"" + J11_PreUpdateTests.Md5(bz) + "\"") + "," +
+                F("bad.bundle", "0123", "") + "," + F("gone.bundle", "0123", "") + "]}");
+            File.WriteAllText(Path.Combine(srv, "versionlist.json"), "[{\"channel\":0,\"game\":\"http://127.0.0.1:{HTTP_PORT}/android/1005/\"}]");
+            var server = new StandInServer.GameServers(srv).Start(0, 0, 0);
+            Application.persistentDataPath = dest;
+            BaseHelper.Init();
+            TSingleton<GameIni>.Me.SetInt("MiniClient", 1);
+            var go = new GameObject("J9Client", typeof(calrivioLuaClient));
+            var results = new ConcurrentDictionary<string, bool>();
+            try
+            {
+                go.GetComponent<calrivioLuaClient>().LoginWindowLoaded = true;
+                LuaState L = LuaHelper.GetLuaState();
+                L.DoString("failed = 0 function OnAssetDownloadFailed() failed = failed + 1 end");
+                AppReviewCheck.LoadAppReview();
+                J11_PreUpdateTests.InitEntryService(root, server.HttpPort);
+                BaseHelper.StartMiniClient();
+                foreach (string name in new[] { "ui/a.bundle", "b.bundle", "bad.bundle", "gone.bundle" })
+                    AssetDownloadThread.Me.Download(name, 10, (path, ok) => results[path] = ok);
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(J13_GameConnectionTests.Eval(L, "failed")) > 0; }, 0.02f, 500);
+                Assert.Equal(1, Convert.ToInt32(J13_GameConnectionTests.Eval(L, "failed")));
+                AssetDownloadThread.Me.OnDownloadCancel();
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return results.Count == 4; }, 0.02f, 500);
+                Assert.True(results["ui/a.bundle"]);
+                Assert.True(results["b.bundle"]);
+                Assert.False(results["bad.bundle"]);
+                Assert.False(results["gone.bundle"]);
+                Assert.Equal(a, File.ReadAllBytes(Path.Combine(dest, "ui/a.bundle")));
+                Assert.Equal(b, File.ReadAllBytes(Path.Combine(dest, "b.bundle")));
+                Assert.False(File.Exists(Path.Combine(dest, "bad.bundle")));
+                Assert.False(File.Exists(Path.Combine(dest, "bad.bundle.down")));
+                Assert.False(File.Exists(Path.Combine(dest, "b.bundle.zip")));
+            }
+            finally
+            {
+                AssetDownloadThread.Me.Stop();
+                TSingleton<GameIni>.Me.SetInt("MiniClient", 0);
+                UnityEngine.Object.DestroyImmediate(go);
+                server.Stop();
+                Application.persistentDataPath = null;
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
