@@ -117,5 +117,78 @@ namespace Client.Tests
                 EngineLoop.Reset();
             }
         }
+
+        [Fact]
+        public void TreeViewAddsAndExpandsItems()
+        {
+            GameObject template = new GameObject("Item", typeof(RectTransform));
+            template.AddComponent<Button>();
+            RectTransform check = Rect("Check", template.transform);
+            check.gameObject.AddComponent<Toggle>();
+            template.SetActive(false);
+
+            GameObject treeGo = new GameObject("Tree", typeof(RectTransform));
+            TreeViewControl tree = treeGo.AddComponent<TreeViewControl>();
+            tree.Template = template;
+            tree.TreeItems = Rect("Items", treeGo.transform);
+            tree.ItemHeight = 30;
+            tree.HorizontalItemSpace = 20;
+
+            TreeViewItem a = tree.InsertTreeViewItem(null);
+            a.ItemName = "A";
+            TreeViewItem b = tree.InsertTreeViewItem(null);
+            b.ItemName = "B";
+            TreeViewItem a1 = tree.InsertTreeViewItem(a);
+            a1.ItemName = "A1";
+
+            Assert.False(a.IsLeafNode);
+            Assert.True(a1.IsLeafNode);
+            Assert.Same(a, a1.GetParent());
+            Assert.Equal(1, a1.GetHierarchy());
+            Assert.Same(a1, a.GetChildrenByItemName("A1"));
+            Assert.False(a1.gameObject.activeSelf);
+            Assert.Equal(-30f, b.transform.localPosition.y, 3);
+
+            List<GameObject> expanded = new List<GameObject>();
+            tree.onExpandingItemEvent.AddListener(go => expanded.Add(go));
+            a.GetComponent<Button>().onClick.Invoke();
+            Assert.True(a.IsExpanding);
+            Assert.True(a1.gameObject.activeSelf);
+            Assert.Equal(20f, a1.transform.localPosition.x, 3);
+            Assert.Equal(-30f, a1.transform.localPosition.y, 3);
+            Assert.Equal(-60f, b.transform.localPosition.y, 3);
+            Assert.Equal(new[] { a.gameObject }, expanded);
+
+            a1.GetComponentInChildren<Toggle>().isOn = true;
+            Assert.True(tree.ItemIsCheck("A1"));
+            Assert.Equal(new[] { "A1" }, tree.ItemsIsCheck());
+
+            tree.DestroyTreeViewItems();
+            Assert.Empty(tree.ItemsIsCheck());
+            Object.DestroyImmediate(treeGo);
+            Object.DestroyImmediate(template);
+        }
+
+        [Fact]
+        public void WindowBehaviourFiresItsEvents()
+        {
+            GameObject go = new GameObject("Window");
+            go.SetActive(false);
+            UIWindowBehaviour window = go.AddComponent<UIWindowBehaviour>();
+            List<string> events = new List<string>();
+            window.onEnable.AddListener(() => events.Add("enable"));
+            window.onDisable.AddListener(() => events.Add("disable"));
+            window.onRecycle.AddListener(() => events.Add("recycle"));
+            window.onDestroy.AddListener(() => events.Add("destroy"));
+
+            go.SetActive(true);
+            go.SetActive(false);
+            window.ManualRecycle();
+            Sprite sprite = Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), Vector2.zero);
+            window.AddCachedAsset("ui/icon.png", sprite);
+            Assert.Same(sprite, window.GetCachedAsset("ui/icon.png"));
+            Object.DestroyImmediate(go);
+            Assert.Equal(new[] { "enable", "disable", "recycle", "destroy" }, events);
+        }
     }
 }
