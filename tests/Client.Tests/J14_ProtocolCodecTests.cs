@@ -69,14 +69,14 @@ namespace Client.Tests
             try
             {
                 Assert.Equal("J14Msg", ProtocolCenter.FindStructName(31, 2));
-                byte[] packet = Encode(L, "{ id = -9, n = 2, items = { 300, -4 }, name = 'abc', wname = '龙武', subs = { { a = 1, b = 0.5 }, { a = 2, b = 1.5 } } }");
+                byte[] packet = Encode(L, "{ id = -9, n = 2, items = { 300, -4 }, name = 'abc', wname = '你好', subs = { { a = 1, b = 0.5 }, { a = 2, b = 1.5 } } }");
                 // [u16 length][head 6][id 4][n 2][items 2*2][name 6][wname 3*2][subs 2*(8+4)]
                 Assert.Equal(2 + 6 + 4 + 2 + 4 + 6 + 6 + 24, packet.Length);
                 Assert.Equal(packet.Length - 2, BitConverter.ToUInt16(packet, 0));
                 Assert.Equal(new byte[] { 4, 3, 31, 0, 2, 0 }, packet[2..8]);
                 Assert.True(Decode(L, packet[2..]));
                 L.DoString("r = table.concat({ d.id, d.n, d.items[1], d.items[2], d.name, d.wname, tostring(d.subs[2][1]), d.subs[2][2] }, ',')");
-                Assert.Equal("-9,2,300,-4,abc,龙武,2,1.5", L["r"]);
+                Assert.Equal("-9,2,300,-4,abc,你好,2,1.5", L["r"]);
 
                 // an unpacked vector in an array-mode struct keeps all three floats in its slot
                 byte[] v = new byte[6 + 13];
