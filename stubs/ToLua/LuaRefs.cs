@@ -190,7 +190,7 @@ namespace LuaInterface
 
         public void Call<T1>(T1 a1)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1);
             PCall();
@@ -199,7 +199,7 @@ namespace LuaInterface
 
         public void Call<T1, T2>(T1 a1, T2 a2)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2);
             PCall();
@@ -208,7 +208,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2); Push(a3);
             PCall();
@@ -217,7 +217,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4);
             PCall();
@@ -226,7 +226,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5);
             PCall();
@@ -235,7 +235,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5, T6>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6);
             PCall();
@@ -244,7 +244,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5, T6, T7>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6); Push(a7);
             PCall();
@@ -253,7 +253,7 @@ namespace LuaInterface
 
         public void Call<T1, T2, T3, T4, T5, T6, T7, T8>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7, T8 a8)
         {
-            if (luaState == null) return; // an unbound function (e.g. an empty invoker): nothing to call
+            if (luaState == null) return;
             BeginPCall();
             Push(a1); Push(a2); Push(a3); Push(a4); Push(a5); Push(a6); Push(a7); Push(a8);
             PCall();
