@@ -18,7 +18,7 @@ namespace Client.Tests
             var server = new StandInServer.GameServers(root).Start(0, 0, 0);
             try
             {
-                L.DoString("url = 'http://127.0.0.1:" + server.HttpPort + "' dir = [[" + Path.Combine(root, "out") + "]] got = {} H = calrivio.HttpDownloadThread " + chunk + " H.Start()");
+                L.DoString("url = 'http://127.0.0.1:" + server.HttpPort + "' dir = [[" + Path.Combine(root, "out") + "]] got = {} H = calrivio.HttpDownloadThread H.Start() " + chunk);
                 var worker = BackgroundWorker.Me;
                 for (int i = 0; i < 500; i++)
                 {
@@ -69,8 +69,11 @@ namespace Client.Tests
                         H.UnzipFile(dir .. '/pack.zip', 'dir/a.txt', dir .. '/x/a.txt', function(n, e) got.a = n .. '|' .. e end)
                         H.UnzipFile(dir .. '/pack.zip', 'none.txt', dir .. '/x/n.txt', function(n, e) got.n = e end)
                         H.EndUnzipFile(dir .. '/pack.zip')
-                    end)",
-                    "got.big ~= nil and got.a ~= nil and got.n ~= nil", root);
+                    end)
+                    H.Finish(true, function() got.fin = got.big ~= nil and got.a ~= nil and got.n ~= nil end)",
+                    "got.fin ~= nil", root);
+                Assert.True((bool)L["got.fin"]);
+                Assert.False(HttpDownloadThread.IsStarted);
                 Assert.Equal("", (string)L["got.small"]);
                 Assert.Equal("hello small", File.ReadAllText(Path.Combine(root, "out/small.txt")));
                 Assert.Equal("", (string)L["got.big"]);

@@ -81,6 +81,27 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void MoveCommandSearchesItsRouteOverFrames()
+        {
+            EngineLoop.Reset();
+            BaseHelper.Init();
+            var manager = new GameObject("LuaCsharpAgentManager").AddComponent<LuaCsharpAgentManager>();
+            using (var L = BoundLua.New())
+            {
+                L.DoString(@"
+                    M = { runCSharpCL = function() end }
+                    cmd = calrivio.CommandMoveBase_CSharp.New(M)
+                    cmd:ReceiveLuaEvent(0, 0, 0, 5, 0, 0)");
+                Assert.Equal(LuaCsharpAgentState.Loading, ((CommandMoveBase_CSharp)L["cmd"]).mState);
+                for (int i = 0; i < 6; i++) EngineLoop.RunFrame(0.02f);
+                // no navigation mesh here: the search ends without a route and leaves the result to report
+                Assert.Equal(LuaCsharpAgentState.Loaded, ((CommandMoveBase_CSharp)L["cmd"]).mState);
+                Assert.Null(((CommandMoveBase_CSharp)L["cmd"]).mPathList);
+            }
+            EngineLoop.Reset();
+        }
+
+        [Fact]
         public void EntityFollowsItsPathOverFramesAndStops()
         {
             GameHost.Start();

@@ -17,7 +17,7 @@ namespace calrivio
     public class CConnection : IConnection
     {
         private const int MAX_NET_BUFFER = 1024 * 128;	//缓冲最大长度
-        private static byte[] m_CopyData;
+        private byte[] m_CopyData;
 
         //=====================================================================
         // TcpKeepAlive
@@ -510,6 +510,12 @@ namespace calrivio
                     m_InfoList.Push(EMNetErrorCode.NetErrorCode_Recv);
                 }
                 m_bConnected = false;
+            }
+            catch (Exception E)
+            {
+                // a local Close while a receive is pending: Unity logs what a socket thread throws and goes on,
+                // .NET would end the process
+                calrivioLogUtil.GException(E, "CConnection::OnRecvData on a closed connection ");
             }
         }
         private void ResetRecvBuff()

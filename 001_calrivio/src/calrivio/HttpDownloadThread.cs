@@ -245,7 +245,9 @@ namespace calrivio
 
             try {
                 RunUpdate();
-                RunNext();
+                if (!RunNext() && mDownloaded.Count == 0) {
+                    DoFinish();
+                }
 
             }catch(Exception e) {
                 calrivioLogUtil.GException(e, e.Message);

@@ -13,8 +13,6 @@ namespace calrivio
         Inactive,
         Loading,
         Loaded,
-        FINDING_PATH,
-        RUNNING_SCRIPT,
     }
 
     //For LuaJIT-3rdparty.LuaCsharpAgent.cs

@@ -27,8 +27,8 @@ namespace calrivio
             foreach (CommandMoveBase_CSharp sharp in mCommandMoveBase_CSharpList)
             {
                 // Only commands whose search has finished are reported; a command still in
-                // FINDING_PATH is skipped until its coroutine flips the state.
-                if (null != sharp && sharp.mState == LuaCsharpAgentState.RUNNING_SCRIPT)
+                // Loading is skipped until its coroutine flips the state.
+                if (null != sharp && sharp.mState == LuaCsharpAgentState.Loaded)
                 {
                     sharp.SendLuaEvent();
                 }
@@ -63,9 +63,9 @@ namespace calrivio
         /// </summary>
         private IEnumerator updateCoroutine(CommandMoveBase_CSharp sharp)
         {
-            // A command that is not in FINDING_PATH is ignored, so the coroutine ends after one
+            // A command that is not in Loading is ignored, so the coroutine ends after one
             // frame with nothing changed.
-            if (null != sharp && sharp.mState == LuaCsharpAgentState.FINDING_PATH)
+            if (null != sharp && sharp.mState == LuaCsharpAgentState.Loading)
             {
                 NavMeshPath pNavMeshPath = null;
                 // Cleared first so a failed search leaves null rather than the previous route.
@@ -130,7 +130,7 @@ namespace calrivio
 
                 // The state changes even when no path was found, so Update will keep sending
                 // events for this command from now on.
-                sharp.mState = LuaCsharpAgentState.RUNNING_SCRIPT;
+                sharp.mState = LuaCsharpAgentState.Loaded;
                 // An empty or missing path sends no event here; Update sends one on the next
                 // frame.
                 if (null != sharp.mPathList && sharp.mPathList.Length > 0)
@@ -148,7 +148,7 @@ namespace calrivio
         /// </summary>
         private IEnumerator updateCoroutineLong(CommandMoveBase_CSharp sharp)
         {
-            if (null != sharp && sharp.mState == LuaCsharpAgentState.FINDING_PATH)
+            if (null != sharp && sharp.mState == LuaCsharpAgentState.Loading)
             {
                 NavMeshPath pNavMeshPath = null;
                 List<INavGraphNode> navGraphList = null;
@@ -239,7 +239,7 @@ namespace calrivio
                     CommandMoveBase_CSharp.msMapId = PrefabLoadExhibition.Me.mCurrentMapId;
                 }
 
-                sharp.mState = LuaCsharpAgentState.RUNNING_SCRIPT;
+                sharp.mState = LuaCsharpAgentState.Loaded;
                 if (null != sharp.mLongPathList && sharp.mLongPathList.Length > 0)
                 {
                     sharp.SendLuaEvent();
