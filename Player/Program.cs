@@ -80,7 +80,7 @@ namespace Player
         }
 
         // What the start scene holds: the launcher canvas (CanvasScaler, Background, LauncherWindow with its
-        // texts and slider, the hidden ConfirmPopWindow), then the launcher object with LauncherStart.
+        // texts and slider, the hidden ConfirmPopWindow), then the launcher object with LauncherStart and the SDK receiver.
         static void LoadStartScene()
         {
             var canvas = new GameObject("UILauncherCanvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler));
@@ -109,6 +109,11 @@ namespace Player
             };
 
             new GameObject("Launcher").AddComponent<LauncherStart>();
+
+            // the receiver of the SDKs' UnitySendMessage("MainObject", ...) answers, kept across scene loads
+            var receiver = new GameObject("MainObject");
+            receiver.AddComponent(typeof(LauncherStart).Assembly.GetType("calrivio.PlatformSdkCallback", true));
+            UnityEngine.Object.DontDestroyOnLoad(receiver);
         }
 
         static GameObject Child(GameObject parent, string name, params Type[] components)

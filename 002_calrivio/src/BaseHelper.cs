@@ -85,6 +85,7 @@ public class BaseHelper : ILuaConst
         calrivioLogUtil.GInfo("streamingAssetsPath=" + Application.streamingAssetsPath);
 
         ClientHelper.Instance = new RocketClient();
+        GResources.Initalize(new AssetReleaseLoader());
         LuaHelper.luaConst = new BaseHelper();
 
         // The delegates are cached in static fields so later Init calls install the same

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace Client.Tests
 {
-    // The game's own start-up wiring for entity tests: BaseHelper.Init, a calrivioLuaClient VM and the
+    // The game's own start-up wiring for entity tests: BaseHelper.Init, the game's client object and the
     // shared entity view prefab the host keeps under Resources (an object carrying EntityViewComponent).
     static class GameHost
     {
@@ -18,7 +18,40 @@ namespace Client.Tests
             GameObject prefab = new GameObject("SharedEntityViewPrefab");
             prefab.AddComponent<EntityViewComponent>();
             s_Prefab.SetValue(null, prefab);
-            return new GameObject("LuaClient").AddComponent<calrivioLuaClient>();
+            return Client();
+        }
+
+        // The game's client object as the program creates it: the shipped launcher script's Awake, run in a launcher VM,
+        // adds it, and its game VM runs the shipped Main.lua.
+        public static calrivioLuaClient Client()
+        {
+            var before = new System.Collections.Generic.HashSet<calrivioLuaClient>(Object.FindObjectsOfType<calrivioLuaClient>());
+            // the shipped launcher folder is searched for this start only, as a Player with the shipped data would
+            LuaInterface.LuaFileUtils others = LuaFiles.Swap(new LuaInterface.LuaFileUtils());
+            LuaInterface.LuaFileUtils.Instance.AddSearchPath(TestSetup.ShippedData + "/BinaryAssets/Launcher/?.lua");
+            try
+            {
+                using (var launcher = BoundLua.New())
+                {
+                    launcher.DoFile("LauncherStart.lua");
+                    launcher.Call("Awake", false);
+                }
+            }
+            finally
+            {
+                LuaFiles.Swap(others);
+            }
+            return System.Array.Find(Object.FindObjectsOfType<calrivioLuaClient>(), c => !before.Contains(c));
+        }
+
+        sealed class LuaFiles : LuaInterface.LuaFileUtils
+        {
+            public static LuaInterface.LuaFileUtils Swap(LuaInterface.LuaFileUtils files)
+            {
+                LuaInterface.LuaFileUtils old = Instance;
+                Instance = files;
+                return old;
+            }
         }
 
         public static void Stop(params long[] entities)

@@ -52,7 +52,7 @@ namespace Client.Tests
             var server = new StandInServer.GameServers(root).Start(0, 0, 0);
             BaseHelper.Init();
             var worker = BackgroundWorker.Me;
-            var go = new GameObject("J13Client", typeof(calrivioLuaClient));
+            var go = GameHost.Client().gameObject;
             try
             {
                 test(LuaHelper.GetLuaState(), server);
@@ -66,17 +66,22 @@ namespace Client.Tests
             }
         }
 
-        [Fact]
-        public void LuaConnectionSendsFramedMessageAndDispatchesEchoAndPingToLua()
+        static void LoadChatAndPing(LuaState L)
         {
             var name = Field("name", CPP_TYPE.CPPTYPE_INT8, 6);
             name.STRING = true;
             LoadProtocols(new StructDescriptor { name = "J13Chat", fields = new[] { Field("id", CPP_TYPE.CPPTYPE_INT32), name } },
                 new StructDescriptor { name = "J13Ping", fields = new[] { Field("tick", CPP_TYPE.CPPTYPE_INT32), Field("seq", CPP_TYPE.CPPTYPE_INT8) } });
+            if (ProtocolCenter.FindStructName(213, 7) == "")
+                ProtocolCenter.FillModuleKeyList(Eval(L, "{ [213] = { [7] = 'J13Chat' }, [5] = { [13] = 'J13Ping' } }") as LuaTable);
+        }
+
+        [Fact]
+        public void LuaConnectionSendsFramedMessageAndDispatchesEchoAndPingToLua()
+        {
             WithClient((L, server) =>
             {
-                if (ProtocolCenter.FindStructName(213, 7) == "")
-                    ProtocolCenter.FillModuleKeyList(Eval(L, "{ [213] = { [7] = 'J13Chat' }, [5] = { [13] = 'J13Ping' } }") as LuaTable);
+                LoadChatAndPing(L);
                 L.DoString(@"
                     CLuaConnection = require 'calrivio.CLuaConnection'
                     Net = { got = {} }
@@ -111,6 +116,37 @@ namespace Client.Tests
                 L.DoString("Net.conn:Close()");
                 Assert.Equal(false, Eval(L, "Net.conn.valid"));
             });
+        }
+
+        [Fact]
+        public void ClosingOneConnectionLeavesTheOtherReadingSeveralMessagesAtOnce()
+        {
+            var peer = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            peer.Start();
+            WithClient((L, server) =>
+            {
+                LoadChatAndPing(L);
+                L.DoString(@"
+                    CLuaConnection = require 'calrivio.CLuaConnection'
+                    Net = { got = {} }
+                    function Net.OnRecv(module, action, t) table.insert(Net.got, t.id .. ' ' .. t.name) end
+                    Net.a = CLuaConnection.New({})
+                    Net.b = CLuaConnection.New(Net)
+                    Net.a:Connect('127.0.0.1', " + server.TcpPort + @")
+                    Net.b:Connect('127.0.0.1', " + ((System.Net.IPEndPoint)peer.LocalEndpoint).Port + ")");
+                var accept = peer.AcceptSocketAsync();
+                Assert.True(accept.Wait(5000));
+                using var socket = accept.Result;
+                Pump(L, 1, 20);
+                L.DoString("Net.a:Close()");
+                byte[] one = StandInServer.GameServers.Frame(new byte[] { 1, 5, 213, 0, 7, 0, 1, 0, 0, 0, 104, 105, 0, 0, 0, 0 });
+                byte[] two = StandInServer.GameServers.Frame(new byte[] { 1, 5, 213, 0, 7, 0, 2, 0, 0, 0, 121, 111, 0, 0, 0, 0 });
+                socket.Send([.. one, .. two]);
+                Pump(L, 2);
+                Assert.Equal("1 hi", Eval(L, "Net.got[1]"));
+                Assert.Equal("2 yo", Eval(L, "Net.got[2]"));
+            });
+            peer.Stop();
         }
 
         [Fact]

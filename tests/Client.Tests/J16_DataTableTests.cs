@@ -46,7 +46,7 @@ namespace Client.Tests
             string file = Path.GetTempFileName();
             File.WriteAllBytes(file, SkillTable());
             BaseHelper.Init();
-            var go = new GameObject("J16Client", typeof(calrivioLuaClient));
+            var go = GameHost.Client().gameObject;
             try
             {
                 LuaState L = LuaHelper.GetLuaState();

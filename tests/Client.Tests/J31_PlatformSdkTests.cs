@@ -12,7 +12,7 @@ namespace Client.Tests
         public void SdkCallsFromLuaAnswerUnavailableOffAndroidAndLoginsReachSdkMgr()
         {
             BaseHelper.Init();
-            var go = new GameObject("J31Client", typeof(calrivioLuaClient));
+            var go = GameHost.Client().gameObject;
             var sdkObject = new GameObject("PlatformSdkCallback");
             sdkObject.AddComponent(typeof(NiPlatformSDK).Assembly.GetType("calrivio.PlatformSdkCallback"));
             try

@@ -20,7 +20,7 @@ namespace Client.Tests
             var server = new StandInServer.GameServers(root).Start(0, 0, 0);
             BaseHelper.Init();
             var worker = BackgroundWorker.Me;
-            var go = new GameObject("J32Client", typeof(calrivioLuaClient));
+            var go = GameHost.Client().gameObject;
             try
             {
                 LuaState L = LuaHelper.GetLuaState();

@@ -38,7 +38,7 @@ ApplicationUtil = { OnApplicationPause = function() paused = true end, OnApplica
                 EngineLoop.SimulatedRealtime = true;
                 BaseHelper.Init();
                 Assert.NotNull(BackgroundWorker.Me);
-                var L = new GameObject("Client").AddComponent<calrivioLuaClient>().GetMainState();
+                var L = GameHost.Client().GetMainState();
                 EngineLoop.RunFrame(0.02f);
 
                 L.DoString(Chunk, "j36");

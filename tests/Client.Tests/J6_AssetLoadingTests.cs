@@ -16,15 +16,11 @@ namespace Client.Tests
             string root = Path.Combine(Path.GetTempPath(), "j6-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "BinaryAssets/cfg"));
             File.WriteAllText(Path.Combine(root, "BinaryAssets/cfg/a.bytes"), "table a");
-            Directory.CreateDirectory(Path.Combine(root, "stream/BinaryAssets"));
             Application.persistentDataPath = root;
-            Application.streamingAssetsPath = Path.Combine(root, "stream");
             UnityPath.Init();
             BaseHelper.Init();
-            if (!GResources.isValid)
-                GResources.Initalize(new AssetReleaseLoader());
-            SpinWait.SpinUntil(() => AssetBundleManager.isSandBoxFileCached && AssetBundleManager.isBundleBinaryFileCached, 2000);
-            var go = new GameObject("J6Client", typeof(calrivioLuaClient));
+            Assert.True(GResources.isValid);
+            var go = GameHost.Client().gameObject;
             try
             {
                 LuaState L = LuaHelper.GetLuaState();
@@ -55,7 +51,6 @@ namespace Client.Tests
             {
                 UnityEngine.Object.DestroyImmediate(go);
                 Application.persistentDataPath = null;
-                Application.streamingAssetsPath = null;
                 UnityPath.Init();
                 Directory.Delete(root, true);
             }

@@ -36,7 +36,7 @@ namespace Client.Tests
             Application.persistentDataPath = dest;
             BaseHelper.Init();
             TSingleton<GameIni>.Me.SetInt("MiniClient", 1);
-            var go = new GameObject("J9Client", typeof(calrivioLuaClient));
+            var go = GameHost.Client().gameObject;
             var results = new ConcurrentDictionary<string, bool>();
             try
             {

@@ -6,10 +6,10 @@ using UnityEngine;
 namespace calrivio
 {
     /// <summary>
-    /// The game's Lua VM, carried by the game scene's client object. On Awake it opens a state
-    /// with every C# binding (the generated ones, the data-table and protocol functions), starts
-    /// the looper and registers itself with BaseHelper, so that LuaHelper reaches this state;
-    /// invokers are looked up once per name and kept.
+    /// The game's Lua VM, carried by the game's client object that the launcher creates. On Awake it
+    /// opens a state with every C# binding (the generated ones, the data-table and protocol functions),
+    /// starts the looper, registers itself with BaseHelper, so that LuaHelper reaches this state, and
+    /// runs Main.lua's Main; invokers are looked up once per name and kept.
     /// </summary>
     public class calrivioLuaClient : MonoBehaviour, ILuaClient
     {
@@ -44,6 +44,12 @@ namespace calrivio
             m_Looper.luaState = luaState;
 
             BaseHelper.SetLuaClient(this);
+
+            // the game's entry script, found through the search paths and file loaders the launcher set up
+            luaState.DoFile("Main.lua");
+            LuaFunction main = luaState.GetFunction("Main");
+            main.Call();
+            main.Dispose();
         }
 
         protected virtual void OnDestroy()

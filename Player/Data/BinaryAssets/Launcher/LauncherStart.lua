@@ -3,6 +3,8 @@ local lateUpdates = 0
 
 function Awake()
     print("LauncherStart.lua: Awake")
+    -- the launcher hands over to the game: its client object runs the game VM, which starts Main.lua
+    UnityEngine.GameObject.New("LuaClient"):AddComponent(typeof("calrivio.calrivioLuaClient"))
 end
 
 function OnLateUpdate()
