@@ -357,7 +357,10 @@ namespace UnityEngine
         internal override bool Poll() { return true; }
     }
 
-    // Resources.Load reads files under RootPath (default dataPath/Resources): "a/b" finds a/b.* and answers a TextAsset.
+    // Resources.Load reads files under RootPath (default dataPath/Resources): "a/b" finds a/b.*. A .prefab (plain text: the
+    // object's name on the first line, then the full name of one component type a line) answers a prefab asset GameObject,
+    // a .mat a blank Material, a .ttf/.otf/.fontsettings a placeholder Font (fixed glyph sizes; the art is not read);
+    // any other file a TextAsset.
     public static class Resources
     {
         private static string s_Root;
@@ -387,11 +390,26 @@ namespace UnityEngine
 
         public static Object Load(string path, Type systemTypeInstance)
         {
-            if (systemTypeInstance == null || !systemTypeInstance.IsAssignableFrom(typeof(TextAsset))) return null;
-            string f = FindFile(path);
+            string f = systemTypeInstance == null ? null : FindFile(path);
             if (f == null) return null;
-            try { return new TextAsset(File.ReadAllBytes(f), Path.GetFileNameWithoutExtension(f)); }
+            try { Object o = ReadAsset(f); return systemTypeInstance.IsInstanceOfType(o) ? o : null; }
             catch (IOException) { return null; }
+        }
+
+        private static Object ReadAsset(string f)
+        {
+            string name = Path.GetFileNameWithoutExtension(f);
+            switch (Path.GetExtension(f))
+            {
+                case ".prefab":
+                    List<string> lines = new List<string>(Array.ConvertAll(File.ReadAllLines(f), l => l.Trim()));
+                    lines.RemoveAll(l => l.Length == 0);
+                    if (lines.Count == 0) lines.Add(name);
+                    return GameObject.CreateAsset(lines[0], lines.GetRange(1, lines.Count - 1));
+                case ".mat": return new Material((Shader)null) { name = name };
+                case ".ttf": case ".otf": case ".fontsettings": return new Font { name = name };
+                default: return new TextAsset(File.ReadAllBytes(f), name);
+            }
         }
 
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
@@ -412,9 +430,9 @@ namespace UnityEngine
         {
             List<Object> r = new List<Object>();
             string dir = Path.Combine(RootPath, path ?? "");
-            if (!systemTypeInstance.IsAssignableFrom(typeof(TextAsset)) || !Directory.Exists(dir)) return r.ToArray();
+            if (!Directory.Exists(dir)) return r.ToArray();
             foreach (string f in Directory.GetFiles(dir))
-                if (!f.EndsWith(".meta", StringComparison.Ordinal)) r.Add(new TextAsset(File.ReadAllBytes(f), Path.GetFileNameWithoutExtension(f)));
+                if (!f.EndsWith(".meta", StringComparison.Ordinal)) { Object o = ReadAsset(f); if (systemTypeInstance.IsInstanceOfType(o)) r.Add(o); }
             return r.ToArray();
         }
 

@@ -366,6 +366,7 @@ namespace UnityEngine
         internal List<Component> m_Components = new List<Component>();
         internal Transform m_Transform;
         private bool m_ActiveSelf = true;
+        internal bool m_IsAsset;
         private string m_Tag = "Untagged";
         private int m_Layer;
         internal Scene m_Scene;
@@ -384,6 +385,18 @@ namespace UnityEngine
         private GameObject(string name, bool bare)
         {
             this.name = name;
+        }
+
+        // A prefab asset (Resources): in no scene and never active in the hierarchy (its scripts don't wake or run);
+        // Instantiate copies it into the scene as it copies any object.
+        internal static GameObject CreateAsset(string name, IEnumerable<string> componentTypes)
+        {
+            GameObject go = new GameObject(name, true);
+            go.m_IsAsset = true;
+            go.CreateTransform(typeof(Transform));
+            foreach (string t in componentTypes)
+                if (go.AddComponent(t) == null) Debug.LogWarning("The referenced script (" + t + ") on prefab " + name + " is missing!");
+            return go;
         }
 
         private void CreateTransform(Type type)
@@ -411,7 +424,7 @@ namespace UnityEngine
             {
                 if (m_Destroyed || m_Transform == null) return false;
                 for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                    if (!t.gameObject.m_ActiveSelf) return false;
+                    if (!t.gameObject.m_ActiveSelf || t.gameObject.m_IsAsset) return false;
                 return true;
             }
         }
@@ -511,8 +524,9 @@ namespace UnityEngine
             finally { Component.s_Constructing = null; }
             c.m_GameObject = this;
             m_Components.Add(c);
+            EmptySerializedArrays(c);
             MonoBehaviour mb = c as MonoBehaviour;
-            if (mb != null) EngineLoop.RegisterBehaviour(mb);
+            if (mb != null && !m_IsAsset) EngineLoop.RegisterBehaviour(mb);
             c.OnAddedToGameObject();
             if (runLifecycle && mb != null && activeInHierarchy)
             {
@@ -570,7 +584,7 @@ namespace UnityEngine
 
         internal void MoveToDontDestroy()
         {
-            if (m_Transform.m_Parent != null) return;
+            if (m_Transform.m_Parent != null || m_IsAsset) return;
             m_Transform.AttachAsRoot(SceneManager.DontDestroyOnLoadScene);
         }
 
@@ -822,6 +836,19 @@ namespace UnityEngine
                 if (mb != null) EngineLoop.RegisterBehaviour(mb);
                 dst.OnAddedToGameObject();
             }
+        }
+
+        // As the engine gives a script added at run time: its serialized array and List<> fields start empty, not null.
+        private static void EmptySerializedArrays(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t.Assembly != typeof(Component).Assembly; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) || f.GetValue(c) != null) continue;
+                    bool list = f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>);
+                    if ((f.FieldType.IsArray || list) && IsSerializable(f.FieldType, 0))
+                        f.SetValue(c, list ? Activator.CreateInstance(f.FieldType) : Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                }
         }
 
         private static bool IsSerializable(Type t, int depth)

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.UI (the host engine's UI components): they keep what is set on them; no drawing or layout.
+// Stand-in for UnityEngine.UI (the host engine's UI components): they keep what is set on them and rebuild the meshes of
+// dirty graphics at the end of each frame; no drawing or layout.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -22,6 +23,7 @@ namespace UnityEngine
         public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, color = new Color32(255, 255, 255, 255), uv0 = Vector2.zero, uv1 = Vector2.zero };
     }
 
+    // A placeholder font: no glyph data; TextGenerator lays each character out as a square of the font size.
     public class Font : Object
     {
         public Material material { get; set; }
@@ -170,6 +172,15 @@ namespace UnityEngine.UI
             AddTriangle(start, start + 1, start + 2);
             AddTriangle(start + 2, start + 3, start);
         }
+        public void FillMesh(Mesh mesh)
+        {
+            mesh.Clear();
+            mesh.vertices = m_Verts.ConvertAll(v => v.position).ToArray();
+            mesh.colors = m_Verts.ConvertAll(v => (Color)v.color).ToArray();
+            mesh.uv = m_Verts.ConvertAll(v => v.uv0).ToArray();
+            mesh.uv2 = m_Verts.ConvertAll(v => v.uv1).ToArray();
+            mesh.triangles = m_Indices.ToArray();
+        }
     }
 
     public abstract class Graphic : UIBehaviour
@@ -180,6 +191,7 @@ namespace UnityEngine.UI
         protected Color m_Color = Color.white;
         private CanvasRenderer m_CanvasRenderer;
         private event UnityAction m_OnDirtyVertsCallback;
+        private static readonly List<Graphic> s_DirtyVerts = new List<Graphic>();
         public static Material defaultGraphicMaterial { get { if (s_DefaultUI == null) s_DefaultUI = new Material(Shader.Find("UI/Default")); return s_DefaultUI; } }
         public virtual Color color { get { return m_Color; } set { if (m_Color != value) { m_Color = value; SetVerticesDirty(); } } }
         public virtual bool raycastTarget { get; set; } = true;
@@ -191,11 +203,36 @@ namespace UnityEngine.UI
         public virtual Texture mainTexture { get { return s_WhiteTexture; } }
         public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
         public virtual void SetLayoutDirty() { }
-        public virtual void SetVerticesDirty() { if (m_OnDirtyVertsCallback != null) m_OnDirtyVertsCallback(); }
+        public virtual void SetVerticesDirty() { if (IsActive() && !s_DirtyVerts.Contains(this)) s_DirtyVerts.Add(this); if (m_OnDirtyVertsCallback != null) m_OnDirtyVertsCallback(); }
         public virtual void SetMaterialDirty() { }
         public void RegisterDirtyVerticesCallback(UnityAction action) { m_OnDirtyVertsCallback += action; }
         public void UnregisterDirtyVerticesCallback(UnityAction action) { m_OnDirtyVertsCallback -= action; }
         protected virtual void UpdateMaterial() { canvasRenderer.SetMaterial(material, mainTexture); }
+
+        // The canvas update at the end of a frame: each active graphic marked dirty fills its vertices, the mesh modifiers
+        // on its object change them, and the mesh goes to its CanvasRenderer.
+        internal static void RebuildDirtyGraphics()
+        {
+            Graphic[] dirty = s_DirtyVerts.ToArray();
+            s_DirtyVerts.Clear();
+            foreach (Graphic g in dirty)
+            {
+                if (!IsAlive(g) || !g.IsActive()) continue;
+                try { g.UpdateGeometry(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
+        }
+
+        protected virtual void UpdateGeometry()
+        {
+            VertexHelper vh = new VertexHelper();
+            RectTransform rt = rectTransform;
+            if (rt != null && rt.rect.width >= 0f && rt.rect.height >= 0f) OnPopulateMesh(vh);
+            foreach (IMeshModifier m in GetComponents<IMeshModifier>()) m.ModifyMesh(vh);
+            Mesh mesh = new Mesh();
+            vh.FillMesh(mesh);
+            canvasRenderer.SetMesh(mesh);
+        }
         protected virtual void OnPopulateMesh(VertexHelper vh)
         {
             Rect r = rectTransform != null ? rectTransform.rect : new Rect(0f, 0f, 0f, 0f);
@@ -468,6 +505,8 @@ namespace UnityEngine.UI
 
     public abstract class BaseMeshEffect : UIBehaviour, IMeshModifier
     {
+        protected override void OnEnable() { Graphic g = GetComponent<Graphic>(); if (g != null) g.SetVerticesDirty(); }
+        protected override void OnDisable() { Graphic g = GetComponent<Graphic>(); if (g != null) g.SetVerticesDirty(); }
         public virtual void ModifyMesh(Mesh mesh) { }
         public abstract void ModifyMesh(VertexHelper vh);
     }

@@ -1,23 +1,23 @@
-using System.Reflection;
+using System.IO;
 using calrivio;
 using UnityEngine;
 
 namespace Client.Tests
 {
     // The game's own start-up wiring for entity tests: BaseHelper.Init, a calrivioLuaClient VM and the
-    // shared entity view prefab the host keeps under Resources (an object carrying EntityViewComponent).
+    // shared entity view prefab, loaded from the shipped Resources (copied beside the tests) as the program loads it.
     static class GameHost
     {
-        static readonly FieldInfo s_Prefab = typeof(EntityView).GetField("m_SharedEntityViewPrefab", BindingFlags.NonPublic | BindingFlags.Static);
-
         public static calrivioLuaClient Start()
         {
             EngineLoop.Reset();
             EngineLoop.SimulatedRealtime = true;
             BaseHelper.Init();
-            GameObject prefab = new GameObject("SharedEntityViewPrefab");
-            prefab.AddComponent<EntityViewComponent>();
-            s_Prefab.SetValue(null, prefab);
+            // the first view loads the prefab and keeps it; a test may move the Resources root before its first view
+            string root = Resources.RootPath;
+            Resources.RootPath = Path.Combine(System.AppContext.BaseDirectory, "Resources");
+            Object.DestroyImmediate(EntityView.NewEntityViewGameObject());
+            Resources.RootPath = root;
             return new GameObject("LuaClient").AddComponent<calrivioLuaClient>();
         }
 
@@ -30,7 +30,6 @@ namespace Client.Tests
                 EntityManager.Me.DestroyEntity(id);
             }
             EntityView.SetMainPlayer(0);
-            s_Prefab.SetValue(null, null);
             EngineLoop.Reset();
         }
     }

@@ -45,10 +45,9 @@ namespace Client.Tests
                 int longPresses = 0;
                 text.onLongPress.AddListener(() => longPresses++);
 
-                // the canvas rebuild populates the mesh
-                var vh = new VertexHelper();
-                typeof(RichText).GetMethod("OnPopulateMesh", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, new object[] { vh });
-                Assert.Equal(text.text.Length * 4, vh.currentVertCount);
+                // the canvas update at the end of the frame builds the glyph quads and the emoji quad over the tag
+                EngineLoop.RunFrame(0.25f);
+                Assert.Equal(text.text.Length * 4, text.canvasRenderer.mesh.vertexCount);
                 Mesh mesh = graphic.canvasRenderer.mesh;
                 Assert.Equal(new Vector3(20, 0, 0), mesh.vertices[0]);
                 Assert.Equal(new Vector2(0f, 1f), mesh.uv[0]);

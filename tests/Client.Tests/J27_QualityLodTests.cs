@@ -62,5 +62,20 @@ namespace Client.Tests
                 EngineLoop.Reset();
             }
         }
+
+        [Fact]
+        public void ScoreCheckDrawsWithItsResourceMaterialAndReportsItsScore()
+        {
+            using (var data = new DataFolder())
+            {
+                data.Write("Resources/TestQua.mat", "");
+                RunScoreCheckQua check = new GameObject("ScoreCheck").AddComponent<RunScoreCheckQua>();
+                string result = null;
+                check.Running((score, text) => result = text);
+                Assert.True(EngineLoop.RunUntil(() => result != null, 0.1f, 20));
+                Assert.StartsWith("Draw\u00A0mesh\u00A0time", result);
+                Assert.Equal(Color.red, check.GetComponent<MeshRenderer>().sharedMaterial.color);
+            }
+        }
     }
 }

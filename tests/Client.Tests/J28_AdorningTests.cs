@@ -22,7 +22,7 @@ namespace Client.Tests
 
                 GameObject root = new GameObject("Adornings");
                 root.SetActive(false);
-                root.AddComponent<AdorningManager>().m_sceneLightmapGroups = new LightmapGroupData[0];
+                AdorningManager manager = root.AddComponent<AdorningManager>();
                 GameObject layerGo = new GameObject("Trees");
                 layerGo.transform.SetParent(root.transform, false);
                 AdorningLayer layer = layerGo.AddComponent<AdorningLayer>();
@@ -50,6 +50,7 @@ namespace Client.Tests
                 Assert.True(a.GetComponent<AdorningGroup>().isLoaded);
                 Assert.True(b.GetComponent<AdorningGroup>().isLoaded);
                 Assert.Null(layerGo.transform.Find("AdorningGroup_c4_r4"));
+                Assert.Equal(1f, manager.GetLoadProgress());
 
                 anchor.transform.position = new Vector3(360, 0, 350);
                 for (int i = 0; i < 20; i++) EngineLoop.RunFrame(0.1f);

@@ -119,6 +119,27 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void TextSpacingSpreadsTheGlyphsOfTheRebuiltText()
+        {
+            EngineLoop.Reset();
+            try
+            {
+                Text text = Rect("Spaced", null).gameObject.AddComponent<Text>();
+                text.font = new Font();
+                text.fontSize = 10;
+                text.text = "abc";
+                text.gameObject.AddComponent<TextSpacing>().TextSpace = 3;
+                EngineLoop.RunFrame(0.1f);
+                Vector3[] v = text.canvasRenderer.mesh.vertices;
+                Assert.Equal(new[] { 0f, 13f, 26f }, new[] { v[0].x, v[4].x, v[8].x });
+            }
+            finally
+            {
+                EngineLoop.Reset();
+            }
+        }
+
+        [Fact]
         public void TreeViewAddsAndExpandsItems()
         {
             GameObject template = new GameObject("Item", typeof(RectTransform));
