@@ -28,6 +28,7 @@ public class CoreUtilityWrap
 		L.RegFunction("LoadBytesResource", LoadBytesResource);
 		L.RegFunction("SetCsvCacheClear", SetCsvCacheClear);
 		L.RegFunction("SetAppQuiting", SetAppQuiting);
+		L.RegFunction("StartPreupdate", StartPreupdate);
 		L.RegFunction("StopPreupdate", StopPreupdate);
 		L.RegFunction("ProfBegin", ProfBegin);
 		L.RegFunction("ProfEnd", ProfEnd);
@@ -429,6 +430,21 @@ public class CoreUtilityWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 0);
 			CoreUtility.SetAppQuiting();
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int StartPreupdate(System.IntPtr L)
+	{
+		try
+		{
+			LuaInterface.ToLua.CheckArgsCount(L, 0);
+			CoreUtility.StartPreupdate();
 			return 0;
 		}
 		catch (System.Exception e)

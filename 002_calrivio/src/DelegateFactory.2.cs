@@ -141,6 +141,7 @@ public partial class DelegateFactory
             // namespace, so this key depends on the using directives at the top of the file.
             dict.Add(typeof(System.Action<System.Int64, AnimationEventStruct, EntitySkillEffectContext>), factory.System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext);
             dict.Add(typeof(calrivio.LongRunCallback), factory.calrivio_LongRunCallback);
+            dict.Add(typeof(calrivio.DownloadCallback), factory.calrivio_DownloadCallback);
             // The voice-chat callbacks are nested under OffLineVoice and RealTimeVoice inside
             // calrivio.gcloud_voice_sdk. The key must use the exact nesting path, and OnError sits
             // one level higher than the rest.
@@ -251,6 +252,7 @@ public partial class DelegateFactory
         DelegateTraits<calrivio.AssetLoadCallbck>.Init(factory.calrivio_AssetLoadCallbck);
         DelegateTraits<System.Action<System.Int64, AnimationEventStruct, EntitySkillEffectContext>>.Init(factory.System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext);
         DelegateTraits<calrivio.LongRunCallback>.Init(factory.calrivio_LongRunCallback);
+        DelegateTraits<calrivio.DownloadCallback>.Init(factory.calrivio_DownloadCallback);
         DelegateTraits<calrivio.gcloud_voice_sdk.OnError>.Init(factory.calrivio_gcloud_voice_sdk_OnError);
         DelegateTraits<calrivio.gcloud_voice_sdk.OffLineVoice.OnApplyMessageKeyComplete>.Init(factory.calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete);
         DelegateTraits<calrivio.gcloud_voice_sdk.OffLineVoice.OnUploadReccordFileComplete>.Init(factory.calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete);
@@ -355,6 +357,7 @@ public partial class DelegateFactory
 		TypeTraits<calrivio.AssetLoadCallbck>.Init(factory.Check_calrivio_AssetLoadCallbck);
 		TypeTraits<System.Action<System.Int64, AnimationEventStruct, EntitySkillEffectContext>>.Init(factory.Check_System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext);
 		TypeTraits<calrivio.LongRunCallback>.Init(factory.Check_calrivio_LongRunCallback);
+		TypeTraits<calrivio.DownloadCallback>.Init(factory.Check_calrivio_DownloadCallback);
 		TypeTraits<calrivio.gcloud_voice_sdk.OnError>.Init(factory.Check_calrivio_gcloud_voice_sdk_OnError);
 		TypeTraits<calrivio.gcloud_voice_sdk.OffLineVoice.OnApplyMessageKeyComplete>.Init(factory.Check_calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete);
 		TypeTraits<calrivio.gcloud_voice_sdk.OffLineVoice.OnUploadReccordFileComplete>.Init(factory.Check_calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete);
@@ -458,6 +461,7 @@ public partial class DelegateFactory
 		StackTraits<calrivio.AssetLoadCallbck>.Push = factory.Push_calrivio_AssetLoadCallbck;
 		StackTraits<System.Action<System.Int64, AnimationEventStruct, EntitySkillEffectContext>>.Push = factory.Push_System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext;
 		StackTraits<calrivio.LongRunCallback>.Push = factory.Push_calrivio_LongRunCallback;
+		StackTraits<calrivio.DownloadCallback>.Push = factory.Push_calrivio_DownloadCallback;
 		// The voice-chat pushes follow the same nesting as their keys. A wrong path fails to
 		// compile here, not at run time.
 		StackTraits<calrivio.gcloud_voice_sdk.OnError>.Push = factory.Push_calrivio_gcloud_voice_sdk_OnError;

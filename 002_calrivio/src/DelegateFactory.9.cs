@@ -2157,4 +2157,63 @@ public partial class DelegateFactory
 		}
 	}
 
+	public calrivio.DownloadCallback calrivio_DownloadCallback(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			calrivio.DownloadCallback fn = delegate(string param0, bool param1) { };
+			return fn;
+		}
+
+		if(!flag)
+		{
+			calrivio_DownloadCallback_Event target = new calrivio_DownloadCallback_Event(func);
+			calrivio.DownloadCallback d = target.Call;
+			target.method = d.Method;
+			return d;
+		}
+		else
+		{
+			calrivio_DownloadCallback_Event target = new calrivio_DownloadCallback_Event(func, self);
+			calrivio.DownloadCallback d = target.CallWithSelf;
+			target.method = d.Method;
+			return d;
+		}
+	}
+
+	bool Check_calrivio_DownloadCallback(IntPtr L, int pos)
+	{
+		return TypeChecker.CheckDelegateType(typeof(calrivio.DownloadCallback), L, pos);
+	}
+
+	void Push_calrivio_DownloadCallback(IntPtr L, calrivio.DownloadCallback o)
+	{
+		ToLua.Push(L, o);
+	}
+
+	class calrivio_DownloadCallback_Event : LuaDelegate
+	{
+		public calrivio_DownloadCallback_Event(LuaFunction func) : base(func) { }
+		public calrivio_DownloadCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+		public void Call(string param0, bool param1)
+		{
+			func.BeginPCall();
+			func.Push(param0);
+			func.Push(param1);
+			func.PCall();
+			func.EndPCall();
+		}
+
+		public void CallWithSelf(string param0, bool param1)
+		{
+			func.BeginPCall();
+			func.Push(self);
+			func.Push(param0);
+			func.Push(param1);
+			func.PCall();
+			func.EndPCall();
+		}
+	}
+
 }

@@ -55,6 +55,7 @@ L.BeginModule(null);
 		CalrivioAssetListWrap.Register(L);
 		calrivioJPushUtilWrap.Register(L);
 		calrivioReportDataHelperWrap.Register(L);
+		AssetExtractComponentWrap.Register(L);
 
 // DG.Tweening with its Core subnamespace opened inside it.
 L.BeginModule("DG");
@@ -116,6 +117,7 @@ L.EndModule();
 // Everything down to the EndModule after the Application block lives under the UnityEngine table,
 // including nested namespaces such as UI, EventSystems and Video.
 L.BeginModule("UnityEngine");
+		UnityEngine_ObjectWrap.Register(L);
 		UnityEngine_ComponentWrap.Register(L);
 		UnityEngine_TransformWrap.Register(L);
 		UnityEngine_MaterialWrap.Register(L);
@@ -347,6 +349,9 @@ L.BeginModule("calrivio");
 		calrivio_QH360PcPlatformSDKWrap.Register(L);
 		calrivio_PostEffectsBaseWrap.Register(L);
 		calrivio_QualityInfluenceableWrap.Register(L);
+		calrivio_EntityViewWrap.Register(L);
+		calrivio_calrivioLogUploadWrap.Register(L);
+		calrivio_AssetDownloadThreadWrap.Register(L);
 		// Generic singleton base with one wrapper per closed instantiation. The type argument is
 		// folded into the name, so TSingleton_calrivio_GameIni stands for
 		// TSingleton<calrivio.GameIni>.
@@ -357,6 +362,7 @@ L.BeginModule("calrivio");
 		L.RegFunction("GameObjectFetchCallback", calrivio_GameObjectFetchCallback);
 		L.RegFunction("AssetLoadCallbck", calrivio_AssetLoadCallbck);
 		L.RegFunction("LongRunCallback", calrivio_LongRunCallback);
+		L.RegFunction("DownloadCallback", calrivio_DownloadCallback);
 		// Empty, matching the preloaded calrivio.RichText.RichTextClickEvent. UIJoyStick,
 		// MapControl and KeyInputControl below do the same for their nested event types.
 		L.BeginModule("RichText");
@@ -458,6 +464,12 @@ L.BeginModule("System");
 		// Only IPAddress is bound under System.Net.
 		System_Net_IPAddressWrap.Register(L);
 		L.EndModule();
+		L.EndModule();
+
+// Functions only, no class: an entity view's properties reached by its handle, e.g.
+// XEntityView.getMoveSpeed(handle).
+L.BeginModule("XEntityView");
+		XEntityViewPropertyWrap.Register(L);
 		L.EndModule();
 
 // A top-level table named torvefen, separate from the calrivio table. The underscore is part of

@@ -11,6 +11,14 @@ public class UniWebViewWrap
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
 		L.RegVar("Url", get_Url, null);
+		L.RegVar("OnPageStarted", get_OnPageStarted, set_OnPageStarted);
+		L.RegVar("OnPageFinished", get_OnPageFinished, set_OnPageFinished);
+		L.RegVar("OnPageErrorReceived", get_OnPageErrorReceived, set_OnPageErrorReceived);
+		L.RegVar("OnMessageReceived", get_OnMessageReceived, set_OnMessageReceived);
+		L.RegVar("OnShouldClose", get_OnShouldClose, set_OnShouldClose);
+		L.RegVar("OnKeyCodeReceived", get_OnKeyCodeReceived, set_OnKeyCodeReceived);
+		L.RegVar("OnOrientationChanged", get_OnOrientationChanged, set_OnOrientationChanged);
+		L.RegVar("OnWebContentProcessTerminated", get_OnWebContentProcessTerminated, set_OnWebContentProcessTerminated);
 		L.EndClass();
 	}
 
@@ -191,6 +199,350 @@ public class UniWebViewWrap
 		catch (System.Exception e)
 		{
 			return LuaInterface.LuaDLL.toluaL_exception(L, e, o, "attempt to index Url on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnPageStarted(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.PageStartedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnPageStarted(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnPageStarted' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.PageStartedDelegate ev = (UniWebView.PageStartedDelegate)arg0.func;
+				obj.OnPageStarted += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.PageStartedDelegate ev = (UniWebView.PageStartedDelegate)arg0.func;
+				obj.OnPageStarted -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnPageFinished(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.PageFinishedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnPageFinished(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnPageFinished' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.PageFinishedDelegate ev = (UniWebView.PageFinishedDelegate)arg0.func;
+				obj.OnPageFinished += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.PageFinishedDelegate ev = (UniWebView.PageFinishedDelegate)arg0.func;
+				obj.OnPageFinished -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnPageErrorReceived(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.PageErrorReceivedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnPageErrorReceived(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnPageErrorReceived' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.PageErrorReceivedDelegate ev = (UniWebView.PageErrorReceivedDelegate)arg0.func;
+				obj.OnPageErrorReceived += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.PageErrorReceivedDelegate ev = (UniWebView.PageErrorReceivedDelegate)arg0.func;
+				obj.OnPageErrorReceived -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnMessageReceived(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.MessageReceivedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnMessageReceived(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnMessageReceived' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.MessageReceivedDelegate ev = (UniWebView.MessageReceivedDelegate)arg0.func;
+				obj.OnMessageReceived += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.MessageReceivedDelegate ev = (UniWebView.MessageReceivedDelegate)arg0.func;
+				obj.OnMessageReceived -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnShouldClose(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.ShouldCloseDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnShouldClose(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnShouldClose' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.ShouldCloseDelegate ev = (UniWebView.ShouldCloseDelegate)arg0.func;
+				obj.OnShouldClose += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.ShouldCloseDelegate ev = (UniWebView.ShouldCloseDelegate)arg0.func;
+				obj.OnShouldClose -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnKeyCodeReceived(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.KeyCodeReceivedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnKeyCodeReceived(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnKeyCodeReceived' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.KeyCodeReceivedDelegate ev = (UniWebView.KeyCodeReceivedDelegate)arg0.func;
+				obj.OnKeyCodeReceived += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.KeyCodeReceivedDelegate ev = (UniWebView.KeyCodeReceivedDelegate)arg0.func;
+				obj.OnKeyCodeReceived -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnOrientationChanged(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.OrientationChangedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnOrientationChanged(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnOrientationChanged' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.OrientationChangedDelegate ev = (UniWebView.OrientationChangedDelegate)arg0.func;
+				obj.OnOrientationChanged += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.OrientationChangedDelegate ev = (UniWebView.OrientationChangedDelegate)arg0.func;
+				obj.OnOrientationChanged -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_OnWebContentProcessTerminated(System.IntPtr L)
+	{
+		LuaInterface.ToLua.Push(L, new LuaInterface.EventObject(typeof(UniWebView.OnWebContentProcessTerminatedDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_OnWebContentProcessTerminated(System.IntPtr L)
+	{
+		try
+		{
+			UniWebView obj = (UniWebView)LuaInterface.ToLua.CheckObject(L, 1, typeof(UniWebView));
+			LuaInterface.EventObject arg0 = null;
+
+			if (LuaInterface.LuaDLL.lua_isuserdata(L, 2) != 0)
+			{
+				arg0 = (LuaInterface.EventObject)LuaInterface.ToLua.ToObject(L, 2);
+			}
+			else
+			{
+				return LuaInterface.LuaDLL.luaL_throw(L, "The event 'UniWebView.OnWebContentProcessTerminated' can only appear on the left hand side of += or -= when used outside of the type 'UniWebView'");
+			}
+
+			if (arg0.op == LuaInterface.EventOp.Add)
+			{
+				UniWebView.OnWebContentProcessTerminatedDelegate ev = (UniWebView.OnWebContentProcessTerminatedDelegate)arg0.func;
+				obj.OnWebContentProcessTerminated += ev;
+			}
+			else if (arg0.op == LuaInterface.EventOp.Sub)
+			{
+				UniWebView.OnWebContentProcessTerminatedDelegate ev = (UniWebView.OnWebContentProcessTerminatedDelegate)arg0.func;
+				obj.OnWebContentProcessTerminated -= ev;
+			}
+
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

@@ -43,6 +43,7 @@ namespace LuaInterface
         [DllImport(DLL, EntryPoint = "lua_isnumber")] static extern int n_isnumber(IntPtr L, int idx);
         [DllImport(DLL, EntryPoint = "lua_isstring")] static extern int n_isstring(IntPtr L, int idx);
         [DllImport(DLL)] public static extern int lua_isinteger(IntPtr L, int idx);
+        [DllImport(DLL)] public static extern int lua_isuserdata(IntPtr L, int idx);
         [DllImport(DLL)] public static extern int lua_rawequal(IntPtr L, int a, int b);
         [DllImport(DLL)] public static extern void lua_pushnil(IntPtr L);
         [DllImport(DLL, EntryPoint = "lua_pushnumber")] static extern void n_pushnumber(IntPtr L, double n);

@@ -198,6 +198,12 @@ namespace LuaInterface
             PushTable(delegateRef, false);
             RegFunction("__call", DelegateCall);
             PopTable();
+            int eventRef = NewClassRef(L, "EventObject");
+            m_classRefs[typeof(EventObject)] = eventRef;
+            PushTable(eventRef, false);
+            RegFunction("__add", EventAdd);
+            RegFunction("__sub", EventSub);
+            PopTable();
             int enumRef = NewClassRef(L, "Enum");
             m_classRefs[typeof(Enum)] = enumRef;
             PushTable(enumRef, false);
@@ -582,6 +588,21 @@ namespace LuaInterface
             catch (System.Reflection.TargetInvocationException e) { throw e.InnerException ?? e; }
             if (invoke.ReturnType == typeof(void)) return 0;
             ToLua.Push(L, r);
+            return 1;
+        }
+
+        // obj.Event = obj.Event + f (or - f): the event's setter adds or removes f as a delegate of the event's type
+        static int EventAdd(IntPtr L)
+        {
+            EventObject ev = (EventObject)ToLua.CheckObject(L, 1, typeof(EventObject));
+            ToLua.Push(L, ev + (Delegate)ToLua.CheckVarObject(L, 2, ev.type));
+            return 1;
+        }
+
+        static int EventSub(IntPtr L)
+        {
+            EventObject ev = (EventObject)ToLua.CheckObject(L, 1, typeof(EventObject));
+            ToLua.Push(L, ev - (Delegate)ToLua.CheckVarObject(L, 2, ev.type));
             return 1;
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for tolua#'s small types (Debugger, LuaMisc, attributes, Lua_Debug, LuaConst, LuaProfiler and their wraps), written from the callers.
+// Stand-in for tolua#'s small types (Debugger, LuaMisc, attributes, Lua_Debug, EventObject, LuaConst, LuaProfiler and their wraps), written from the callers.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -52,6 +52,33 @@ namespace LuaInterface
     {
         public MonoPInvokeCallbackAttribute(Type t)
         {
+        }
+    }
+
+    // what a Wrap's event getter hands Lua: `ev + f` / `ev - f` record the delegate that the event's setter adds or removes
+    public class EventObject
+    {
+        public EventOp op = EventOp.None;
+        public Delegate func = null;
+        public Type type;
+
+        public EventObject(Type t)
+        {
+            type = t;
+        }
+
+        public static EventObject operator +(EventObject a, Delegate b)
+        {
+            a.op = EventOp.Add;
+            a.func = b;
+            return a;
+        }
+
+        public static EventObject operator -(EventObject a, Delegate b)
+        {
+            a.op = EventOp.Sub;
+            a.func = b;
+            return a;
         }
     }
 

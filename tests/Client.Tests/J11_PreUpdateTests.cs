@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -30,7 +29,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void PreUpdateThreadFetchesNewerFilesVerifiesAndLogsThem()
+        public void PreUpdateThreadStartedFromLuaFetchesNewerFilesVerifiesAndLogsThem()
         {
             string root = Path.Combine(Path.GetTempPath(), "j11-" + Guid.NewGuid().ToString("N"));
             string srv = Path.Combine(root, "srv"), dest = Path.Combine(root, "data");
@@ -51,37 +50,36 @@ namespace Client.Tests
             File.WriteAllText(Path.Combine(dest, "downloaded"), "c.txt,2026-01-02 03:04:05,6,1\n");
             var server = new StandInServer.GameServers(srv).Start(0, 0, 0);
             Application.persistentDataPath = dest;
-            Type type = typeof(CoreUtility).Assembly.GetType("calrivio.PreUpdateThread");
-            object pre = type.GetProperty("Instance").GetValue(null);
+            string log = Path.Combine(dest, "downloaded");
+            var L = BoundLua.New();
             try
             {
                 InitEntryService(root, server.HttpPort);
-                type.GetMethod("Start").Invoke(pre, null);
-                var thread = (Thread)type.GetField("UpdateThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                // the thread waits until the network manager has counted 9 quiet seconds of frames
+                L.DoString("CoreUtility.StartPreupdate()", "j11");
+                // the thread waits until the network manager has counted 9 quiet seconds of frames; it logs each file last
                 EngineLoop.SimulatedRealtime = true;
                 EngineLoop.RunFrame(3600f);
-                for (int i = 0; i < 300 && thread.IsAlive; i++)
+                for (int i = 0; i < 300 && File.ReadAllLines(log).Length < 3; i++)
                 {
                     EngineLoop.RunFrame(1.1f);
                     Thread.Sleep(20);
                 }
-                Assert.False(thread.IsAlive);
                 Assert.Equal(a, File.ReadAllBytes(Path.Combine(dest, "ui/a.txt.7")));
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dest, "b.bin.6")));
                 Assert.False(File.Exists(Path.Combine(dest, "b.bin.zip.6.down")));
                 Assert.False(File.Exists(Path.Combine(dest, "c.txt.6")));
                 Assert.False(File.Exists(Path.Combine(dest, "p.txt.6")));
-                string[] log = File.ReadAllLines(Path.Combine(dest, "downloaded"));
-                Assert.Equal(3, log.Length);
-                Assert.StartsWith("ui/a.txt,", log[1]);
-                Assert.EndsWith(",7,1", log[1]);
-                Assert.StartsWith("b.bin,", log[2]);
+                string[] lines = File.ReadAllLines(log);
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("ui/a.txt,", lines[1]);
+                Assert.EndsWith(",7,1", lines[1]);
+                Assert.StartsWith("b.bin,", lines[2]);
             }
             finally
             {
                 EngineLoop.SimulatedRealtime = false;
                 CoreUtility.StopPreupdate();
+                L.Dispose();
                 server.Stop();
                 Application.persistentDataPath = null;
                 EntryService.sEntryListPath = Application.persistentDataPath + "/entrylist.json";

@@ -1,4 +1,5 @@
 using calrivio;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -7,38 +8,44 @@ namespace Client.Tests
     public class J20_EntityViewTests
     {
         [Fact]
-        public void CreatedViewCarriesItsPartsMovesHidesAndIsDestroyed()
+        public void LuaCreatesViewsWithTheirPartsMovesHidesReachesPropertiesByHandleAndDestroys()
         {
             GameHost.Start();
             EngineLoop.SimulatedRealtime = false;
             const long id = 92001, tinyId = 92002;
             try
             {
-                EntityView view = EntityView.CreateEntityView(id, new[] { "AvatarPart", null, "MovePart", "EffectPart", "Unknown" }, new Vector3(1, 0, 2), "Default");
+                LuaState L = LuaHelper.GetLuaState();
+                L.DoString(@"
+                    local EntityView = calrivio.EntityView
+                    ev = EntityView.CreateEntityView(92001, { 'AvatarPart', 'MovePart', 'EffectPart', 'Unknown' }, Vector3.New(1, 0, 2), 'Default')
+                    name = ev.transform.gameObject.name
+                    again = EntityView.CreateEntityView(92001, {}, Vector3.zero, 'Default')
+                    ev.position = Vector3.New(4, 0, -3)
+                    ev:SetVisiable(false)
+                    -- a tiny entity of the same id puts the view where the tiny entity is
+                    EntityView.CreateTinyEntity(92002, Vector3.New(7, 0, 8), 'Default', " + (int)EntityType.tEntity_Class_Monster + @", 0)
+                    tiny = EntityView.CreateEntityView(92002, { 'AvatarPart' }, Vector3.zero, 'Default').position", "j20");
+                var view = (EntityView)L["ev"];
                 GameObject go = EntityManager.Me.GetEntity(id);
-                Assert.Equal("Default_" + id, go.name);
+                Assert.Equal("Default_" + id, L["name"]);
                 Assert.Same(view, EntityView.GetEntityView(id));
-                Assert.Same(view, XEntityView.GetEntityView(view.handle));
-                Assert.Equal(new Vector3(1, 0, 2), go.transform.position);
+                Assert.Null(L["again"]);
+                Assert.Equal(new Vector3(4, 0, -3), go.transform.position);
                 Assert.NotNull(EntityManager.Me.GetEntityComponent<EntityMoveComponent>(id));
                 Assert.NotNull(EntityManager.Me.GetEntityComponent<EntityEffectComponent>(id));
-                Assert.Null(EntityView.CreateEntityView(id, new string[0], Vector3.zero, "Default"));
+                Assert.False(EntityManager.Me.GetEntityComponent<EntityAvatarComponent>(id).IsBodyPartVisiable(EntityBodyPart.Skeleton));
+                Assert.Equal(new Vector3(7, 0, 8), L["tiny"]);
 
-                view.position = new Vector3(4, 0, -3);
-                Assert.Equal(new Vector3(4, 0, -3), go.transform.position);
-                EntityAvatarComponent avatar = EntityManager.Me.GetEntityComponent<EntityAvatarComponent>(id);
-                view.SetVisiable(false);
-                Assert.False(avatar.IsBodyPartVisiable(EntityBodyPart.Skeleton));
-                view.SetVisiable(true);
-                Assert.True(avatar.IsBodyPartVisiable(EntityBodyPart.Skeleton));
-
-                // a tiny entity of the same id puts the view where the tiny entity is
-                EntityView.CreateTinyEntity(tinyId, new Vector3(7, 0, 8), "Default", (int)EntityType.tEntity_Class_Monster, 0);
-                EntityView tinyView = EntityView.CreateEntityView(tinyId, new[] { "AvatarPart" }, Vector3.zero, "Default");
-                Assert.Equal(new Vector3(7, 0, 8), tinyView.position);
-
+                // the handle is [NoToLua] on the view: the host hands it over, Lua reaches the properties by it
                 uint handle = view.handle;
-                EntityView.DestroyEntityView(id);
+                EntityViewProperty prop = view.Property;
+                L.DoString("h = " + handle + @"
+                    XEntityView.setMoveSpeed(h, 6.5)
+                    speed = XEntityView.getMoveSpeed(h)
+                    calrivio.EntityView.DestroyEntityView(92001)", "j20b");
+                Assert.Equal(6.5f, prop.MoveSpeed);
+                Assert.Equal(6.5, System.Convert.ToDouble(L["speed"]));
                 Assert.Null(EntityView.GetEntityView(id));
                 XEntityView.update();
                 Assert.NotNull(XEntityView.GetEntityView(handle));

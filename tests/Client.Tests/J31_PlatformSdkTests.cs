@@ -55,5 +55,30 @@ namespace Client.Tests
                 UnityEngine.Object.DestroyImmediate(go);
             }
         }
+
+        [Fact]
+        public void WebViewPageEventsReachLuaHandlersAddedAndRemovedThroughTheBinding()
+        {
+            var L = BoundLua.New();
+            try
+            {
+                L.DoString(@"
+                    go = UnityEngine.GameObject.New('J31Web')
+                    local view = go:AddComponent(typeof(UniWebView))
+                    pages = ''
+                    local started = function(v, url) pages = pages .. 'started ' .. url .. ';' end
+                    view.OnPageStarted = view.OnPageStarted + started
+                    view.OnPageErrorReceived = view.OnPageErrorReceived + function(v, code, msg) pages = pages .. 'error ' .. code .. ';' end
+                    view:Load('http://127.0.0.1/a')
+                    view.OnPageStarted = view.OnPageStarted - started
+                    view:Load('http://127.0.0.1/b')
+                    UnityEngine.Object.DestroyImmediate(go)", "j31");
+                Assert.Equal("started http://127.0.0.1/a;error -1;error -1;", L["pages"]);
+            }
+            finally
+            {
+                L.Dispose();
+            }
+        }
     }
 }

@@ -30,6 +30,7 @@ namespace Client.Tests
             data.Write("BinaryAssets/served.json", "{\"entry\":{\"logservice\":\"http://127.0.0.1:" + server.HttpPort + "/logservice.json\"}}");
             eLogLevel oldLevel = calrivioLogUtil.LogLevel;
             var upload = new calrivioLogUpload();
+            var L = BoundLua.New();
             string[] got = null;
             try
             {
@@ -37,7 +38,7 @@ namespace Client.Tests
                 EntryService.Me.Initialize();
                 BaseHelper.Init();
                 Upload.SetValue(null, upload);
-                calrivioLogUpload.SetKeyValue("uid", "j34user");
+                L.DoString("calrivio.calrivioLogUpload.SetKeyValue('uid', 'j34user')", "j34");
                 calrivioLogUpload.Register("j34echo", a => got = a);
                 Assert.NotNull(BackgroundWorker.Me);
 
@@ -54,6 +55,7 @@ namespace Client.Tests
             {
                 typeof(calrivioLogUpload).GetMethod("StopUploadLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(upload, null);
                 Upload.SetValue(null, null);
+                L.Dispose();
                 calrivioLogUtil.LogLevel = oldLevel;
                 typeof(EntryService).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 EntryService.IsInitialized = false;

@@ -15,10 +15,14 @@ calrivio.EntryService.OnInitalizeFinish:AddListener(function() hits = hits + 1 e
 ok, err = pcall(function()
     local z = calrivioZipFile.New('not a zip')
 end)
+go = UnityEngine.GameObject.New('j4go')
+copy = UnityEngine.Object.Instantiate(go)
+names = go.name .. ',' .. copy.name
+UnityEngine.Object.DestroyImmediate(copy)
 ";
 
         [Fact]
-        public void BoundStateReachesWrapsLoadsPreloadsCallsLuaDelegatesAndRaisesCSharpErrors()
+        public void BoundStateReachesWrapsLoadsPreloadsCallsLuaDelegatesRaisesCSharpErrorsAndReachesUnityObjects()
         {
             var L = BoundLua.New();
             try
@@ -32,6 +36,8 @@ end)
                 Assert.Equal(2L, Convert.ToInt64(L["hits"]));
                 Assert.Equal(false, L["ok"]);
                 Assert.Contains("j4:8:", (string)L["err"]);
+                Assert.Equal("j4go,j4go(Clone)", L["names"]);
+                Assert.True((UnityEngine.Object)L["copy"] == null);
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -7,20 +8,19 @@ namespace Client.Tests
 {
     public class J8_FirstRunExtractTests
     {
-        static bool? Extract(params string[] lists)
+        const string Chunk = @"
+function Extract(list)
+    result = nil
+    go = UnityEngine.GameObject.New('J8Extract')
+    AssetExtractComponent.ExtractAndVerify(go, { list }, true, 'extract', function(ok) result = ok end)
+end";
+
+        static bool? Extract(LuaState L, string list)
         {
-            bool? result = null;
-            var go = new GameObject("J8Extract");
-            try
-            {
-                AssetExtractComponent.ExtractAndVerify(go, lists, true, "extract", ok => result = ok);
-                EngineLoop.RunUntil(() => { System.Threading.Thread.Sleep(5); return result != null; }, 0.02f, 400);
-            }
-            finally
-            {
-                UnityEngine.Object.DestroyImmediate(go);
-            }
-            return result;
+            L.DoString("Extract('" + list + "')", "j8");
+            EngineLoop.RunUntil(() => { System.Threading.Thread.Sleep(5); return L["result"] != null; }, 0.02f, 400);
+            L.DoString("UnityEngine.Object.DestroyImmediate(go)", "j8");
+            return (bool?)L["result"];
         }
 
         [Fact]
@@ -35,9 +35,11 @@ namespace Client.Tests
             BaseHelper.Init();
             Application.streamingAssetsPath = stream;
             Application.persistentDataPath = sandbox;
+            var L = BoundLua.New();
             try
             {
-                Assert.True(Extract("list.txt"));
+                L.DoString(Chunk, "j8");
+                Assert.True(Extract(L, "list.txt"));
                 Assert.Equal("A", File.ReadAllText(Path.Combine(sandbox, "a.txt")));
                 Assert.Equal("B", File.ReadAllText(Path.Combine(sandbox, "sub/b.txt")));
                 Assert.Equal(File.ReadAllText(Path.Combine(stream, "list.txt")), File.ReadAllText(Path.Combine(sandbox, "list.txt")));
@@ -46,22 +48,23 @@ namespace Client.Tests
                 File.WriteAllText(Path.Combine(sandbox, "list.txt"), "FILELISTVERSION:3\na.txt:h1\nsub/b.txt:old");
                 File.WriteAllText(Path.Combine(sandbox, "a.txt"), "kept");
                 File.WriteAllText(Path.Combine(sandbox, "sub/b.txt"), "stale");
-                Assert.True(Extract("list.txt"));
+                Assert.True(Extract(L, "list.txt"));
                 Assert.Equal("kept", File.ReadAllText(Path.Combine(sandbox, "a.txt")));
                 Assert.Equal("B", File.ReadAllText(Path.Combine(sandbox, "sub/b.txt")));
 
                 // an older sandbox list copies everything
                 File.WriteAllText(Path.Combine(sandbox, "list.txt"), "FILELISTVERSION:2\na.txt:h1\nsub/b.txt:h2");
-                Assert.True(Extract("list.txt"));
+                Assert.True(Extract(L, "list.txt"));
                 Assert.Equal("A", File.ReadAllText(Path.Combine(sandbox, "a.txt")));
 
                 // a missing or unversioned shipped list fails the run
-                Assert.False(Extract("missing.txt"));
+                Assert.False(Extract(L, "missing.txt"));
                 File.WriteAllText(Path.Combine(stream, "bad.txt"), "a.txt:h1");
-                Assert.False(Extract("bad.txt"));
+                Assert.False(Extract(L, "bad.txt"));
             }
             finally
             {
+                L.Dispose();
                 Application.streamingAssetsPath = null;
                 Application.persistentDataPath = null;
                 Directory.Delete(root, true);

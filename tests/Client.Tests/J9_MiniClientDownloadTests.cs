@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -13,7 +12,7 @@ namespace Client.Tests
     public class J9_MiniClientDownloadTests
     {
         [Fact]
-        public void MiniClientFetchesVerifiesAndUnzipsAssetsAndAsksLuaOnFailure()
+        public void MiniClientFetchesVerifiesAndUnzipsAssetsAndLuaAnswersFailuresWithRetryThenCancel()
         {
             string root = Path.Combine(Path.GetTempPath(), "j9-" + Guid.NewGuid().ToString("N"));
             string srv = Path.Combine(root, "srv"), dest = Path.Combine(root, "data");
@@ -37,25 +36,29 @@ namespace Client.Tests
             BaseHelper.Init();
             TSingleton<GameIni>.Me.SetInt("MiniClient", 1);
             var go = new GameObject("J9Client", typeof(calrivioLuaClient));
-            var results = new ConcurrentDictionary<string, bool>();
             try
             {
                 go.GetComponent<calrivioLuaClient>().LoginWindowLoaded = true;
                 LuaState L = LuaHelper.GetLuaState();
-                L.DoString("failed = 0 function OnAssetDownloadFailed() failed = failed + 1 end");
+                L.DoString(@"
+                    failed, results, done = 0, {}, 0
+                    local me = calrivio.AssetDownloadThread.Me
+                    -- the first failure is retried, the next ones cancelled
+                    function OnAssetDownloadFailed()
+                        failed = failed + 1
+                        if failed == 1 then me:OnDownloadRetry() else me:OnDownloadCancel() end
+                    end
+                    function Fetch(names)
+                        for _, name in ipairs(names) do
+                            me:Download(name, 10, function(path, ok) results[path] = ok done = done + 1 end)
+                        end
+                    end", "j9");
                 AppReviewCheck.LoadAppReview();
                 J11_PreUpdateTests.InitEntryService(root, server.HttpPort);
                 BaseHelper.StartMiniClient();
-                foreach (string name in new[] { "ui/a.bundle", "b.bundle", "bad.bundle", "gone.bundle" })
-                    AssetDownloadThread.Me.Download(name, 10, (path, ok) => results[path] = ok);
-                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(J13_GameConnectionTests.Eval(L, "failed")) > 0; }, 0.02f, 500);
-                Assert.Equal(1, Convert.ToInt32(J13_GameConnectionTests.Eval(L, "failed")));
-                AssetDownloadThread.Me.OnDownloadCancel();
-                EngineLoop.RunUntil(() => { Thread.Sleep(5); return results.Count == 4; }, 0.02f, 500);
-                Assert.True(results["ui/a.bundle"]);
-                Assert.True(results["b.bundle"]);
-                Assert.False(results["bad.bundle"]);
-                Assert.False(results["gone.bundle"]);
+                L.DoString("Fetch({ 'ui/a.bundle', 'b.bundle', 'bad.bundle', 'gone.bundle' })");
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(J13_GameConnectionTests.Eval(L, "done")) == 4; }, 0.02f, 500);
+                Assert.Equal("true true false false 2", J13_GameConnectionTests.Eval(L, "tostring(results['ui/a.bundle']) .. ' ' .. tostring(results['b.bundle']) .. ' ' .. tostring(results['bad.bundle']) .. ' ' .. tostring(results['gone.bundle']) .. ' ' .. failed"));
                 Assert.Equal(a, File.ReadAllBytes(Path.Combine(dest, "ui/a.bundle")));
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dest, "b.bundle")));
                 Assert.False(File.Exists(Path.Combine(dest, "bad.bundle")));

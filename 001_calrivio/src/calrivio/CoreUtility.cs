@@ -354,6 +354,11 @@ public static class CoreUtility
         ms_AppQuiting = true;
     }
 
+    public static void StartPreupdate()
+    {
+        PreUpdateThread.Instance.Start();
+    }
+
     public static void StopPreupdate()
     {
         PreUpdateThread.Instance.Stop();
