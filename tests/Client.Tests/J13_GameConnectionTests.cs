@@ -145,6 +145,7 @@ namespace Client.Tests
                 Pump(L, 2);
                 Assert.Equal("1 hi", Eval(L, "Net.got[1]"));
                 Assert.Equal("2 yo", Eval(L, "Net.got[2]"));
+                L.DoString("Net.b:Close()");
             });
             peer.Stop();
         }

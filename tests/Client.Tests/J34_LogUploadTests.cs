@@ -54,6 +54,8 @@ namespace Client.Tests
             finally
             {
                 typeof(calrivioLogUpload).GetMethod("StopUploadLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(upload, null);
+                // the upload keeps its connection for the process; give its slot back to the other tests
+                ((IConnection)typeof(calrivioLogUpload).GetField("mConnect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(upload))?.Release();
                 Upload.SetValue(null, null);
                 L.Dispose();
                 calrivioLogUtil.LogLevel = oldLevel;
