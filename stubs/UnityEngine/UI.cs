@@ -191,7 +191,7 @@ namespace UnityEngine.UI
         protected Color m_Color = Color.white;
         private CanvasRenderer m_CanvasRenderer;
         private event UnityAction m_OnDirtyVertsCallback;
-        private static readonly List<Graphic> s_DirtyVerts = new List<Graphic>();
+        private static readonly HashSet<Graphic> s_DirtyVerts = new HashSet<Graphic>();
         public static Material defaultGraphicMaterial { get { if (s_DefaultUI == null) s_DefaultUI = new Material(Shader.Find("UI/Default")); return s_DefaultUI; } }
         public virtual Color color { get { return m_Color; } set { if (m_Color != value) { m_Color = value; SetVerticesDirty(); } } }
         public virtual bool raycastTarget { get; set; } = true;
@@ -203,7 +203,7 @@ namespace UnityEngine.UI
         public virtual Texture mainTexture { get { return s_WhiteTexture; } }
         public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
         public virtual void SetLayoutDirty() { }
-        public virtual void SetVerticesDirty() { if (IsActive() && !s_DirtyVerts.Contains(this)) s_DirtyVerts.Add(this); if (m_OnDirtyVertsCallback != null) m_OnDirtyVertsCallback(); }
+        public virtual void SetVerticesDirty() { if (IsActive()) s_DirtyVerts.Add(this); if (m_OnDirtyVertsCallback != null) m_OnDirtyVertsCallback(); }
         public virtual void SetMaterialDirty() { }
         public void RegisterDirtyVerticesCallback(UnityAction action) { m_OnDirtyVertsCallback += action; }
         public void UnregisterDirtyVerticesCallback(UnityAction action) { m_OnDirtyVertsCallback -= action; }
@@ -213,7 +213,8 @@ namespace UnityEngine.UI
         // on its object change them, and the mesh goes to its CanvasRenderer.
         internal static void RebuildDirtyGraphics()
         {
-            Graphic[] dirty = s_DirtyVerts.ToArray();
+            Graphic[] dirty = new Graphic[s_DirtyVerts.Count];
+            s_DirtyVerts.CopyTo(dirty);
             s_DirtyVerts.Clear();
             foreach (Graphic g in dirty)
             {
