@@ -35,6 +35,8 @@ namespace Client.Tests
                 Assert.NotNull(EntityManager.Me.GetEntityComponent<EntityMoveComponent>(id));
                 Assert.NotNull(EntityManager.Me.GetEntityComponent<EntityEffectComponent>(id));
                 Assert.False(EntityManager.Me.GetEntityComponent<EntityAvatarComponent>(id).IsBodyPartVisiable(EntityBodyPart.Skeleton));
+                L.DoString("ev:SetVisiable(true)", "j20v");
+                Assert.True(EntityManager.Me.GetEntityComponent<EntityAvatarComponent>(id).IsBodyPartVisiable(EntityBodyPart.Skeleton));
                 Assert.Equal(new Vector3(7, 0, 8), L["tiny"]);
 
                 // the handle is [NoToLua] on the view: the host hands it over, Lua reaches the properties by it
