@@ -32,10 +32,10 @@ public class LuaInterface_DebuggerWrap
 				LuaInterface.Debugger.Log(arg0);
 				return 0;
 			}
-			else if (count == 2)
+			else if (count >= 2)
 			{
 				string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-				object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+				object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 				LuaInterface.Debugger.Log(arg0, arg1);
 				return 0;
 			}
@@ -63,10 +63,10 @@ public class LuaInterface_DebuggerWrap
 				LuaInterface.Debugger.LogWarning(arg0);
 				return 0;
 			}
-			else if (count == 2)
+			else if (count >= 2)
 			{
 				string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-				object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+				object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 				LuaInterface.Debugger.LogWarning(arg0, arg1);
 				return 0;
 			}
@@ -94,10 +94,10 @@ public class LuaInterface_DebuggerWrap
 				LuaInterface.Debugger.LogError(arg0);
 				return 0;
 			}
-			else if (count == 2)
+			else if (count >= 2)
 			{
 				string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-				object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+				object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 				LuaInterface.Debugger.LogError(arg0, arg1);
 				return 0;
 			}

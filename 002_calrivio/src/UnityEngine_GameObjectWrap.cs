@@ -56,10 +56,10 @@ public class UnityEngine_GameObjectWrap
 				LuaInterface.ToLua.Push(L, obj);
 				return 1;
 			}
-			else if (count == 2)
+			else if (count >= 2)
 			{
 				string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-				System.Type[] arg1 = LuaInterface.ToLua.CheckObjectArray<System.Type>(L, 2);
+				System.Type[] arg1 = LuaInterface.ToLua.CheckParamsObject<System.Type>(L, 2, count - 1);
 				UnityEngine.GameObject obj = new UnityEngine.GameObject(arg0, arg1);
 				LuaInterface.ToLua.Push(L, obj);
 				return 1;

@@ -2684,6 +2684,25 @@ public static class XEntityViewPropertyWrap
 	}
 
 	/// <summary>
+	/// Returns the handle of the view of the entity id in argument 1, or 0 when the entity has no
+	/// view. The other functions of the module take this handle as their argument 1.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int getEntityViewHandle(IntPtr L)
+	{
+		try
+		{
+			calrivio.EntityView entityView = calrivio.EntityView.GetEntityView(LuaDLL.tolua_checkint64(L, 1));
+			LuaDLL.lua_pushnumber(L, entityView != null ? entityView.handle : 0);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	/// <summary>
 	/// Registers every getter and setter under its C# method name, so Lua calls such as
 	/// getShadowLevel or setShadowLevel map one-to-one. A binding that is not listed here cannot be
 	/// reached from Lua, and registering one name twice lets the later entry replace the earlier
@@ -2691,6 +2710,7 @@ public static class XEntityViewPropertyWrap
 	/// </summary>
 	public static void Register(LuaState L)
 	{
+		L.RegFunction("getEntityViewHandle", getEntityViewHandle);
 		L.RegFunction("getShadowLevel", getShadowLevel);
 		L.RegFunction("setShadowLevel", setShadowLevel);
 		L.RegFunction("getJumpGroundAnim", getJumpGroundAnim);

@@ -102,9 +102,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.GDebug(arg0, arg1);
 			return 0;
 		}
@@ -119,9 +119,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.GInfo(arg0, arg1);
 			return 0;
 		}
@@ -136,9 +136,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.GLog(arg0, arg1);
 			return 0;
 		}
@@ -153,9 +153,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.GWarning(arg0, arg1);
 			return 0;
 		}
@@ -170,9 +170,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.GError(arg0, arg1);
 			return 0;
 		}
@@ -187,9 +187,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.GEmphasis(arg0, arg1);
 			return 0;
 		}
@@ -204,10 +204,10 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 3);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			System.Exception arg0 = (System.Exception)LuaInterface.ToLua.CheckObject(L, 1, typeof(System.Exception));
 			string arg1 = LuaInterface.ToLua.CheckString(L, 2);
-			object[] arg2 = LuaInterface.ToLua.CheckObjectArray<object>(L, 3);
+			object[] arg2 = LuaInterface.ToLua.ToParamsObject(L, 3, count - 2);
 			calrivioLogUtil.GException(arg0, arg1, arg2);
 			return 0;
 		}
@@ -255,9 +255,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.SLog(arg0, arg1);
 			return 0;
 		}
@@ -272,9 +272,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.SError(arg0, arg1);
 			return 0;
 		}
@@ -322,9 +322,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.DDebug(arg0, arg1);
 			return 0;
 		}
@@ -387,9 +387,9 @@ public class calrivioLogUtilWrap
 	{
 		try
 		{
-			LuaInterface.ToLua.CheckArgsCount(L, 2);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 1);
-			object[] arg1 = LuaInterface.ToLua.CheckObjectArray<object>(L, 2);
+			object[] arg1 = LuaInterface.ToLua.ToParamsObject(L, 2, count - 1);
 			calrivioLogUtil.UnityDLogFormat(arg0, arg1);
 			return 0;
 		}

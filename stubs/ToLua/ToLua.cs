@@ -241,6 +241,15 @@ namespace LuaInterface
         public static T[] CheckStructArray<T>(IntPtr L, int stackPos) { return (T[])CheckVarObject(L, stackPos, typeof(T[])); }
         public static T[] ToObjectArray<T>(IntPtr L, int stackPos) { return (T[])CheckVarObject(L, stackPos, typeof(T[])); }
 
+        // a params parameter: the count Lua arguments from stackPos on, each as the element type
+        public static object[] ToParamsObject(IntPtr L, int stackPos, int count) { return CheckParamsObject<object>(L, stackPos, count); }
+        public static T[] CheckParamsObject<T>(IntPtr L, int stackPos, int count)
+        {
+            T[] list = new T[Math.Max(count, 0)];
+            for (int i = 0; i < list.Length; i++) list[i] = (T)CheckVarObject(L, stackPos + i, typeof(T));
+            return list;
+        }
+
         // any Lua value to the C# type a wrap expects; throws a "bad argument" LuaException otherwise
         public static object CheckVarObject(IntPtr L, int pos, Type type)
         {

@@ -39,13 +39,18 @@ namespace Client.Tests
                 Assert.True(EntityManager.Me.GetEntityComponent<EntityAvatarComponent>(id).IsBodyPartVisiable(EntityBodyPart.Skeleton));
                 Assert.Equal(new Vector3(7, 0, 8), L["tiny"]);
 
-                // the handle is [NoToLua] on the view: the host hands it over, Lua reaches the properties by it
+                // Lua learns the view's handle by the entity id and reaches the properties by it
                 uint handle = view.handle;
                 EntityViewProperty prop = view.Property;
-                L.DoString("h = " + handle + @"
+                L.DoString(@"h = XEntityView.getEntityViewHandle(92001)
+                    none = XEntityView.getEntityViewHandle(92404)
+                    ok, err = pcall(XEntityView.getMoveSpeed, 0)
                     XEntityView.setMoveSpeed(h, 6.5)
                     speed = XEntityView.getMoveSpeed(h)
                     calrivio.EntityView.DestroyEntityView(92001)", "j20b");
+                Assert.Equal((double)handle, System.Convert.ToDouble(L["h"]));
+                Assert.Equal(0.0, System.Convert.ToDouble(L["none"]));
+                Assert.Contains("Invalid EntityView Handle", (string)L["err"]);
                 Assert.Equal(6.5f, prop.MoveSpeed);
                 Assert.Equal(6.5, System.Convert.ToDouble(L["speed"]));
                 Assert.Null(EntityView.GetEntityView(id));

@@ -89,5 +89,30 @@ ApplicationUtil = { OnApplicationPause = function() paused = true end, OnApplica
                 EngineLoop.SimulatedRealtime = simulated;
             }
         }
+
+        [Fact]
+        public void QuitSequenceReachesTheGameVmBeforeItCloses()
+        {
+            var lines = new List<string>();
+            Application.LogCallback hook = (msg, stack, type) => lines.Add(msg);
+            float volume = AudioListener.volume;
+            try
+            {
+                EngineLoop.Reset();
+                BaseHelper.Init();
+                var L = GameHost.Client().GetMainState();
+                L.DoString("ApplicationUtil = { OnApplicationQuit = function() calrivioLogUtil.GLog('j36 quit') end }", "j36q");
+                Application.logMessageReceived += hook;
+                Application.Quit();
+                EngineLoop.RunFrame(0.02f);
+                Assert.Contains(lines, l => l.EndsWith("j36 quit"));
+            }
+            finally
+            {
+                Application.logMessageReceived -= hook;
+                AudioListener.volume = volume;
+                EngineLoop.Reset();
+            }
+        }
     }
 }

@@ -45,5 +45,34 @@ UnityEngine.Object.DestroyImmediate(copy)
                 L.Dispose();
             }
         }
+
+        [Fact]
+        public void ParamsParameterTakesEveryRemainingLuaArgument()
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            UnityEngine.Application.LogCallback hook = (msg, stack, type) => lines.Add(msg);
+            UnityEngine.Application.logMessageReceived += hook;
+            var L = BoundLua.New();
+            try
+            {
+                L.DoString(@"
+                    calrivioLogUtil.GLog('j4 text')
+                    calrivioLogUtil.GLog('j4 a {0} {1}', 1, 'x')
+                    calrivioLogUtil.GError('j4 e')
+                    go = UnityEngine.GameObject.New('j4p', typeof(UnityEngine.Camera), typeof(UnityEngine.Canvas))", "j4p");
+                Assert.Contains(lines, l => l.EndsWith("[LOG] j4 text"));
+                Assert.Contains(lines, l => l.EndsWith("[LOG] j4 a 1 x"));
+                Assert.Contains(lines, l => l.EndsWith("[ERROR] j4 e"));
+                var go = (UnityEngine.GameObject)L["go"];
+                Assert.NotNull(go.GetComponent<UnityEngine.Camera>());
+                Assert.NotNull(go.GetComponent<UnityEngine.Canvas>());
+                UnityEngine.Object.DestroyImmediate(go);
+            }
+            finally
+            {
+                UnityEngine.Application.logMessageReceived -= hook;
+                L.Dispose();
+            }
+        }
     }
 }

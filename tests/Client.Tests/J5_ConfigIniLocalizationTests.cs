@@ -24,7 +24,7 @@ t3 = calrivio.Localization.Convert('j5-none')
 t4 = calrivio.Localization.Convert('j5-cs')
 ";
 
-        static void FreshIni()
+        internal static void FreshIni()
         {
             typeof(TSingleton<GameIni>).GetField("ms_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }

@@ -34,10 +34,14 @@ namespace Client.Tests
             var server = new StandInServer.GameServers(srv).Start(0, 0, 0);
             Application.persistentDataPath = dest;
             BaseHelper.Init();
-            TSingleton<GameIni>.Me.SetInt("MiniClient", 1);
+            // the shipped launcher script opens the game ini of the data folder
+            Directory.CreateDirectory(Path.Combine(dest, "BinaryAssets"));
+            File.WriteAllText(Path.Combine(dest, "BinaryAssets/GameConfig.ini"), "[GameIni]\nMiniClient=1\n");
+            J5_ConfigIniLocalizationTests.FreshIni();
             var go = GameHost.Client().gameObject;
             try
             {
+                Assert.True(CoreUtility.IsMiniClient());
                 go.GetComponent<calrivioLuaClient>().LoginWindowLoaded = true;
                 LuaState L = LuaHelper.GetLuaState();
                 L.DoString(@"
@@ -68,7 +72,7 @@ namespace Client.Tests
             finally
             {
                 AssetDownloadThread.Me.Stop();
-                TSingleton<GameIni>.Me.SetInt("MiniClient", 0);
+                J5_ConfigIniLocalizationTests.FreshIni();
                 UnityEngine.Object.DestroyImmediate(go);
                 server.Stop();
                 Application.persistentDataPath = null;

@@ -52,6 +52,12 @@ namespace calrivio
             main.Dispose();
         }
 
+        // the quit sequence, while the VM that ApplicationUtil.OnApplicationQuit runs in is still open
+        protected virtual void OnApplicationQuit()
+        {
+            BackgroundWorker._OnApplicationQuit();
+        }
+
         protected virtual void OnDestroy()
         {
             BaseHelper.SetLuaClient(null);

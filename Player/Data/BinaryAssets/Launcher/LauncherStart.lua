@@ -3,6 +3,8 @@ local lateUpdates = 0
 
 function Awake()
     print("LauncherStart.lua: Awake")
+    -- the game ini first: the launcher reads MiniClient from it once the entry is fetched
+    calrivio.GameIni.Me:Open()
     -- the launcher hands over to the game: its client object runs the game VM, which starts Main.lua
     UnityEngine.GameObject.New("LuaClient"):AddComponent(typeof("calrivio.calrivioLuaClient"))
 end
