@@ -105,7 +105,9 @@ public class ProtocolWrapper {
 		}
 		if (count > 1) {
 			if (LuaDLL.lua_type (L, 2) != LuaTypes.LUA_TNIL) {
-				origin += LuaDLL.luaL_checkinteger (L, 2);
+				int skip = LuaDLL.luaL_checkinteger (L, 2);
+				origin += skip;
+				length -= skip;
 			}
 		}
 		if (count > 2) {
@@ -169,7 +171,7 @@ public class ProtocolWrapper {
 	}
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	static int XPeekByte(System.IntPtr L) {
-		ToLua.CheckArgsCount (L, 2);
+		ToLua.CheckArgsCount (L, 1);
 		XBuffer x = XBuffer.CheckBuffer (L, 1);
 		if (x.mPos + 1 > x.mLength) {
 			return LuaDLL.luaL_throw (L, "XBuffer.PeekByte out of buffer.");
