@@ -93,7 +93,7 @@ public class RefCountUnityObject : IAssetHandle, IAssetWorkerItem
         m_Loaded = false;
         m_Loading = false;
         m_RefCount = 0;
-        m_unloadCount = 0;
+        ++m_unloadCount;
         m_LoadedTime = -1f;
         m_LastReleaseTime = -1f;
 		m_ReleaseWaitTime = IAssetHandle.RELEASE_WAIT_DEFAULT;;
@@ -248,7 +248,7 @@ public class RefCountUnityObject : IAssetHandle, IAssetWorkerItem
     protected void AddAsyncLoadCallBack(Action callback, object userData)
     {
         if (null != callback)
-            m_AsyncLoadCallBackList.Add(callback, userData);
+            m_AsyncLoadCallBackList[callback] = userData;
     }
 
     protected void InvokeAsyncLoadCallBack()
