@@ -45,9 +45,9 @@ public class SceneGrid
 
     public float GetHeight(Vector3 pos)
     {
-        // Cast truncates toward zero, so cells for negative coordinates are off by one from floor.
-        int left = (int)pos.x;
-        int top = (int)pos.z;
+        // Floor picks the cell whose lower corner holds the point, also for negative coordinates.
+        int left = Mathf.FloorToInt(pos.x);
+        int top = Mathf.FloorToInt(pos.z);
         int row = top - mTop;
         int col = left - mLeft;
 
@@ -147,8 +147,8 @@ public class SceneGround
             return CalcHeight(pos, rayHeight, rayLen, layerMask);
         }
 
-        int left = (int)pos.x;
-        int top = (int)pos.z;
+        int left = Mathf.FloorToInt(pos.x);
+        int top = Mathf.FloorToInt(pos.z);
         // Points outside the 96 m area get a direct raycast each time.
         if (left < mLeft || left >= mLeft + SceneGrid.GridSize * 3 || top < mTop || top >= mTop + SceneGrid.GridSize * 3)
         {
