@@ -383,6 +383,7 @@ public static class StringFilter
         repCount = replaceList.Count;
         if (replaceList.Count > 0)
         {
+            replaceList.Sort((a, b) => b.Length.CompareTo(a.Length));
             for (int i = 0; i < replaceList.Count; i++)
             {
                 if (words.Contains(replaceList[i]))
