@@ -64,6 +64,7 @@ namespace calrivio
         public float speed;
         public float transitionTime;
         public float offsetTime;
+        public int layer;
 
         public void Clear()
         {
@@ -71,6 +72,7 @@ namespace calrivio
             this.speed = 0.0f;
             this.transitionTime = 0;
             this.offsetTime = 0;
+            this.layer = 0;
         }
     }
 
@@ -187,7 +189,7 @@ namespace calrivio
             if (!string.IsNullOrEmpty(m_cacheAnimPlayInfo.stateName) && CheckAnimState())
             {
                 m_animator.speed = m_cacheAnimPlayInfo.speed;
-                _PlayAnim(m_cacheAnimPlayInfo.stateName, m_cacheAnimPlayInfo.transitionTime, m_cacheAnimPlayInfo.offsetTime);
+                _PlayAnim(m_cacheAnimPlayInfo.stateName, m_cacheAnimPlayInfo.transitionTime, m_cacheAnimPlayInfo.offsetTime, m_cacheAnimPlayInfo.layer);
                 if (m_animRecovery != null)
                 {
                     m_animRecovery.Reset();
@@ -308,7 +310,7 @@ namespace calrivio
         {
             // run and stand are played on the animator at once, even before the assets are ready.
             // When CheckAnimState passes, they are then played a second time.
-            if (stateName == "run" || stateName == "stand")
+            if (m_animator != null && (stateName == "run" || stateName == "stand"))
             {
                 var stateNameHash = Animator.StringToHash(stateName);
                 DirectPlayState(stateNameHash, transitionTime, offsetTime, layer, false);
@@ -335,6 +337,7 @@ namespace calrivio
                 this.m_cacheAnimPlayInfo.stateName = stateName;
                 this.m_cacheAnimPlayInfo.transitionTime = transitionTime;
                 this.m_cacheAnimPlayInfo.offsetTime = offsetTime;
+                this.m_cacheAnimPlayInfo.layer = layer;
                 this.m_cacheAnimPlayInfo.speed = (null == this.m_animator) ? 1 : this.m_animator.speed;
             }
         }
@@ -354,7 +357,7 @@ namespace calrivio
             if (!string.IsNullOrEmpty(m_cacheAnimPlayInfo.stateName) && CheckAnimState())
             {
                 m_animator.speed = m_cacheAnimPlayInfo.speed;
-                _PlayAnim(m_cacheAnimPlayInfo.stateName, m_cacheAnimPlayInfo.transitionTime, m_cacheAnimPlayInfo.offsetTime);
+                _PlayAnim(m_cacheAnimPlayInfo.stateName, m_cacheAnimPlayInfo.transitionTime, m_cacheAnimPlayInfo.offsetTime, m_cacheAnimPlayInfo.layer);
                 if (m_animRecovery != null)
                 {
                     m_animRecovery.Reset();
