@@ -85,6 +85,13 @@ namespace calrivio
             if (EntityManager.Me.GetPlayerId() == entityId || entityId < 1000)
                 LoadPriority = -400;
 
+            if (m_animReplaceRecordId != animRecordId)
+            {
+                ClearAllAnimtions();
+                m_AnimInfoDict = null;
+                m_preloadAnimSet = null;
+            }
+
             m_entityId = entityId;
             m_animReplaceRecordId = animRecordId;
 
