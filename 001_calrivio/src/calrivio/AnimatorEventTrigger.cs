@@ -96,6 +96,12 @@ namespace calrivio
 		/// </summary>
 		public override void OnPreInit ()
 		{
+			if (AnimatorSpeedScale == null)
+				AnimatorSpeedScale = new float[14];
+			if (EventListAssetList == null)
+				EventListAssetList = new AnimationEventStructList[14];
+			if (EventListAssetPath == null)
+				EventListAssetPath = new string[14];
 			for (int i = 0; i < 14; i++)
 			{
 				AnimatorSpeedScale[i] = 1;
@@ -395,10 +401,6 @@ namespace calrivio
 			AnimatorEventsInstance instance = findEventInstance(behaviour.modelName, stateInfo.shortNameHash, animInstanceId, behaviour.classid);
 			if (instance == null)
 			{
-				if (isOverTime)
-				{
-					RemoveOverTimeRecord(animInstanceId, (int)part, stateInfo.shortNameHash);
-				}
 				//instance never created
 				return;
 			}
@@ -407,9 +409,8 @@ namespace calrivio
 			{
 				//超出不循环的Anim时间
 				instance.TriggerStateOverTimeDynamicEvents(animator);
-				// The record is removed right after firing. The state is left playing and is not
-				// stopped here.
-				RemoveOverTimeRecord(animInstanceId, (int)part, stateInfo.shortNameHash);
+				// The record is kept until the state is entered or left again. The state is left
+				// playing and is not stopped here.
 				//不能主动关闭动画！不然放技能时会导致动画没动直接死了
                 return;
 			}
