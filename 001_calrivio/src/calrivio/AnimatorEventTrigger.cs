@@ -408,6 +408,7 @@ namespace calrivio
 			if (isOverTime)
 			{
 				//超出不循环的Anim时间
+				instance.UpdateFrame(animator, stateInfo, layerIndex);
 				instance.TriggerStateOverTimeDynamicEvents(animator);
 				// The record is kept until the state is entered or left again. The state is left
 				// playing and is not stopped here.

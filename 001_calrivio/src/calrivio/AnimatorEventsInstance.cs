@@ -195,6 +195,11 @@ namespace calrivio
             {
                 if(frame >= TotalFrame)
                 {
+                    if(LastFrame < TotalFrame)
+                    {
+                        Trigger(LastFrame, TotalFrame, animator, 0);
+                        LastFrame = frame;
+                    }
                     return;
                 }
             }
@@ -218,7 +223,7 @@ namespace calrivio
             }
             else
             {
-                Trigger(lastFrame, TotalFrame, animator, repeatCount);
+                Trigger(lastFrame, TotalFrame, animator, repeatCount - 1);
                 Trigger(-1, curFrame, animator, repeatCount);
             }
 

@@ -141,11 +141,11 @@ namespace calrivio
             UpdateAnimationAction();
 
             int curFrame = AnimatorEventsInstance.AnimTimeToFrame(m_AnimationTime);
-            // Past the end of the state nothing fires and LastFrame stays put, so the state never
-            // loops on its own.
+            // Past the end of the state the frame is held at TotalFrame, so the tail fires once and
+            // the state never loops on its own.
             if (curFrame > TotalFrame)
             {
-                return;
+                curFrame = TotalFrame;
             }
 
             if (curFrame <= LastFrame)
