@@ -186,6 +186,7 @@ namespace calrivio
                     if (CheckLoadingCostAccumOutTime())
                     {
                         m_OuttimeLoading[mUrl] = m_DownloadingBundle;
+                        m_DownloadingBundle = null;
 
                         m_AssetBundle = null;
                         this.SetLoaded();
