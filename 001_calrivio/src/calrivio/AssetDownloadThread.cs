@@ -388,6 +388,7 @@ namespace calrivio
             calrivioLogUtil.GLog("Download completed : {0} ", ctx.file.PathName);
             string path = "";
             string path_final = "";
+            string path_partial = "";
             try
             {
                 path = ResolveLocalPath(ctx.file.PathName);
@@ -433,6 +434,7 @@ namespace calrivio
                 // unzip file
                 if (ctx.file.Ziped)
                 {
+                    path_partial = path_final;
                     using (var output_file = new FileStream(path_final, FileMode.Create, FileAccess.ReadWrite, FileShare.Read))
                     {
                         var zipfile = new calrivioZipFile(path, FileMode.Open);
@@ -450,6 +452,7 @@ namespace calrivio
                             return;
                         }
                     }
+                    path_partial = "";
                     File.Delete(path);
                     path = path_final;
                 }
@@ -471,12 +474,20 @@ namespace calrivio
             catch (Exception ex)
             {
                 calrivioLogUtil.GException(ex, "OnDownloadCompleted failed");
+                if (null != ctx.file)
+                {
+                    OnFinished(ctx, eDownloadResult.DR_FAILED);
+                }
             }
             finally
             {
                 if (!string.IsNullOrEmpty(path) && File.Exists(path))
                 {
                     File.Delete(path);
+                }
+                if (!string.IsNullOrEmpty(path_partial) && File.Exists(path_partial))
+                {
+                    File.Delete(path_partial);
                 }
             }
         }
@@ -654,7 +665,8 @@ namespace calrivio
                     if (null == ctx.file.Urls || 0 == ctx.file.Urls.Length)
                     {
                         calrivioLogUtil.GError("{0} : Invalid download urls.", ctx.file.PathName);
-                        break;
+                        this.OnFinished(ctx, eDownloadResult.DR_FAILED);
+                        continue;
                     }
                     mDownloadingList.Add(ctx);
                     ctx.status = eDownloadStatus.DS_INIT;
