@@ -81,6 +81,11 @@ namespace calrivio
         protected bool m_AssetSetted = false;
 
         /// <summary>
+        /// Whether the serialized paths have been counted once.
+        /// </summary>
+        private bool m_SerializedRefsAdded = false;
+
+        /// <summary>
         /// 由AssetRefComponent托管的运行时对象
         /// </summary>
         protected List<UnityEngine.Object> m_RuntimeObjects = null;
@@ -136,6 +141,7 @@ namespace calrivio
         /// </summary>
         protected virtual void RemoveAllAsset()
         {
+            AddSerializedRefs();
             if (string.IsNullOrEmpty(m_ThisObjectAssetPath) == false)
             {
                 GResources.DecReferenceCount(m_ThisObjectAssetPath);
@@ -160,25 +166,31 @@ namespace calrivio
         protected virtual void Awake()
         {
             // An instance that was cloned carries the serialized paths with it, but has not yet
-            // added references for them, so they are counted here once. Sub-entries whose target
-            // component is null are skipped here, yet RemoveAllAsset still releases them.
-            if (false == m_AssetSetted)
+            // added references for them, so they are counted here once, matching what
+            // RemoveAllAsset releases.
+            AddSerializedRefs();
+        }
+
+        private void AddSerializedRefs()
+        {
+            if (m_SerializedRefsAdded)
+                return;
+            m_SerializedRefsAdded = true;
+
+            if (null != this.m_SubAssetRefList && this.m_SubAssetRefList.Count > 0)
             {
-                if (null != this.m_SubAssetRefList && this.m_SubAssetRefList.Count > 0)
+                for (int i = 0; i < m_SubAssetRefList.Count; ++i)
                 {
-                    for (int i = 0; i < m_SubAssetRefList.Count; ++i)
+                    if (false == string.IsNullOrEmpty(this.m_SubAssetRefList[i].m_AssetPath))
                     {
-                        if (false == string.IsNullOrEmpty(this.m_SubAssetRefList[i].m_AssetPath) && null != this.m_SubAssetRefList[i].m_TargetComponent)
-                        {
-                            GResources.AddReferenceCount(this.m_SubAssetRefList[i].m_AssetPath);
-                        }
+                        GResources.AddReferenceCount(this.m_SubAssetRefList[i].m_AssetPath);
                     }
                 }
+            }
 
-                if (false == string.IsNullOrEmpty(this.m_ThisObjectAssetPath))
-                {
-                    GResources.AddReferenceCount(this.m_ThisObjectAssetPath);
-                }
+            if (false == string.IsNullOrEmpty(this.m_ThisObjectAssetPath))
+            {
+                GResources.AddReferenceCount(this.m_ThisObjectAssetPath);
             }
         }
 
@@ -223,13 +235,14 @@ namespace calrivio
         /// <param name="propertyName"></param>
         public virtual void AssignSubAsset(Component targetComponent, System.Type assetType, string assetPath, string propertyName)
         {
-            // If an entry exists but no Assign call has been made, the list was serialized; this
-            // is only logged, since Awake normally counts those entries.
+            // If an entry exists but no Assign call has been made, the list was serialized; it is
+            // logged, and AddSerializedRefs counts those entries if Awake has not yet.
             if (false == m_AssetSetted && null != m_SubAssetRefList && m_SubAssetRefList.Count > 0)
             {
                 calrivioLogUtil.GEmphasis("AssetRefComponent not AssetSetted , but subAssetRefList has element : {0} , {1}", Unity_Extension.GetNodePath(this.transform), m_SubAssetRefList[0].m_AssetPath);
             }
 
+            AddSerializedRefs();
             m_AssetSetted = true; // 设置标志为真
             using (var scope = new calrivioProfilerScope("calrivio.AssetRefComponent.Assign_assetPath"))
             {
@@ -287,6 +300,7 @@ namespace calrivio
                 calrivioLogUtil.GEmphasis("AssetRefComponent not AssetSetted , but subAssetRefList has element : {0} , {1}", Unity_Extension.GetNodePath(this.transform), m_SubAssetRefList[0].m_AssetPath);
             }
 
+            AddSerializedRefs();
             m_AssetSetted = true; // 设置标志为真
             using (var scope = new calrivioProfilerScope("calrivio.AssetRefComponent.Assign_assetHandle"))
             {
@@ -335,6 +349,7 @@ namespace calrivio
         /// </summary>
         public virtual string RemoveSubAsset(Component targetComponent, System.Type assetType, string propertyName)
         {
+            AddSerializedRefs();
             if (null == this.m_SubAssetRefList)
             {
                 return null;
@@ -367,6 +382,7 @@ namespace calrivio
         /// </summary>
         public virtual bool RemoveSubAssetCheck(Component targetComponent, System.Type assetType, string propertyName, string assetPath)
         {
+            AddSerializedRefs();
             if (null == this.m_SubAssetRefList || string.IsNullOrEmpty(assetPath))
             {
                 return false;
@@ -395,6 +411,7 @@ namespace calrivio
         /// <param name="assetPath"></param>
         public virtual void AssignThisObject(string assetPath)
         {
+            AddSerializedRefs();
             m_AssetSetted = true; // 设置标志为真
             // The old path is released before the new one is stored. A null or empty new path is
             // still passed to AddReferenceCount.
@@ -410,6 +427,7 @@ namespace calrivio
         [LuaInterface.NoToLua]
         public virtual void AssignThisObject(IAssetHandle asset)
         {
+            AddSerializedRefs();
             m_AssetSetted = true; // 设置标志为真
             if (false == string.IsNullOrEmpty(this.m_ThisObjectAssetPath))
             {
