@@ -273,7 +273,7 @@ namespace calrivio
                             m_dependBundleObjects   = null;
                             SetLoaded();
 
-                            callback();
+                            InvokeAsyncLoadCallBack();
                             return;
                         }
 
@@ -288,6 +288,7 @@ namespace calrivio
                     UnityEngine.Debug.LogError("AssetResourceObject( " + Url + " ).m_bundleMe is null , name := " + bundleUrl);
                     m_dependBundleObjects   = null;
                     SetLoaded();
+                    InvokeAsyncLoadCallBack();
                     return;
                 }
 
