@@ -431,6 +431,7 @@ namespace calrivio
                     if (CheckLoadingCostAccumOutTime())
                     {
                         m_Asset = null;
+                        m_LoadingRequest = null;
                         ReleaseAllDependBundles(false);
                         SetLoaded();
                         InvokeAsyncLoadCallBack();

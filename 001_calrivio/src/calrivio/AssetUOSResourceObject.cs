@@ -201,6 +201,7 @@ namespace calrivio
             {
                 Debug.LogError("uos bundleMe is nil : " + Url + " : " + bundleUrl);
                 SetLoaded();
+                InvokeAsyncLoadCallBack();
                 return;
             }
 
@@ -308,6 +309,7 @@ namespace calrivio
                 if (CheckLoadingCostAccumOutTime())
                 {
                     m_Asset = null;
+                    m_LoadingRequest = null;
                     if (m_bundleMe != null)
                     {
                         m_bundleMe.Release(0);
