@@ -173,8 +173,9 @@ namespace calrivio
 			audioSource.volume		= volume;
 			audioSource.Play();
 			// Lifetime is clip length times the current timeScale: a 2 s clip at timeScale 0.5 is
-			// destroyed after 1 s.
-			UnityEngine.Object.Destroy(gameObject, clip.length * Time.timeScale);
+			// destroyed after 1 s. At timeScale 0 the clip length itself is used.
+			float lifetime = Time.timeScale > 0.0f ? clip.length * Time.timeScale : clip.length;
+			UnityEngine.Object.Destroy(gameObject, lifetime);
 
 			if(!string.IsNullOrEmpty(refAssetPath))
 			{
@@ -185,7 +186,7 @@ namespace calrivio
 				System.Action releaseRef = () => {
 					GResources.DecReferenceCount(refAssetPath);
 				};
-				calrivioGTimer.DelayCall(releaseRef, clip.length * Time.timeScale);
+				calrivioGTimer.DelayCall(releaseRef, lifetime);
 			}
 
 			return audioSource;
@@ -212,7 +213,7 @@ namespace calrivio
 				System.Action releaseRef = () => {
 					GResources.DecReferenceCount(refAssetPath);
 				};
-				calrivioGTimer.DelayCall(releaseRef, clip.length * Time.timeScale);
+				calrivioGTimer.DelayCall(releaseRef, Time.timeScale > 0.0f ? clip.length * Time.timeScale : clip.length);
 			}
 
 			return audioSource;
