@@ -360,7 +360,7 @@ namespace calrivio
             // While the Lua handler runs the connection is still held; it is released afterwards,
             // so later events from it are ignored.
             m_OnClose.Call();
-            if (null != m_pConnection)
+            if (null != m_pConnection && conn == m_pConnection)
             {
                 m_pConnection.Release();
                 m_pConnection = null;
