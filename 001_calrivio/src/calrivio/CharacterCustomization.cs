@@ -59,9 +59,17 @@ namespace calrivio
         {
             if(targetSmrDict == null)
                 return;
-            // Removes the renderers but leaves their shape entries, so later customizing of that
+            // Removes the renderers and their shape entries, so later customizing of that
             // part returns false.
             targetSmrDict.Remove(part);
+            if (customizationDict == null)
+                return;
+            List<string> staleKeys = new List<string>();
+            foreach (KeyValuePair<string, ShapeUnit> kvp in customizationDict)
+                if (EqualityComparer<EntityBodyPart>.Default.Equals(kvp.Value.meshPart, part))
+                    staleKeys.Add(kvp.Key);
+            foreach (string key in staleKeys)
+                customizationDict.Remove(key);
         }
 
         public string ShapeTypeToName(ShapeModifyType smType)
