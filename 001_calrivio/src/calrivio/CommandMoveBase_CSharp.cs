@@ -490,10 +490,7 @@ namespace calrivio
                     if (mIsAutoFindPath == 1)
                     {
                         mPathList = calrivioNavUtility.FindPath(mStartPos, mEndPos);
-                        if (mPathList != null)
-                        {
-                            SendLuaEvent();
-                        }
+                        SendLuaEvent();
                     }
                     else
                     {
@@ -530,10 +527,7 @@ namespace calrivio
                     if (mIsAutoFindPath == 1)
                     {
                         mLongPathList = calrivioNavUtility.FindLongPath(mStartPos, mEndPos);
-                        if (mLongPathList != null)
-                        {
-                            SendLuaEvent();
-                        }
+                        SendLuaEvent();
                     }
                     else
                     {
@@ -762,12 +756,12 @@ namespace calrivio
                     {
                         findBeginIndex = tempBeginIndex;
                         findCount = tempCount;
-                        tempCount = 0;
-                        tempBeginIndex = -1;
                     }
+                    tempCount = 0;
+                    tempBeginIndex = -1;
                 }
             }
-            if (tempBeginIndex >= 0 && findBeginIndex < 0)
+            if (tempBeginIndex >= 0 && tempCount > findCount)
             {
                 findBeginIndex = tempBeginIndex;
                 findCount = tempCount;
@@ -908,6 +902,10 @@ namespace calrivio
             // path's first point. Otherwise the route runs from the follower to that point.
             if (len < 2)
             {
+                if (len < 1)
+                {
+                    return;
+                }
                 Vector3 firstNodePos = leaderPos;
                 Vector3 oldFirstPos = GetCurrentPathListFromIndex(0);
                 Vector3 diff = firstNodePos - oldFirstPos;
@@ -1152,7 +1150,7 @@ namespace calrivio
             info.dwTimeMark = (uint)tiemMask;
             info.nRefSpeed = refSpeed;
             info.dwZoneID = (uint)dwZoonId;
-            info.dwPathLen = (short)(3 * mFollowPathList.Length);
+            info.dwPathLen = (short)(3 * GetCurListLength());
             info.pPath = new float[info.dwPathLen];
 
             int addIndex = 0;
