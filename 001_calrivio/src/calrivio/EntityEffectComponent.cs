@@ -345,7 +345,7 @@ namespace calrivio
 
 			m_CommonEffectTrigger.ForceEffectDestoryEx(bodyPart, 1, null);
 
-			for (int index = m_EffectTriggers.Count - 1; index >= 0; --index)
+			for (int index = m_EffectTriggers.Count - 1; index >= 0; )
 			{
 				EntityEffectTrigger newTrigger = m_EffectTriggers[index];
 				--index;
@@ -389,7 +389,7 @@ namespace calrivio
 
 			EntityBodyPart bodyPart = bodyPartActiveChanged.bodyPart;
 			m_CommonEffectTrigger.ForceEffectDestoryEx(bodyPart, 1, null);
-			for (int index = m_EffectTriggers.Count - 1; index >=0; --index)
+			for (int index = m_EffectTriggers.Count - 1; index >=0; )
 			{
 				EntityEffectTrigger newTrigger = m_EffectTriggers[index];
 				--index;
