@@ -931,7 +931,7 @@ namespace calrivio
             EntityEffectHitTargetEvent evt = new EntityEffectHitTargetEvent();
             evt.TargetId = strikeEntityId;
             evt.Missed = null == TargetComp;
-            evt.ContextId = opt.ContextId;
+            evt.ContextId = val.OptionParameter.ContextId;
             evt.SkillEffectContext = this.EffectContext;
             evt.BeatHurt = true;
             evt.BeatBack = detail.HitBack;
