@@ -740,8 +740,8 @@ public class EntityBodyPartVisiableChanged : EntityEventBase
 	public override bool GetBool(string name, bool default_value = false)
 	{
 		bool result;
-		// The visibility flag is looked up by the key "name", not "visiable".
-		if (name == "name")
+		// The visibility flag is looked up by its field name "visiable".
+		if (name == "visiable")
 		{
 			result = this.visiable;
 		}
