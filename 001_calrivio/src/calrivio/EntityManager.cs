@@ -438,6 +438,7 @@ namespace calrivio
                             m_PlayerId = 0;
                         }
                     }
+                    XEntityView.CloseHandle(entityView.entityView.handle, true);
                     entityView.PreShutDownEntity();
                     entityView.ShutDownEntity();
                     GameObject.Destroy(entity);
