@@ -136,10 +136,10 @@ namespace calrivio
             c.y            += 0.5f * height;
 
 
-            // Bounds takes a size, not half extents, so this box is radius wide and half the
-            // height tall.
+            // Bounds takes a size, not half extents, so the half extents are doubled to give
+            // a box twice the radius wide and the full height tall.
             Vector3 extents = new Vector3(radius, 0.5f * height, radius);
-            Bounds  b       = new Bounds(c, extents);
+            Bounds  b       = new Bounds(c, 2f * extents);
             return GeometryUtility.TestPlanesAABB(planes, b);
         }
 
