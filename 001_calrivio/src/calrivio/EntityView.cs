@@ -2496,7 +2496,7 @@ namespace calrivio
                         EntityComponent targetpartcom = targetViewComponent.GetEntityComponent(partType);
                         if (null != targetpartcom)
                         {
-                            partcom.CopyFrom(targetpartcom);
+                            targetpartcom.CopyFrom(partcom);
                         }
                     }
                 }
