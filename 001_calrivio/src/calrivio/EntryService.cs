@@ -51,14 +51,23 @@ namespace calrivio
             IsInitialized = false;
             InitDefaultEntry();
 
-            // A malformed file makes JsonMapper throw before Close, leaving the reader open and
-            // aborting Initialize.
+            // A malformed file is logged and skipped; the reader is closed either way.
             if (File.Exists(sEntryListPath))
             {
                 TextReader reader = new StreamReader(sEntryListPath);
-                JsonData json = JsonMapper.ToObject(reader);
-                GetEntryJson(json);
-                reader.Close();
+                try
+                {
+                    JsonData json = JsonMapper.ToObject(reader);
+                    GetEntryJson(json);
+                }
+                catch (Exception e)
+                {
+                    calrivioLogUtil.GException(e, "Load " + entrylist_json + " EXCEPTION!");
+                }
+                finally
+                {
+                    reader.Close();
+                }
             }
 
             LoadEntryService();
@@ -252,8 +261,8 @@ namespace calrivio
         }
 
         /// <summary>
-        /// Runs the Lua callbacks in order when initialization finishes. Removing a callback from
-        /// inside one would modify the list during enumeration and throw.
+        /// Runs the Lua callbacks in order when initialization finishes. A snapshot is iterated,
+        /// so a callback may remove itself from inside its call.
         /// </summary>
         void InitFinishLuaCall()
         {
@@ -262,7 +271,7 @@ namespace calrivio
                 return;
             }
 
-            foreach (var action in mFinishedCallbacks)
+            foreach (var action in mFinishedCallbacks.ToArray())
             {
                 calrivioLogUtil.GInfo("entryservice initialize finished call");
                 action.Call();
