@@ -84,6 +84,10 @@ namespace calrivio {
             requests.Clear();
         }
 
+        private static ulong ReadOffset(JsonData d) {
+            return d.IsLong ? (ulong)(long)d : (ulong)(uint)(int)d;
+        }
+
         private void LoadDownloadInfo() {
             if(!File.Exists(downinfo)) return;
 
@@ -96,8 +100,8 @@ namespace calrivio {
                     return;
                 }
 
-                downOffset = (ulong)(int)jsonData["downOffset"];
-                storeSize = (ulong)(int)jsonData["storeSize"];
+                downOffset = ReadOffset(jsonData["downOffset"]);
+                storeSize = ReadOffset(jsonData["storeSize"]);
                 // Everything was already stored, so pushing downOffset to filesize keeps StartNext
                 // from opening any part.
                 if(storeSize >= filesize) {
@@ -110,8 +114,8 @@ namespace calrivio {
                     for(int i = 0; i < jsonList.Count; i++) {
                         JsonData x = jsonList[i];
                         DownloadPartFile info = new DownloadPartFile();
-                        info.partOffset = (ulong)(int)x["partOffset"];
-                        info.partSize = (ulong)(int)x["partSize"];
+                        info.partOffset = ReadOffset(x["partOffset"]);
+                        info.partSize = ReadOffset(x["partSize"]);
                         requests.Add(info);
                     }
                 }
@@ -121,8 +125,8 @@ namespace calrivio {
                     for(int i = 0; i < jsonList1.Count; i++) {
                         JsonData x = jsonList1[i];
                         DownloadPartFile info = new DownloadPartFile();
-                        info.partOffset = (ulong)(int)x["partOffset"];
-                        info.partSize = (ulong)(int)x["partSize"];
+                        info.partOffset = ReadOffset(x["partOffset"]);
+                        info.partSize = ReadOffset(x["partSize"]);
                         finished.Add(info);
                     }
                 }
@@ -149,8 +153,8 @@ namespace calrivio {
             try {
                 JsonData root = new JsonData();
                 root.SetJsonType(JsonType.Object);
-                root["downOffset"] = (int)downOffset;
-                root["storeSize"] = (int)storeSize;
+                root["downOffset"] = (long)downOffset;
+                root["storeSize"] = (long)storeSize;
 
                 JsonData jsonList = new JsonData();
                 jsonList.SetJsonType(JsonType.Array);
@@ -160,8 +164,8 @@ namespace calrivio {
                     DownloadPartFile it = requests[i];
                     JsonData jsonData = new JsonData();
                     jsonData.SetJsonType(JsonType.Object);
-                    jsonData["partOffset"] = (int)it.partOffset;
-                    jsonData["partSize"] = (int)it.partSize;
+                    jsonData["partOffset"] = (long)it.partOffset;
+                    jsonData["partSize"] = (long)it.partSize;
                     jsonList.Add(jsonData);
                 }
 
@@ -173,8 +177,8 @@ namespace calrivio {
                     DownloadPartFile it = finished[i];
                     JsonData jsonData = new JsonData();
                     jsonData.SetJsonType(JsonType.Object);
-                    jsonData["partOffset"] = (int)it.partOffset;
-                    jsonData["partSize"] = (int)it.partSize;
+                    jsonData["partOffset"] = (long)it.partOffset;
+                    jsonData["partSize"] = (long)it.partSize;
                     jsonList1.Add(jsonData);
                 }
 
@@ -199,6 +203,7 @@ namespace calrivio {
 
             // A downOffset of zero means no usable progress was loaded, so any existing file is
             // stale and is removed before parts are written into place.
+            if(0 == downOffset) finished.Clear();
             if(0 == downOffset && File.Exists(path)) {
                 File.Delete(path);
             }
