@@ -413,7 +413,8 @@ namespace calrivio
                         {
                             return 0;
                         }
-                        calrivio.ProtocolCenter.DeSerialize(buf, ref offset, new_desc, tbl);
+                        int struct_offset = offset;
+                        calrivio.ProtocolCenter.DeSerialize(buf, ref struct_offset, new_desc, tbl);
                         tbl.Push();
                         offset += GetStructSize(field.struct_type, buf, offset);
                     }
