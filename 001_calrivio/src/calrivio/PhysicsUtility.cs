@@ -124,6 +124,10 @@ namespace calrivio
                             vector2 = hit.point - (vector.normalized * 1f);
                         }
                     }
+                    if (!bDashMove)
+                    {
+                        return vector2;
+                    }
                 }
                 else if (bDashMove)
                 {
@@ -145,8 +149,8 @@ namespace calrivio
                     }
                     return vector2;
                 }
-                // For a plain move, the capsule hit branches above also fall through to here, so
-                // dest is returned even when vector2 was computed.
+                // A plain move only reaches here when the capsule cast found no obstacle, so dest
+                // is returned.
                 if (!bDashMove)
                 {
                     return dest;
