@@ -170,7 +170,7 @@ namespace calrivio
             {
                 calrivioLogUtil.GError("Preupdate Download file failed, " + url);
             }
-            else if (!VersionListDecode(text, channelId, ref url, ref url_bak))
+            if (!VersionListDecode(text, channelId, ref url, ref url_bak))
             {
                 return false;
             }
@@ -550,6 +550,10 @@ namespace calrivio
                     mWriter.Write(mBuf, 0, len);
                     mDownloadLen += len;
                 }
+                else if (mDownloadLen < mHttpResponse.ContentLength)
+                {
+                    throw new IOException("Stream ended before content length was received.");
+                }
                 if (mDownloadLen >= mHttpResponse.ContentLength)
                 {
                     OnDownloadCompleted(null);
@@ -562,6 +566,27 @@ namespace calrivio
             catch (Exception ex)
             {
                 calrivioLogUtil.GException(ex, "下载文件异常.");
+                if (mWriter != null)
+                {
+                    mWriter.Close();
+                    mWriter = null;
+                }
+                if (mReader != null)
+                {
+                    mReader.Close();
+                    mReader = null;
+                }
+                if (mHttpResponse != null)
+                {
+                    mHttpResponse.Close();
+                    mHttpResponse = null;
+                }
+                if (mHttpRequest != null)
+                {
+                    mHttpRequest = null;
+                    PreUpdateFile x = DownloadFiles[CurFile];
+                    x.tryCount += 1;
+                }
             }
         }
 
