@@ -57,7 +57,16 @@ namespace calrivio
         public bool enabled
         {
             get { return mEnable; }
-            set { mEnable = value; }
+            set
+            {
+                if (value && !mEnable)
+                {
+                    CoreUtility.CheckAndCreateFolder(mLogFolder);
+                    if (sUseProfServer && mConnect == null)
+                        BackgroundWorker.Me.StartCoroutine(DoConnectProfServer());
+                }
+                mEnable = value;
+            }
         }
 
         public int deepth
@@ -108,9 +117,8 @@ namespace calrivio
 
         public ProfMonitor()
         {
-            // mEnable is false at construction time and is only changed later through the enabled
-            // setter, so the singleton created by Me skips creating the log folder and connecting
-            // here unless a subclass or field initializer changes that order.
+            // mEnable is false at construction time, so this is skipped for the singleton created
+            // by Me; the enabled setter creates the log folder and connects when profiling is turned on.
             if (!mEnable)
                 return;
 
