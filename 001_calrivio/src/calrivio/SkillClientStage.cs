@@ -199,8 +199,8 @@ namespace calrivio {
             msg.context.tick = CoreUtility.NowTickCount;
             msg.context.arrived_tick = 0;
             msg.context.bUseTankPower = false;
-            // Segment 0 is sent as not new and every later segment as new.
-            msg.context.is_new_skill = progress_segment != 0;
+            // Segment 0 is sent as new and every later segment as not new.
+            msg.context.is_new_skill = progress_segment == 0;
             msg.context.is_combo = false;
             msg.context.is_pos_base_on_client = false;
             if (save_target_pos) {
