@@ -325,7 +325,7 @@ namespace calrivio {
                     // before the first hit and reduced by every earlier hit.
                     deltaHP = damage.leftDeltaHP;
                     curHP = damage.equalHP;
-                    if (deltaHP <= 0 && damage.recovert != (int)emAttackResult.AttackResult_Absorb) {
+                    if (deltaHP <= 0 && damage.resultType != (int)emAttackResult.AttackResult_Absorb) {
                         if (damage.deltaHP == 0) {
                             deltaHP = 0;
                         } else {
