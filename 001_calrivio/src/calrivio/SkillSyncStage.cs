@@ -899,7 +899,7 @@ namespace calrivio
             }
             for (int i = 0; i < list.Count; i++)
             {
-                this.mOwner.async_damages.Remove(list[i]);
+                this.mOwner.async_feedbacks.Remove(list[i]);
             }
         }
 
