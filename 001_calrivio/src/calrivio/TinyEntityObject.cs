@@ -88,7 +88,7 @@ namespace calrivio
             }
 
             m_CurrentDirection = delta.normalized;
-            delta = m_IncElapsedTime * Speed * m_CurrentDirection;
+            delta = Mathf.Min(m_IncElapsedTime * Speed, delta.magnitude) * m_CurrentDirection;
             CurrentPosition += delta;
         }
         //路径移动服务 =============END
