@@ -88,6 +88,7 @@ namespace calrivio.UnityObjectSystem
                 {
                     continue;
                 }
+                if (!value.Keys.Contains("TemplateID")) continue;
                 JsonData jsonData = value["TemplateID"];
                 if (null == jsonData || (int)jsonData <= (int)0)
                 {
