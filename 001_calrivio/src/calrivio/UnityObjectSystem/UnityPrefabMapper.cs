@@ -235,6 +235,8 @@ namespace calrivio.UnityObjectSystem
             foreach (var kv in ComponentList)
             {
                 Component c = kv.Value;
+                if (null == c)
+                    continue;
                 MonoBehaviour mb = c as MonoBehaviour;
                 if (null != mb)
                     continue;
