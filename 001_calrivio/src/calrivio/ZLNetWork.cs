@@ -238,6 +238,7 @@ namespace calrivio
 		private ProtocolMsg[] mChild;
 		private Dictionary<IntPtr, int> mStrPtrs;
 		private int mOffset = -1;
+		private bool mOwnInfo;
 
 		public ProtocolMsg(string name, byte[] buf, int offset)
 		{
@@ -268,7 +269,10 @@ namespace calrivio
 			MemberInfo mi = mInfo.GetMember(field, out index);
 			// 为成员计算相关信息
 			if (mi.offset == -1)
+			{
 				InitializeStructInfo();
+				mi = mInfo.members[index];
+			}
 			return GetNumber(mi.desc.cpp_type, mi.offset);
 		}
 
@@ -310,7 +314,8 @@ namespace calrivio
 				}
 				// 根据模板获取成员
 				var ret = mInfo.GetMember(name, out index);
-				mStrPtrs.Add(str, index);
+				if (ret != null)
+					mStrPtrs.Add(str, index);
 				return ret;
 			}
 			return mInfo.members[index];
@@ -333,9 +338,14 @@ namespace calrivio
 
 		int PushField(IntPtr L, int index, MemberInfo mi)
 		{
+			if (mi == null)
+				return 0;
 			// 为成员计算相关信息
 			if (mi.offset == -1)
+			{
 				InitializeStructInfo();
+				mi = mInfo.members[index];
+			}
 
 			if (mi.desc.ARRAY)
 				return PushArray(L, mi, index);
@@ -679,8 +689,29 @@ namespace calrivio
 			return 0;
 		}
 
+		private static StructInfo CloneInfo(StructInfo src)
+		{
+			var info = new StructInfo(src.members.Length);
+			for (int i = 0; i < src.members.Length; ++i)
+			{
+				var m = new MemberInfo();
+				m.desc = src.members[i].desc;
+				m.offset = src.members[i].offset;
+				m.size = src.members[i].size;
+				info.members[i] = m;
+				if (info.indices != null)
+					info.indices.Add(m.desc.name, i);
+			}
+			return info;
+		}
+
 		void InitializeStructInfo()
 		{
+			if (!mOwnInfo)
+			{
+				mInfo = CloneInfo(mInfo);
+				mOwnInfo = true;
+			}
 			int offset = 0;
 			for (int i = 0; i < mInfo.members.Length; ++i)
 			{
@@ -734,9 +765,11 @@ namespace calrivio
 		int CalcStructSize(calrivio.protocol.StructDescriptor desc, int offset)
 		{
 			int size = 0;
+			int[] starts = new int[desc.fields.Length];
 			for (int n = 0; n < desc.fields.Length; ++n)
 			{
 				var d = desc.fields[n];
+				starts[n] = size;
 				// 已知定长数组
 				int count = 1;
 				if (d.ARRAY)
@@ -744,7 +777,13 @@ namespace calrivio
 					// 已知定长数组
 					count = d.count;
 					if (count == 0 && !string.IsNullOrEmpty(d.array_len_field))
-						count = (int)GetNumber(d.cpp_type, offset + size);
+					{
+						for (int j = 0; j < n; ++j)
+						{
+							if (desc.fields[j].name == d.array_len_field)
+								count = (int)GetNumber(desc.fields[j].cpp_type, offset + starts[j]);
+						}
+					}
 				}
 
 				if (d.cpp_type != calrivio.protocol.FieldType.TypeStruct)
