@@ -468,7 +468,16 @@ namespace calrivio
 
                 Byte[] str_bs = System.Text.Encoding.UTF8.GetBytes(mUploadLogs[idx] + "\n");
                 if (str_bs.Length + strLen > data.Length)
+                {
+                    if (strLen == 0)
+                    {
+                        Array.Copy(str_bs, 0, data, 0, data.Length - 1);
+                        data[data.Length - 1] = (byte)'\n';
+                        strLen = data.Length;
+                        ++idx;
+                    }
                     break;
+                }
 
                 Array.Copy(str_bs, 0, data, strLen, str_bs.Length);
                 strLen += str_bs.Length;
@@ -584,12 +593,15 @@ namespace calrivio
         [NoToLua]
         public void OnSendFinish(IConnection conn, int len)
         {
-            if (mUploadLogs.Count == 0)
+            lock (mUploadLogs)
             {
-                mIsLogSending = false;
-                return;
+                if (mUploadLogs.Count == 0)
+                {
+                    mIsLogSending = false;
+                    return;
+                }
+                SendLog();
             }
-            SendLog();
         }
 
         [NoToLua]
