@@ -163,8 +163,8 @@ namespace calrivio {
 			}
 			mLastFree = index;
 			cell.value = default(T);
-			// Clears the type-id bits but keeps the counter, so the next NextSign on this slot
-			// continues the count.
+			// Sets the type-id bits to a value no live handle carries but keeps the counter, so
+			// the next NextSign on this slot continues the count.
 			cell.sign = FreeSign (cell.sign);
 			cell.nextFree = UInt16.MaxValue;
 			mCount--;
@@ -186,7 +186,7 @@ namespace calrivio {
 
 		private UInt16 FreeSign(UInt16 sign)
 		{
-			return (UInt16)(sign & 0x03ff);
+			return (UInt16)((sign & 0x03ff) | (((~mTypeId) & 0x3f) << 10));
 		}
 
 	}
