@@ -76,11 +76,10 @@ public static class calrivioLuaAndroid
             return null;
         }
         int tableLength = args.Length;
-        // An empty table gives null rather than a zero-length array, the same as passing no table
-        // at all.
+        // An empty table gives a zero-length array, so a method taking no arguments is matched.
         if(0 == tableLength)
         {
-            return null;
+            return new object[0];
         }
         object[] ret = new object[tableLength];
         for(int index = 1; index <= tableLength; index++)
