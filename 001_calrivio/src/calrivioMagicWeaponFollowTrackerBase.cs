@@ -39,6 +39,7 @@ public class calrivioMagicWeaponFollowTrackerBase : IRecyclableComponent
         // Clearing the stand timer lets the next use start the stand wait again.
         m_LastStandTime = -1;
         FollowTarget = null;
+        m_OverrideFollowTarget = null;
     }
     protected Transform m_OverrideFollowTarget = null;
     protected bool m_isStanding = false; //是否是趋于停止状态
@@ -88,7 +89,7 @@ public class calrivioMagicWeaponFollowTrackerBase : IRecyclableComponent
         Vector3 deltaVec = tgtPos - curPos;
         float dis = deltaVec.magnitude;
         // stand for point
-        if (dis < 0.1f && !m_isStanding)
+        if (dis < 0.1f && (!m_isStanding || Vector3.zero == StandOffset))
         {
             // A negative value means no stand timer is running.
             if (m_LastStandTime < 0)
@@ -142,8 +143,9 @@ public class calrivioMagicWeaponFollowTrackerBase : IRecyclableComponent
                 }
             }
         }
-        else
         {
+            deltaVec = tgtPos - transform.position;
+            dis = deltaVec.magnitude;
             m_isStanding = false;
             // A positive stand time means a stand timer was started, so the move animation is only
             // crossfaded when leaving that state.
