@@ -184,6 +184,10 @@ public sealed class csvSkill
 						{
 							skill.Prepares_stop_exhibit_on_break = true;
 						}
+						else if (text == "clear_ai_path")
+						{
+							skill.Prepares_clear_ai_path = true;
+						}
 					}
 					i++;
 				}
