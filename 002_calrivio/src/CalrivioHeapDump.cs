@@ -118,10 +118,10 @@ public static class CalrivioHeapDump
                 }
                 else
                 {
-                    // Assumes any non-Hashtable dictionary reports exactly two generic arguments
-                    // on its runtime type.
-                    Record(types[0], ownerName + ".[keys]", ele.Count);
-                    Record(types[1], ownerName + ".[values]", ele.Count);
+                    // A non-Hashtable dictionary whose runtime type lacks two generic arguments
+                    // has its keys and values recorded under object.
+                    Record(types.Length > 1 ? types[0] : typeof(object), ownerName + ".[keys]", ele.Count);
+                    Record(types.Length > 1 ? types[1] : typeof(object), ownerName + ".[values]", ele.Count);
                 }
 
                 while (etor.MoveNext())
@@ -218,8 +218,8 @@ public static class CalrivioHeapDump
             }
 
             // The element type comes from the declared field type; a field declared as object or
-            // Array holding an array records null here.
-            Type subType = field.FieldType.GetElementType();
+            // Array holding an array falls back to the runtime array type.
+            Type subType = field.FieldType.GetElementType() ?? valueType.GetElementType();
             Record(subType, ownerName + "." + field.Name + "[]", array.Length);
 
             foreach (object o in array)
@@ -239,7 +239,7 @@ public static class CalrivioHeapDump
             }
 
             // Generic arguments come from the declared field type, so a field typed as an
-            // interface or base class may give too few, making types[1] throw.
+            // interface or base class may give too few; keys and values then fall under object.
             Type[] types = field.FieldType.GetGenericArguments();
             if (value is IDictionary)
             {
@@ -252,8 +252,8 @@ public static class CalrivioHeapDump
                 }
                 else
                 {
-                    Record(types[0], ownerName + "." + field.Name + "[keys]", ele.Count);
-                    Record(types[1], ownerName + "." + field.Name + "[values]", ele.Count);
+                    Record(types.Length > 1 ? types[0] : typeof(object), ownerName + "." + field.Name + "[keys]", ele.Count);
+                    Record(types.Length > 1 ? types[1] : typeof(object), ownerName + "." + field.Name + "[values]", ele.Count);
                 }
 
                 while (etor.MoveNext())
