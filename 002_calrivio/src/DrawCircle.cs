@@ -23,13 +23,13 @@ public class DrawCircle : MaskableGraphic
 		for (i = 0; i < pointCount; i++)
 		{
 			Vector2 pos1 = GetPoint(size, i);
-			// The inner edge scales the outer point by GetPerCent. The first point uses the x
-			// radius and the next point the y radius.
-			Vector2 pos2=pos1*GetPerCent(size.x,m_lineWidth);
+			// The inner edge scales the outer point by GetPerCent. Both points use the smaller
+			// radius so that adjacent quads share their inner vertices.
+			Vector2 pos2=pos1*GetPerCent(Mathf.Min(size.x,size.y),m_lineWidth);
 
 			// The last segment joins back to point 0 to close the ring.
 			Vector2 pos3 = i+1 < pointCount ? GetPoint(size, i + 1) : GetPoint(size, 0);
-			Vector2 pos4= pos3*GetPerCent(size.y,m_lineWidth);
+			Vector2 pos4= pos3*GetPerCent(Mathf.Min(size.x,size.y),m_lineWidth);
 			vh.AddUIVertexQuad(GetQuad(pos1,pos2,pos4,pos3));
 		}
 	}
@@ -89,6 +89,7 @@ public class DrawCircle : MaskableGraphic
 		// Radius is the outer radius; the rect is sized to its diameter.
 		rectTransform.sizeDelta = new Vector2(Radius * 2, Radius * 2);
 		m_pointCount = PointNum;
+		SetVerticesDirty();
 	}
 
 }
