@@ -38,11 +38,11 @@ public class EditorModePlayerShadow : MonoBehaviour
 				Renderer[] rds = child.gameObject.GetComponents<Renderer>();
 				foreach (Renderer m in rds)
 				{
-					if (m.materials.Length > 0)
+					if (m.sharedMaterials.Length > 0)
 					{
 						// The 0.08 lift keeps the shadow plane just above the ground, e.g. ground
 						// at 3.0 gives 3.08. Only direct children's first material is set.
-						m.materials[0].SetFloat("_ShadowPlaneHeight", gdposY + 0.08f);
+						m.sharedMaterials[0].SetFloat("_ShadowPlaneHeight", gdposY + 0.08f);
 					}
 				}
 			}
