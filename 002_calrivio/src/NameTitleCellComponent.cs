@@ -211,7 +211,7 @@ public class NameTitleCellComponent : UIWindowBehaviour
     protected override void OnRecycle()
     {
         // Removal must run while EntityId still holds the old id; it is cleared after.
-        _LIST.Remove(this.EntityId);
+        RemoveFromList();
         base.OnRecycle();
         EntityId = 0;
         m_cachedEntityView = null;
@@ -220,7 +220,7 @@ public class NameTitleCellComponent : UIWindowBehaviour
 
     public override void ManualRecycle()
     {
-        _LIST.Remove(this.EntityId);
+        RemoveFromList();
         base.ManualRecycle();
         EntityId = 0;
         m_cachedEntityView = null;
@@ -229,9 +229,18 @@ public class NameTitleCellComponent : UIWindowBehaviour
 
     protected override void OnDestroy()
     {
-        _LIST.Remove(this.EntityId);
+        RemoveFromList();
         base.OnDestroy();
         EntityId = 0;
+    }
+
+    private void RemoveFromList()
+    {
+        NameTitleCellComponent cell;
+        if (_LIST.TryGetValue(this.EntityId, out cell) && cell == this)
+        {
+            _LIST.Remove(this.EntityId);
+        }
     }
 
     public void SetFastSprite(SpriteRenderer spriteRenderer, string path, Action setCallback = null)
@@ -250,8 +259,7 @@ public class NameTitleCellComponent : UIWindowBehaviour
             {
                 //缓存查找
                 Sprite sprite = m_NameTitleWindow.GetCachedAsset(path) as Sprite;
-                // A cache hit does not return here, so the Objects scan and the loader below still
-                // run, and the callback can be invoked more than once.
+                // A cache hit returns here, so the Objects scan and the loader below are skipped.
                 if (null != sprite)
                 {
                     spriteRenderer.sprite = sprite;
@@ -259,6 +267,7 @@ public class NameTitleCellComponent : UIWindowBehaviour
                     {
                         setCallback();
                     }
+                    return;
                 }
                 //列表查找
                 if (m_NameTitleWindow.Objects != null)
