@@ -86,7 +86,7 @@ public class RunScoreCheckQua : MonoBehaviour
                     callCount++;
                 }                
                 sw.Stop();
-                totalElapsedMs += sw.ElapsedMilliseconds;
+                totalElapsedMs = sw.ElapsedMilliseconds;
 
                 // Stops the frame's batches once 200 ms is exceeded, keeping a slow device from
                 // stalling one frame too long.
