@@ -28,6 +28,7 @@ public class SDMotionGhost : NcEffectAniBehaviour
 		base.OnResetReplayStage(bClearOldParticle);
 
 		ClearGhosts();
+		m_bGhostsSpawned = false;
 		ResetAnimation();
 	}
 
