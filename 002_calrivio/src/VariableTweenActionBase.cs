@@ -251,6 +251,10 @@ public abstract class VariableTweenActionBase<T> : CinemaActorAction
                 }
                 else if ( this.m_PropertyInfo != null )
                 {
+                        if ( this.m_ObjectReference == null && !this.m_PropertyInfo.GetAccessors( true )[0].IsStatic )
+                        {
+                                return;
+                        }
                         if ( this.m_PropertyInfo.CanRead )
                         {
                                 this.m_PropertyInfo.SetValue( this.m_ObjectReference, this.GetValueAt( t, this.m_PropertyInfo.GetValue(this.m_ObjectReference, null) ), null);
