@@ -190,9 +190,7 @@ namespace calrivio
                 }
                 else if (sqrDistance < lod2Dist * lod2Dist)
                 {
-                    // Unlike the manager, this picks index 1 without checking that the group has a
-                    // second level.
-                    lodData.forceLODIndex = 1;
+                    lodData.forceLODIndex = currentLODCount > 1 ? 1 : 0;
                 }
                 else
                 {
@@ -204,7 +202,7 @@ namespace calrivio
                     // 否则用LOD1
                     else
                     {
-                        lodData.forceLODIndex = 1;
+                        lodData.forceLODIndex = currentLODCount > 1 ? 1 : 0;
                     }
                 }
 

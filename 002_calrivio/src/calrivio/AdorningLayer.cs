@@ -628,8 +628,8 @@ namespace calrivio
                 }
             }
 
-            // At quality 1 or below, level 1 is forced whatever the distance or the LOD count.
-            if (GlobalQualitySettings.qualityLevel <= 1)
+            // At quality 1 or below, level 1 is forced whatever the distance, when the group has it.
+            if (GlobalQualitySettings.qualityLevel <= 1 && lodCount > 1)
             {
                 lodData.forceLODIndex = 1;
             }
