@@ -315,11 +315,11 @@ namespace calrivio
         }
 
         public void UnloadAdorning(int adorningID, bool destroy = true) {
-            if (m_LoadingAdorningsRecord.Count > 0) {
+            AdorningRecord ar;
+            if (m_LoadingAdorningsRecord.Count > 0 && (!m_LoadedAdorningsRecord.TryGetValue(adorningID, out ar) || ar.sharedCount <= 1)) {
                 m_LoadingAdorningsRecord.Remove(adorningID);
             }
 
-            AdorningRecord ar;
             if (m_LoadedAdorningsRecord.TryGetValue(adorningID, out ar)) {
                 --ar.sharedCount;
                 if (ar.sharedCount == 0) {
