@@ -511,7 +511,7 @@ namespace calrivio
 					dstVolume = compTag.audioVolume;
 				}
 				// When FadeTo declines or fadeTime is 0, the volume is set at once.
-				if(setMusicVolume.fadeTime > 0.0f && compTag.FadeTo(dstVolume, setMusicVolume.fadeTime))
+				if(compTag.FadeTo(dstVolume, setMusicVolume.fadeTime))
 				{
 					return;
 				}

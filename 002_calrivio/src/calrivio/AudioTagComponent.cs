@@ -16,6 +16,7 @@ namespace calrivio {
 
         protected string m_audioAssetPath = string.Empty;
         protected float m_audioVolume = 1.0f;
+        private Coroutine m_fadeCoroutine = null;
 
         //---------------------public----------------------------
         public static AudioTagComponent Attach(GameObject obj) {
@@ -139,8 +140,13 @@ namespace calrivio {
         /// <param name="volume">目的音量 (传入小于0, 或大于1, 时立即设置音量)</param>
         /// <param name="fadeTime">淡入/淡出时间</param>
         public bool FadeTo(float volume, float fadeTime) {
+            if (null != m_fadeCoroutine) {
+                this.StopCoroutine(m_fadeCoroutine);
+                m_fadeCoroutine = null;
+            }
+
             // A fade shorter than 0.03 s, or on a disabled component, is refused and returns
-            // false, and nothing is changed.
+            // false; only a running fade is stopped, so the caller's own volume write holds.
             if (fadeTime < 0.03f || !this.enabled) {
                 return false;
             }
@@ -159,7 +165,7 @@ namespace calrivio {
                 return true;
             }
 
-            this.StartCoroutine(FadeToImpl(msc, volume, fadeTime));
+            m_fadeCoroutine = this.StartCoroutine(FadeToImpl(msc, volume, fadeTime));
             return true;
         }
 
