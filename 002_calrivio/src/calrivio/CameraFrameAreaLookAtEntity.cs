@@ -180,7 +180,7 @@ namespace calrivio
                 // m_FovVelocity carries SmoothDamp's velocity between frames.
                 fov = Mathf.SmoothDamp(curFov, fov, ref m_FovVelocity, Time.smoothDeltaTime);
 
-                float actualMoving = fov - curFov;
+                float actualMoving = Mathf.Abs(fov - curFov);
                 float expectedMoving = Mathf.Abs(fov - curFov);
 
                 if (expectedMoving <= actualMoving)
