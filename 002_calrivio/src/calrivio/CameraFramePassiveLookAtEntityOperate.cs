@@ -305,7 +305,7 @@ namespace calrivio
             StopFollowing(); 
 
             // 如果当前相机处于向目标位置移动的阶段，此时玩家滑动屏幕变更角度，则相机设置为固定方向移动
-            if (CameraDriftMode == DriftMode.fixedDir)
+            if (CameraDriftMode == DriftMode.focusOnTarget)
             {
                 // The swipe starts from where the camera actually is, not from the last targets.
                 TargetYawAngle2 = m_YawAngle;
@@ -355,7 +355,7 @@ namespace calrivio
 
         public void ET_On_Swipe_Yaw(float yawValue)
         {
-            TargetYawAngle = yawValue;
+            TargetYawAngle2 = yawValue;
             AlignTarget();
         }
 
