@@ -169,7 +169,7 @@ public class EnvironmentManager : MonoBehaviour
         else
         {
             Camera.main.clearFlags = CameraClearFlags.SolidColor;
-            Camera.main.backgroundColor = ambientColor;
+            Camera.main.backgroundColor = enableHeightFog ? heightFogColor : ambientColor;
         }
     }
 
