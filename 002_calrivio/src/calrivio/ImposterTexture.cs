@@ -267,6 +267,8 @@ namespace calrivio
         public void ClearImposter()
         {
             m_ImposterList.Clear();
+            if (m_PlaceUsed != null)
+                m_PlaceUsed.SetAll(false);
             if (m_sceneGameObject != null)
                 m_sceneGameObject.SetActive(false);
         }
