@@ -417,6 +417,7 @@ public class LauncherStart : MonoBehaviour
         LuaInterface.LuaFileUtils.Instance.RemoveAllLuaFileProc();
 
         beginFunc = "Start";
+        LauncherStart.Instance = this;
         Init();
     }
 
@@ -554,9 +555,13 @@ public class MoviePlayer : MonoBehaviour
     /// <returns></returns>
     bool IsMovieExist()
     {
+#if UNITY_ANDROID && !UNITY_EDITOR
+        // StreamingAssets are packed inside the apk on Android and cannot be checked with File.Exists
+        return true;
+#else
         var sbox = Application.streamingAssetsPath;
 
-        var path = sbox + "/BinaryAssets/" + MovieName;
+        var path = sbox + "/" + MovieName;
 
         if(File.Exists(path))
         {
@@ -564,6 +569,7 @@ public class MoviePlayer : MonoBehaviour
         }
 
         return false;
+#endif
     }
 }
 
