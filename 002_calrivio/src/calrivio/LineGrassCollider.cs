@@ -57,7 +57,7 @@ namespace calrivio
                 return false;
 
             // Effect
-            dir = proj2grass / dist;
+            dir = proj2grass.normalized;
             distOnForward = dist / HalfWidth;
 
             // Farther plants sway more but lean less; at the edge intercept is zero, e.g. at the

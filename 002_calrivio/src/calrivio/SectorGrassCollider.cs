@@ -50,7 +50,7 @@ namespace calrivio
                 return false;
 
             // Effect
-            dir = v / dist;
+            dir = v.normalized;
             float cosAngle = Vector2.Dot(dir, m_Forward);
             // Comparing cosines avoids acos; it holds for HalfAngle in 0..PI, where cosine keeps
             // falling.
