@@ -182,10 +182,15 @@ namespace calrivio
 		public void OnPointerClick(PointerEventData eventData)
 		{
 			// localPos is relative to this RectTransform's pivot. The pivot is mapped to the
-			// scene's left-bottom corner. Example: map image 512 wide, scene 1000 wide from x =
-			// -500, localPos.x 128 gives rate 0.25 and world x -250.
+			// scene's left-bottom corner, shifted by the player's map position when the map moves.
+			// Example: map image 512 wide, scene 1000 wide from x = -500, localPos.x 128 gives rate
+			// 0.25 and world x -250.
 			Vector2 localPos = Vector2.zero;
 			RectTransformUtility.ScreenPointToLocalPointInRectangle(this.transform as RectTransform, eventData.position, eventData.pressEventCamera, out localPos);
+			if (MapEnableMove && null != m_player)
+			{
+				localPos += (Vector2)SceneCoordinateToUI(m_player.position);
+			}
 
 			//归一化到[0,1]
 			float RateX = localPos.x / m_MapImageSize.x;
