@@ -882,9 +882,9 @@ namespace calrivio.RealtimeBatching
 				}
 				if (parentGameObject.Normals.Count != 0)
 				{
-					// With identity rotation, normals are copied unchanged. With unit scale, the
+					// Without rotation or scale, normals are copied unchanged. With unit scale, the
 					// rotation keeps their length. Any other transform needs a renormalise.
-					if (rotation == Quaternion.identity)
+					if (rotation == Quaternion.identity && lossyScale == Vector3.one)
 					{
 						foreach (int index2 in submesh.ReferencedVertices)
 						{
@@ -901,9 +901,10 @@ namespace calrivio.RealtimeBatching
 					}
 					else
 					{
+						Matrix4x4 normalMatrix = localToWorldMatrix.inverse.transpose;
 						foreach (int index4 in submesh.ReferencedVertices)
 						{
-							Vector3 vector = localToWorldMatrix.MultiplyVector(parentGameObject.Normals[index4]);
+							Vector3 vector = normalMatrix.MultiplyVector(parentGameObject.Normals[index4]);
 							vector.Normalize();
 							this.m_TempNormals.Add(vector);
 						}
