@@ -165,6 +165,15 @@ namespace calrivio
             var settings = GetGenerationSettings(extents);
             cachedTextGenerator.PopulateWithErrors(text, settings, gameObject);
             cachedTextGenerator.GetVertices(m_UIVertices);
+            if (m_UIVertices.Count == 0)
+            {
+                toFill.Clear();
+                m_DisableFontTextureRebuiltCallback = false;
+                m_EmojiList.Clear();
+                BuildEmojiAnimList();
+                FillEmojiMesh();
+                return;
+            }
 
             // Apply the offset to the vertices
             var inverseScale = 1.0f / pixelsPerUnit;
@@ -333,7 +342,7 @@ namespace calrivio
             {
                 return;
             }
-            if (m_EmojiAnimList.Count == 0)
+            if (m_EmojiAnimList.Count == 0 || null == m_EmojiListAsset || m_EmojiListAsset.EmojiList.Count == 0)
             {
                 m_EmojiGraphic.ClearMesh();
                 return;
