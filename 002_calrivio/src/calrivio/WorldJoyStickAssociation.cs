@@ -108,13 +108,13 @@ namespace calrivio
           if (m_Position == default(Vector3) || m_Position == Vector3.zero)
           {
             m_Direction = Vector3.Normalize(TargetPosition - transform.position);
-            // The cached point is half the radius along the target direction. Later frames aim
-            // from transform.localPosition towards it.
+            // The cached offset is half the radius along the target direction. Later frames keep
+            // that direction.
             m_Position = m_Direction * 0.5f * this.Radius;
           }
           else
           {
-            m_Direction = Vector3.Normalize(m_Position - transform.localPosition);
+            m_Direction = Vector3.Normalize(m_Position);
           }
         }
         ThumbObject.forward = m_Direction;
@@ -403,7 +403,10 @@ namespace calrivio
       pristineIntensity = 0;
       pristinePosition = Vector3.zero;
       UIJoyStick joyStick = UIJoyStick.GetJoyStick(JoyStickID);
-      joyStick.SetStatus(true);
+      if (null != joyStick)
+      {
+        joyStick.SetStatus(true);
+      }
       Instance = null;
       initComponentColor = false;
     }
