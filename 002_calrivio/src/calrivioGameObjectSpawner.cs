@@ -89,7 +89,7 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
         }
         
         // All copies are out. OnResetReplayStage turns the component back on.
-        if (m_SpawnIndex >= Number)
+        if (m_SpawnIndex >= Number - 1)
         {
             enabled = false;
             return;
@@ -270,21 +270,21 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
             Vector3 OffsetPos = Vector3.zero;
             if (CircleAxis == NcBillboard.AXIS.Y)
             {
-                OffsetPos = this.transform.localRotation *
+                OffsetPos = this.transform.rotation *
                     Quaternion.Euler(0.0f, CircleAngle * (float)m_SpawnIndex, 0.0f) *
-                    this.transform.forward * CircleRadius;
+                    Vector3.forward * CircleRadius;
             }
             else if (CircleAxis == NcBillboard.AXIS.X)
             {
-                OffsetPos = this.transform.localRotation *
+                OffsetPos = this.transform.rotation *
                     Quaternion.Euler(CircleAngle * (float)m_SpawnIndex, 0.0f, 0.0f) *
-                    this.transform.up * CircleRadius;
+                    Vector3.up * CircleRadius;
             }
             else if (CircleAxis == NcBillboard.AXIS.Z)
             {
-                OffsetPos = this.transform.localRotation *
+                OffsetPos = this.transform.rotation *
                     Quaternion.Euler(0, 0, CircleAngle * (float)m_SpawnIndex) *
-                    this.transform.up * CircleRadius;
+                    Vector3.up * CircleRadius;
             }
             pos = this.transform.position + OffsetPos;
             if (AlignToAxis)
@@ -390,7 +390,7 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
         {
             return;
         }
-        // The list is not cleared after recycling; later spawns add to it.
+        // The list is cleared after recycling; later spawns refill it.
         if (null == children || children.Count == 0)
         {
             return;
@@ -404,6 +404,7 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
                 calrivio.GResources.RecycleGameObject(go, true);
             }
         }
+        children.Clear();
     }
 
     public override void OnRecycle()
