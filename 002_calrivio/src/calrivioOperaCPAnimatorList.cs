@@ -46,6 +46,9 @@ public class calrivioOperaCPAnimatorList : CinemaActorAction
 			// recomputes this every frame with a floor on speed.
 			m_fPathTime = m_PathObject.m_CameraPath.pathLength / m_PathObject.m_PathSpeed;
 			m_accumTime = 0;
+			if (m_PathObject.m_AnimModes == AnimationModes.reverse) {
+				m_fPercentage = 1.0f;
+			}
 		}
 		
 		/// <summary> 开始播放 </summary>  
@@ -140,8 +143,7 @@ public class calrivioOperaCPAnimatorList : CinemaActorAction
 				
 				case AnimationModes.reverse:
 				{
-					// Reverse starting from percentage 0 stops at once without moving, because a
-					// new instance always begins at 0.
+					// Reverse stops once percentage reaches 0; a new reverse instance begins at 1.
 					if (m_fPercentage <= 0) {
 						m_fPercentage = 0;
 						m_bPlaying = false;
@@ -244,6 +246,11 @@ public class calrivioOperaCPAnimatorList : CinemaActorAction
 					break;
 				}
 				
+				case OrientationModes.none:
+				{
+					return;
+				}
+
 				case OrientationModes.fixedOrientation:
    		        {
 					rot = Quaternion.Euler(m_PathObject.m_FixedEulerAngles);
