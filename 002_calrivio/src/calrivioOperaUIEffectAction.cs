@@ -9,6 +9,7 @@ public class calrivioOperaUIEffectAction : CinemaDirector.CinemaActorAction
 	public string mPrefabPahtName = "UIEffectCanvas";
 	public string mParentGameObjName;
 	public GameObject mUIEffect;
+	private bool mTriggered;
 
 	[SerializeField]
 	public float UIEffectScale = 1f;
@@ -34,6 +35,7 @@ public class calrivioOperaUIEffectAction : CinemaDirector.CinemaActorAction
 			    string pathName = mPrefabPahtName;
 				// The load is asynchronous and mUIEffect stays null until the callback runs. A
 				// second Trigger before then starts another load.
+				mTriggered = true;
 				GResources.FetchGameObjectAsync(pathName, Static_OnUIEffectPrefabLoaded, this, -300, false);
 			}
 		} else {
@@ -58,6 +60,7 @@ public class calrivioOperaUIEffectAction : CinemaDirector.CinemaActorAction
 
     public override void End(GameObject Actor)
     {
+		mTriggered = false;
 		if(mUIEffect) {
 			mUIEffect.SetActive(false);
 			// The effect is detached and destroyed at once, and the reference is cleared, so the
@@ -93,6 +96,10 @@ public class calrivioOperaUIEffectAction : CinemaDirector.CinemaActorAction
 		calrivioOperaUIEffectAction Owner = userObj as calrivioOperaUIEffectAction;
 		GameObject found = GameObject.Find(Owner.mParentGameObjName);
 		if (prefab) {
+			if (!Owner.mTriggered) {
+				GameObject.DestroyImmediate(prefab);
+				return;
+			}
 			prefab.transform.SetParent(found.transform, false);
 			Vector3 offset = new Vector3(Owner.levelOffset, Owner.verticalOffset, 0f);
 			prefab.transform.localPosition = offset;
