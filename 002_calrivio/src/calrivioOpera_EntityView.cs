@@ -213,9 +213,9 @@ public class calrivioOperaEntityViewAgent : MonoBehaviour
                 }
                 else 
                 {
-                    // MainPlayer reads the local player's class. Any other non-custom mode reads
-                    // the locked target, using m_TargetEntityId.
-                    long entityId = (ViewMode == calrivioOperaEntityViewMode.MainPlayer) ? EntityManager.Me.GetPlayerId() : m_TargetEntityId;
+                    // MainPlayer and CopyPlayer read the local player's class. Any other non-custom
+                    // mode reads the locked target, using m_TargetEntityId.
+                    long entityId = (ViewMode == calrivioOperaEntityViewMode.MainPlayer || ViewMode == calrivioOperaEntityViewMode.CopyPlayer) ? EntityManager.Me.GetPlayerId() : m_TargetEntityId;
                     System.Object objComp = EntityManager.Me.GetEntityViewComponent(entityId);
                     EntityViewComponent entityViewComponent = objComp as EntityViewComponent;
                     if (null != entityViewComponent)
@@ -367,7 +367,7 @@ public class calrivioOperaEntityViewAgent : MonoBehaviour
             entityViewComp.set_entityid(m_EntityId);
             
             // The avatar component is added only while playing. In edit mode CachedEntityAvatar is
-            // not set here, so the stand-animation call below relies on it already being non-null.
+            // not set here, so the stand-animation call below is skipped when it is null.
             if (UnityEngine.Application.isPlaying) // PlayGround模式才添加
             {
                 entityViewComp.CachedEntityAvatar = entityViewComp.AddEntityComponent<EntityAvatarComponent>(new EntityAvatarComponent());
@@ -382,7 +382,10 @@ public class calrivioOperaEntityViewAgent : MonoBehaviour
 			// DontSave keeps the generated preview out of the saved scene.
 			m_Entity.hideFlags = HideFlags.DontSave;
 
-            entityViewComp.CachedEntityAvatar.SetBodyPartStandAnim(EntityBodyPart.Body, StandAnimName);
+            if (null != entityViewComp.CachedEntityAvatar)
+            {
+                entityViewComp.CachedEntityAvatar.SetBodyPartStandAnim(EntityBodyPart.Body, StandAnimName);
+            }
         }
     }
 
@@ -485,7 +488,7 @@ public class calrivioOperaEntityViewAgent : MonoBehaviour
         }
         else
         {
-            long entityId = ViewMode == calrivioOperaEntityViewMode.MainPlayer ? EntityManager.Me.GetPlayerId() : m_TargetEntityId;
+            long entityId = (ViewMode == calrivioOperaEntityViewMode.MainPlayer || ViewMode == calrivioOperaEntityViewMode.CopyPlayer) ? EntityManager.Me.GetPlayerId() : m_TargetEntityId;
             EntityAvatarComponent entityAvatar = EntityManager.Me.GetEntityComponent<EntityAvatarComponent>(entityId);   
             if (null == entityAvatar)
             {
