@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -28,9 +29,15 @@ namespace Client.Tests
             Assert.Equal("http://127.0.0.1:" + port + "/", EntryService.Me.game_entry);
         }
 
-        [Fact]
-        public void PreUpdateThreadStartedFromLuaFetchesNewerFilesVerifiesAndLogsThem()
+        // Without versionlist.json on either host the files come from game_entry + "android/<channel>/".
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void PreUpdateThreadStartedFromLuaFetchesNewerFilesVerifiesAndLogsThem(bool withVersionList)
         {
+            // the preupdate runs once per launch; each case starts from a fresh launch's state
+            foreach (string f in new[] { "_Instance", "CurrentState", "Exited" })
+                typeof(EntryService).Assembly.GetType("calrivio.PreUpdateThread").GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             string root = Path.Combine(Path.GetTempPath(), "j11-" + Guid.NewGuid().ToString("N"));
             string srv = Path.Combine(root, "srv"), dest = Path.Combine(root, "data");
             Directory.CreateDirectory(Path.Combine(srv, "android/0/7/ui"));
@@ -42,7 +49,8 @@ namespace Client.Tests
             z.Add("b.bin", b, b.Length);
             byte[] bz = z.SaveAsBytes();
             File.WriteAllBytes(Path.Combine(srv, "android/0/6/b.bin.zip"), bz);
-            File.WriteAllText(Path.Combine(srv, "versionlist.json"), "[{\"channel\":0,\"game\":\"http://127.0.0.1:{HTTP_PORT}/android/0/game.json\",\"game_bak\":\"http://127.0.0.1:{HTTP_PORT}/android/0/game.json\"}]");
+            if (withVersionList)
+                File.WriteAllText(Path.Combine(srv, "versionlist.json"), "[{\"channel\":0,\"game\":\"http://127.0.0.1:{HTTP_PORT}/android/0/game.json\",\"game_bak\":\"http://127.0.0.1:{HTTP_PORT}/android/0/game.json\"}]");
             string F(string file, int ver, string hash, string extra) => "{\"file\":\"" + file + "\",\"chnls\":[0],\"version\":" + ver + ",\"tar\":[\"t\"],\"hash\":\"" + hash + "\",\"size\":1" + extra + "}";
             File.WriteAllText(Path.Combine(srv, "android/0/game.json"), "{\"version\":5,\"pre\":7,\"files\":[" +
                 F("ui/a.txt", 7, Md5(a), "") + "," + F("b.bin", 6, Md5(b), ",\"zip\":\"zip\",\"zhash\":\"" + Md5(bz) + "\",\"zsize\":1") + "," +

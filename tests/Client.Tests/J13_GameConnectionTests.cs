@@ -179,5 +179,33 @@ namespace Client.Tests
                 Assert.Equal(false, Eval(L, "Net.conn.valid"));
             });
         }
+
+        [Fact]
+        public void ReconnectFromLuaCloseHandlerKeepsTheNewConnection()
+        {
+            var peer = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            peer.Start();
+            WithClient((L, server) =>
+            {
+                L.DoString(@"
+                    CLuaConnection = require 'calrivio.CLuaConnection'
+                    Net = { got = {} }
+                    function Net.OnConnected(ip, port) table.insert(Net.got, 'connected') end
+                    function Net.OnClose()
+                        table.insert(Net.got, 'close')
+                        Net.conn:Connect('127.0.0.1', " + ((System.Net.IPEndPoint)peer.LocalEndpoint).Port + @")
+                    end
+                    Net.conn = CLuaConnection.New(Net)
+                    Net.conn:Connect('127.0.0.1', " + server.TcpPort + ")");
+                Pump(L, 1);
+                server.Stop();
+                Pump(L, 3);
+                Assert.Equal("close", Eval(L, "Net.got[2]"));
+                Assert.Equal("connected", Eval(L, "Net.got[3]"));
+                Assert.Equal(true, Eval(L, "Net.conn.valid"));
+                L.DoString("Net.conn:Close()");
+            });
+            peer.Stop();
+        }
     }
 }

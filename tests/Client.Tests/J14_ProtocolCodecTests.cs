@@ -86,6 +86,11 @@ namespace Client.Tests
                 Assert.True(Decode(L, v, "J14Pos"));
                 L.DoString("r = table.concat({ d[1].x, d[1].y, d[1].z, d[2] }, ',')");
                 Assert.Equal("1.5,2.5,3.5,9", L["r"]);
+
+                // a Lua buffer over received bytes from an offset ends where they end, and peeks without moving
+                ProtocolWrapper.Register(L);
+                L.DoString("local X = calrivio.XBuffer local h = X.CreateBuffer('abcdef', 2) r = table.concat({ X.GetLength(h), X.PeekByte(h), X.ReadByte(h) }, ',') X.CloseBuffer(h)");
+                Assert.Equal("4,99,99", L["r"]);
             }
             finally
             {

@@ -97,8 +97,40 @@ namespace Client.Tests
                 // no navigation mesh here: the search ends without a route and leaves the result to report
                 Assert.Equal(LuaCsharpAgentState.Loaded, ((CommandMoveBase_CSharp)L["cmd"]).mState);
                 Assert.Null(((CommandMoveBase_CSharp)L["cmd"]).mPathList);
+                // searched at once, a failed search still answers Lua and the next request is taken
+                L.DoString(@"
+                    ran = 0
+                    auto = calrivio.CommandMoveBase_CSharp.New({ runCSharpCL = function() ran = ran + 1 end })
+                    auto:SetIsAutoFindPath(1)
+                    auto:ReceiveLuaEvent(0, 0, 0, 5, 0, 0)
+                    auto:ReceiveLuaEventLong(0, 0, 0, 5, 0, 0)");
+                Assert.Equal(2.0, Convert.ToDouble(L["ran"]));
             }
             EngineLoop.Reset();
+        }
+
+        [Fact]
+        public void TinyEntityReachesEachPathPointOnLongFrames()
+        {
+            EngineLoop.Reset();
+            const long id = 97002;
+            TinyEntityObject tiny = EntityView.CreateTinyEntity(id, Vector3.zero, "Default", 0, 0);
+            try
+            {
+                tiny.FollowPath(2, new[] { new Vector3(0.7f, 0, 0), new Vector3(1.4f, 0, 0) });
+                for (int i = 0; i < 10; i++)
+                {
+                    EngineLoop.RunFrame(0.2f);
+                    EntityManager.Me.TickAllTinyEntity();
+                }
+                Assert.Empty(tiny.PathPoint);
+                Assert.Equal(1.4f, tiny.CurrentPosition.x, 3);
+            }
+            finally
+            {
+                EntityManager.Me.RemoveTinyEntity(id);
+                EngineLoop.Reset();
+            }
         }
 
         [Fact]

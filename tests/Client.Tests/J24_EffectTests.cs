@@ -45,5 +45,24 @@ namespace Client.Tests
                 GameHost.Stop(id);
             }
         }
+
+        [Fact]
+        public void SpawnerPlacesExactlyItsNumberOfCopies()
+        {
+            EngineLoop.Reset();
+            try
+            {
+                var spawner = new GameObject("spawner").AddComponent<calrivioGameObjectSpawner>();
+                spawner.FXSpawn = new GameObject("spark");
+                spawner.m_Space = Space.Self;
+                spawner.Number = 3;
+                for (int i = 0; i < 5; i++) EngineLoop.RunFrame(0.05f);
+                Assert.Equal(3, spawner.transform.childCount);
+            }
+            finally
+            {
+                EngineLoop.Reset();
+            }
+        }
     }
 }

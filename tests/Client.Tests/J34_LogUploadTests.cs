@@ -46,6 +46,10 @@ namespace Client.Tests
                 Assert.Equal(eLogLevel.LL_LOG, calrivioLogUtil.LogLevel);
                 calrivioLogUtil.GLog("j34 marker line");
                 Assert.True(Frames(() => server.LogLines.Any(l => l.EndsWith("j34 marker line"))));
+                // a line longer than the send buffer goes out cut, and the lines after it still follow
+                calrivioLogUtil.GLog(new string('x', 5000));
+                calrivioLogUtil.GLog("after long");
+                Assert.True(Frames(() => server.LogLines.Any(l => l.EndsWith("after long"))));
                 server.SendLogLine("@j34echo a b");
                 server.SendLogLine("@unknown x");
                 Assert.True(Frames(() => got != null));

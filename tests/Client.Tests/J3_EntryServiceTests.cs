@@ -70,17 +70,25 @@ namespace Client.Tests
             var data = new DataFolder();
             data.Write("BinaryAssets/entrylist.json", "{\"entry\":\"served.json\"}");
             data.Write("BinaryAssets/served.json", "{\"entry\":{\"serverlist\":\"S\"}}");
+            // a cut-short downloaded list is skipped, and a finished callback may remove itself while they run
+            data.Write("entrylist.json", "{\"entry\": ");
+            var L = BoundLua.New();
             try
             {
                 Fresh();
+                L.DoString(@"n = 0 local me = calrivio.EntryService.Me
+                    local function f() n = n + 1 me:RemoveFinishedCallback(f) end
+                    me:AddFinishedCallback(f) me:AddFinishedCallback(function() n = n + 10 end)");
                 EntryService.Me.Initialize();
                 Assert.True(EntryService.IsInitialized);
                 Assert.Equal("S", EntryService.Me.GetEntry("serverlist"));
                 Assert.Equal("", EntryService.Me.game_entry);
+                Assert.Equal(11L, Convert.ToInt64(L["n"]));
             }
             finally
             {
                 Fresh();
+                L.Dispose();
                 data.Dispose();
             }
         }

@@ -39,6 +39,13 @@ namespace Client.Tests
                 Assert.Equal(1L, Convert.ToInt64(eval("G.AddReferenceCount('cfg/a.bytes')")));
                 var holder = new GameObject("J6Holder").AddComponent<CalrivioAssetRefComponent>();
                 holder.AssignThisObject("cfg/a.bytes");
+                // a clone counts a sub-entry whose component is gone as it releases it
+                var audio = holder.gameObject.AddComponent<AudioSource>();
+                holder.AssignSubAsset(audio, typeof(TextAsset), "cfg/a.bytes", "x");
+                UnityEngine.Object.DestroyImmediate(audio);
+                UnityEngine.Object.DestroyImmediate(UnityEngine.Object.Instantiate(holder.gameObject));
+                Assert.Equal(4, GResources.AddReferenceCount("cfg/a.bytes"));
+                GResources.DecReferenceCount("cfg/a.bytes");
                 L.DoString("G.DecReferenceCount('cfg/a.bytes', 0) G.UnloadUnusedAssets(false)");
                 EngineLoop.RunFrame(0.02f);
                 Assert.Equal(true, eval("G.IsAssetLoaded('cfg/a.bytes')"));

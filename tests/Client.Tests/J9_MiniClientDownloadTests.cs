@@ -60,9 +60,9 @@ namespace Client.Tests
                 AppReviewCheck.LoadAppReview();
                 J11_PreUpdateTests.InitEntryService(root, server.HttpPort);
                 BaseHelper.StartMiniClient();
-                L.DoString("Fetch({ 'ui/a.bundle', 'b.bundle', 'bad.bundle', 'gone.bundle' })");
-                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(J13_GameConnectionTests.Eval(L, "done")) == 4; }, 0.02f, 500);
-                Assert.Equal("true true false false 2", J13_GameConnectionTests.Eval(L, "tostring(results['ui/a.bundle']) .. ' ' .. tostring(results['b.bundle']) .. ' ' .. tostring(results['bad.bundle']) .. ' ' .. tostring(results['gone.bundle']) .. ' ' .. failed"));
+                L.DoString("Fetch({ 'ui/a.bundle', 'b.bundle', 'bad.bundle', 'gone.bundle', 'unlisted.bundle' })");
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(J13_GameConnectionTests.Eval(L, "done")) == 5; }, 0.02f, 500);
+                Assert.Equal("true true false false false 2", J13_GameConnectionTests.Eval(L, "tostring(results['ui/a.bundle']) .. ' ' .. tostring(results['b.bundle']) .. ' ' .. tostring(results['bad.bundle']) .. ' ' .. tostring(results['gone.bundle']) .. ' ' .. tostring(results['unlisted.bundle']) .. ' ' .. failed"));
                 Assert.Equal(a, File.ReadAllBytes(Path.Combine(dest, "ui/a.bundle")));
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dest, "b.bundle")));
                 Assert.False(File.Exists(Path.Combine(dest, "bad.bundle")));
