@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Text;
+using calrivio;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class DataTableTests
+    {
+        // A "DBC\n" table: id int key (4 bytes), rate float key (2-byte slot into the float index), name string (2-byte slot).
+        static byte[] SkillTable()
+        {
+            var body = new MemoryStream();
+            var w = new BinaryWriter(body);
+            int[] h = new int[27];
+            w.Write(Encoding.ASCII.GetBytes("DBC\n\0\0\0\0"));
+            w.Write(new byte[27 * 4]);
+            h[1] = (int)body.Position; h[11] = 3;
+            void Field(string key, CsvParser.Types t, int flag, int width, int at)
+            {
+                w.Write(key); w.Write(key); w.Write((byte)t); w.Write((byte)flag); w.Write((ushort)(width << 13 | at)); w.Write(0);
+            }
+            Field("id", CsvParser.Types.TYPE_INT, 0x80, 4, 0);
+            Field("rate", CsvParser.Types.TYPE_FLOAT, 0x80 | 0x40, 2, 4);
+            Field("name", CsvParser.Types.TYPE_STRING, 0, 2, 6);
+            h[3] = (int)body.Position; h[12] = 3; h[13] = 8;
+            foreach (var (id, rate, name) in new[] { (1, 0, 0), (1, 1, 1), (2, 0, 0xFFFF) })
+            {
+                w.Write(id); w.Write((ushort)rate); w.Write((ushort)name);
+            }
+            h[7] = (int)body.Position; h[9] = 2;
+            w.Write("fire"); w.Write("ice");
+            h[17] = (int)body.Position; h[18] = 16; h[19] = 1;
+            w.Write(0); w.Write(2); w.Write(0.5f); w.Write(1.25f);
+            body.Position = 8;
+            foreach (int v in h) w.Write(v);
+            return body.ToArray();
+        }
+
+        [Fact]
+        public void LuaLoadsDbcTableAndFindsRowsByIntAndFloatKeys()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, SkillTable());
+            BaseHelper.Init();
+            var go = GameHost.Client().gameObject;
+            try
+            {
+                LuaState L = LuaHelper.GetLuaState();
+                L.DoString(@"
+                    local f = io.open('" + file + @"', 'rb')
+                    local bytes = f:read('a')
+                    f:close()
+                    binary = CsvIsBinary(bytes)
+                    notDbc = LoadCsv('id,name\n1,fire') == nil
+                    local t = LoadCsv(bytes)
+                    CsvAddTable('TestSkill', t)
+                    rows = CsvRowCount(t)
+                    local r = CsvFind(t, 1, 1.25)
+                    found = r .. ' ' .. CsvValue(t, r, 'name') .. ' ' .. CsvValue(t, r, 'rate') .. ' ' .. CsvRow(t, r).id
+                    missing = tostring((CsvFind(t, 1, 0.75))) .. ' ' .. tostring((CsvFind(t, 3, 0.5)))
+                    local last = CsvFind(t, 2, 0.5)
+                    empty = tostring(CsvIsNil(t, last, CsvField(t, 'name'))) .. ' ' .. tostring(CsvIsNil(t, 0, 'name'))");
+                Assert.Equal(true, L["binary"]);
+                Assert.Equal(true, L["notDbc"]);
+                Assert.Equal(3L, Convert.ToInt64(L["rows"]));
+                Assert.Equal("1 ice 1.25 1", L["found"]);
+                Assert.Equal("nil nil", L["missing"]);
+                Assert.Equal("true false", L["empty"]);
+                CsvParser table = CsvParser.GetTable("TestSkill");
+                Assert.Equal("fire", table.getString(table.find(1, 0.5f), table.getFieldIndex("name")));
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(go);
+                File.Delete(file);
+            }
+        }
+    }
+}
