@@ -167,15 +167,15 @@ public partial class DelegateFactory
         {
               // The no-op default is created on first use and then shared by every caller that
               // passes no function.
-              if (DelegateFactory.vo == null)
+              if (DelegateFactory.DG_Tweening_TweenCallback_NoOp == null)
             {
-                 DelegateFactory.vo =    () =>
+                 DelegateFactory.DG_Tweening_TweenCallback_NoOp =    () =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vo;
+              return DelegateFactory.DG_Tweening_TweenCallback_NoOp;
         }
         else if (flag == false)
         {
@@ -217,15 +217,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vp == null)
+              if (DelegateFactory.System_Action_NoOp == null)
             {
-                 DelegateFactory.vp =    () =>
+                 DelegateFactory.System_Action_NoOp =    () =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vp;
+              return DelegateFactory.System_Action_NoOp;
         }
         else if (flag == false)
         {
@@ -258,15 +258,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vq == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_NoOp == null)
             {
-                 DelegateFactory.vq =    () =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_NoOp =    () =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vq;
+              return DelegateFactory.UnityEngine_Events_UnityAction_NoOp;
         }
         else if (flag == false)
         {
@@ -299,9 +299,9 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vr == null)
+              if (DelegateFactory.System_Predicate_int_NoOp == null)
             {
-                 DelegateFactory.vr =    (param0) =>
+                 DelegateFactory.System_Predicate_int_NoOp =    (param0) =>
                 {
                     // The default rejects every value.
                     return false;
@@ -309,7 +309,7 @@ public partial class DelegateFactory
                 };
 
               }
-              return DelegateFactory.vr;
+              return DelegateFactory.System_Predicate_int_NoOp;
         }
         else if (flag == false)
         {
@@ -342,15 +342,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vs == null)
+              if (DelegateFactory.System_Action_int_NoOp == null)
             {
-                 DelegateFactory.vs =    (param0) =>
+                 DelegateFactory.System_Action_int_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vs;
+              return DelegateFactory.System_Action_int_NoOp;
         }
         else if (flag == false)
         {
@@ -383,9 +383,9 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vt == null)
+              if (DelegateFactory.System_Comparison_int_NoOp == null)
             {
-                 DelegateFactory.vt =    (param0, param1) =>
+                 DelegateFactory.System_Comparison_int_NoOp =    (param0, param1) =>
                 {
                     // The default returns 0, so every pair compares as equal.
                     return default(int);
@@ -393,7 +393,7 @@ public partial class DelegateFactory
                 };
 
               }
-              return DelegateFactory.vt;
+              return DelegateFactory.System_Comparison_int_NoOp;
         }
         else if (flag == false)
         {
@@ -426,9 +426,9 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vu == null)
+              if (DelegateFactory.System_Func_int_int_NoOp == null)
             {
-                 DelegateFactory.vu =    (param0) =>
+                 DelegateFactory.System_Func_int_int_NoOp =    (param0) =>
                 {
                     // The default maps every input to 0.
                     return default(int);
@@ -436,7 +436,7 @@ public partial class DelegateFactory
                 };
 
               }
-              return DelegateFactory.vu;
+              return DelegateFactory.System_Func_int_int_NoOp;
         }
         else if (flag == false)
         {
@@ -469,9 +469,9 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vv == null)
+              if (DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_NoOp == null)
             {
-                 DelegateFactory.vv =    (param0) =>
+                 DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_NoOp =    (param0) =>
                 {
                     // The default answers false for every context.
                     return false;
@@ -479,7 +479,7 @@ public partial class DelegateFactory
                 };
 
               }
-              return DelegateFactory.vv;
+              return DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_NoOp;
         }
         else if (flag == false)
         {
@@ -512,15 +512,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vw == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_bool_NoOp == null)
             {
-                 DelegateFactory.vw =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_bool_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vw;
+              return DelegateFactory.UnityEngine_Events_UnityAction_bool_NoOp;
         }
         else if (flag == false)
         {
@@ -553,15 +553,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vx == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_int_NoOp == null)
             {
-                 DelegateFactory.vx =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_int_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vx;
+              return DelegateFactory.UnityEngine_Events_UnityAction_int_NoOp;
         }
         else if (flag == false)
         {
@@ -594,15 +594,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vy == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_float_NoOp == null)
             {
-                 DelegateFactory.vy =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_float_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vy;
+              return DelegateFactory.UnityEngine_Events_UnityAction_float_NoOp;
         }
         else if (flag == false)
         {
@@ -635,15 +635,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.vz == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_string_NoOp == null)
             {
-                 DelegateFactory.vz =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_string_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.vz;
+              return DelegateFactory.UnityEngine_Events_UnityAction_string_NoOp;
         }
         else if (flag == false)
         {
@@ -676,15 +676,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.wa == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_NoOp == null)
             {
-                 DelegateFactory.wa =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.wa;
+              return DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_NoOp;
         }
         else if (flag == false)
         {
@@ -717,15 +717,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.wb == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_NoOp == null)
             {
-                 DelegateFactory.wb =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.wb;
+              return DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_NoOp;
         }
         else if (flag == false)
         {
@@ -759,15 +759,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.wc == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_NoOp == null)
             {
-                 DelegateFactory.wc =    (param0) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.wc;
+              return DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_NoOp;
         }
         else if (flag == false)
         {
@@ -801,15 +801,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.wd == null)
+              if (DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_NoOp == null)
             {
-                 DelegateFactory.wd =    (param0, param1) =>
+                 DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_NoOp =    (param0, param1) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.wd;
+              return DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_NoOp;
         }
         else if (flag == false)
         {
@@ -842,15 +842,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-              if (DelegateFactory.we == null)
+              if (DelegateFactory.calrivio_UtilEventHandler_NoOp == null)
             {
-                 DelegateFactory.we =    (param0) =>
+                 DelegateFactory.calrivio_UtilEventHandler_NoOp =    (param0) =>
                 {
 
                 };
 
               }
-              return DelegateFactory.we;
+              return DelegateFactory.calrivio_UtilEventHandler_NoOp;
         }
         else if (flag == false)
         {

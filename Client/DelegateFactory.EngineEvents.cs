@@ -15,14 +15,14 @@ public partial class DelegateFactory
 		{
 			// The empty setter is built on first use and then reused, so every request with a null
 			// func returns the same delegate instance.
-			if (xn == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_NoOp == null)
 			{
-				xn = (UnityEngine.RectOffset param0) =>
+				DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_NoOp = (UnityEngine.RectOffset param0) =>
 				{
 				};
 			}
 
-			return xn;
+			return DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_NoOp;
 		}
 
 		// Without flag, the wrapper holds only func and Call is bound. With flag, the wrapper is
@@ -71,14 +71,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xo == null)
+			if (UnityEngine_Application_LowMemoryCallback_NoOp == null)
 			{
-				xo = () =>
+				UnityEngine_Application_LowMemoryCallback_NoOp = () =>
 				{
 				};
 			}
 
-			return xo;
+			return UnityEngine_Application_LowMemoryCallback_NoOp;
 		}
 
 		if(!flag)
@@ -117,14 +117,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xp == null)
+			if (UnityEngine_Application_LogCallback_NoOp == null)
 			{
-				xp = (string param0, string param1, UnityEngine.LogType param2) =>
+				UnityEngine_Application_LogCallback_NoOp = (string param0, string param1, UnityEngine.LogType param2) =>
 				{
 				};
 			}
 
-			return xp;
+			return UnityEngine_Application_LogCallback_NoOp;
 		}
 
 		if(!flag)
@@ -160,14 +160,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xq == null)
+			if (System_Action_UnityEngine_AsyncOperation_NoOp == null)
 			{
-				xq = (UnityEngine.AsyncOperation param0) =>
+				System_Action_UnityEngine_AsyncOperation_NoOp = (UnityEngine.AsyncOperation param0) =>
 				{
 				};
 			}
 
-			return xq;
+			return System_Action_UnityEngine_AsyncOperation_NoOp;
 		}
 
 		if(!flag)
@@ -204,14 +204,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xr == null)
+			if (UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_NoOp == null)
 			{
-				xr = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1) =>
+				UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_NoOp = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1) =>
 				{
 				};
 			}
 
-			return xr;
+			return UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_NoOp;
 		}
 
 		if(!flag)
@@ -248,14 +248,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xs == null)
+			if (UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_NoOp == null)
 			{
-				xs = (UnityEngine.SceneManagement.Scene param0) =>
+				UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_NoOp = (UnityEngine.SceneManagement.Scene param0) =>
 				{
 				};
 			}
 
-			return xs;
+			return UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_NoOp;
 		}
 
 		if(!flag)
@@ -291,14 +291,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xt == null)
+			if (UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_NoOp == null)
 			{
-				xt = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
+				UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_NoOp = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
 				{
 				};
 			}
 
-			return xt;
+			return UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_NoOp;
 		}
 
 		if(!flag)
@@ -335,14 +335,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xu == null)
+			if (UnityEngine_AI_NavMesh_OnNavMeshPreUpdate_NoOp == null)
 			{
-				xu = () =>
+				UnityEngine_AI_NavMesh_OnNavMeshPreUpdate_NoOp = () =>
 				{
 				};
 			}
 
-			return xu;
+			return UnityEngine_AI_NavMesh_OnNavMeshPreUpdate_NoOp;
 		}
 
 		if(!flag)
@@ -378,18 +378,18 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xv == null)
+			if (UnityEngine_UI_InputField_OnValidateInput_NoOp == null)
 			{
 				// The default returns default(char), which is '\0', rather than param2. The typed
 				// character is therefore not passed back unchanged when no script function is
 				// given.
-				xv = (string param0, int param1, char param2) =>
+				UnityEngine_UI_InputField_OnValidateInput_NoOp = (string param0, int param1, char param2) =>
 				{
 					return default(char);
 				};
 			}
 
-			return xv;
+			return UnityEngine_UI_InputField_OnValidateInput_NoOp;
 		}
 
 		if(!flag)
@@ -427,17 +427,17 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xw == null)
+			if (System_Func_UnityEngine_UI_ILayoutElement_float_NoOp == null)
 			{
 				// Returns 0f for every layout element. Any code that takes this value as a size or
 				// priority sees zero when func is null.
-				xw = (UnityEngine.UI.ILayoutElement param0) =>
+				System_Func_UnityEngine_UI_ILayoutElement_float_NoOp = (UnityEngine.UI.ILayoutElement param0) =>
 				{
 					return default(float);
 				};
 			}
 
-			return xw;
+			return System_Func_UnityEngine_UI_ILayoutElement_float_NoOp;
 		}
 
 		if(!flag)
@@ -474,14 +474,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xx == null)
+			if (UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData_NoOp == null)
 			{
-				xx = (UnityEngine.EventSystems.BaseEventData param0) =>
+				UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData_NoOp = (UnityEngine.EventSystems.BaseEventData param0) =>
 				{
 				};
 			}
 
-			return xx;
+			return UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData_NoOp;
 		}
 
 		if(!flag)
@@ -518,14 +518,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xy == null)
+			if (UnityEngine_Events_UnityAction_HedgehogTeam_EasyTouch_Gesture_NoOp == null)
 			{
-				xy = (HedgehogTeam.EasyTouch.Gesture param0) =>
+				UnityEngine_Events_UnityAction_HedgehogTeam_EasyTouch_Gesture_NoOp = (HedgehogTeam.EasyTouch.Gesture param0) =>
 				{
 				};
 			}
 
-			return xy;
+			return UnityEngine_Events_UnityAction_HedgehogTeam_EasyTouch_Gesture_NoOp;
 		}
 
 		if(!flag)
@@ -561,14 +561,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (xz == null)
+			if (UnityEngine_Events_UnityAction_string_int_NoOp == null)
 			{
-				xz = (string param0, int param1) =>
+				UnityEngine_Events_UnityAction_string_int_NoOp = (string param0, int param1) =>
 				{
 				};
 			}
 
-			return xz;
+			return UnityEngine_Events_UnityAction_string_int_NoOp;
 		}
 
 		if(!flag)
@@ -605,14 +605,14 @@ public partial class DelegateFactory
 	{
 		if (func == null)
 		{
-			if (ya == null)
+			if (EnhancedUI_EnhancedScroller_CellViewVisibilityChangedDelegate_NoOp == null)
 			{
-				ya = (EnhancedUI.EnhancedScroller.EnhancedScrollerCellView param0) =>
+				EnhancedUI_EnhancedScroller_CellViewVisibilityChangedDelegate_NoOp = (EnhancedUI.EnhancedScroller.EnhancedScrollerCellView param0) =>
 				{
 				};
 			}
 
-			return ya;
+			return EnhancedUI_EnhancedScroller_CellViewVisibilityChangedDelegate_NoOp;
 		}
 
 		if(!flag)

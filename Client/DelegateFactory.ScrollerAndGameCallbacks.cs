@@ -14,17 +14,17 @@ public partial class DelegateFactory
         // invoke the result without a null check. Both self and flag are ignored on this path.
         if (func == null)
         {
-            // The no-op is created on the first null request and kept in yb. Every later null
+            // The no-op is created on the first null request and kept in EnhancedUI_EnhancedScroller_ScrollerScrolledDelegate_NoOp. Every later null
             // request returns that same instance, so all empty callbacks of this type share one
             // delegate object.
-            if (yb == null)
+            if (EnhancedUI_EnhancedScroller_ScrollerScrolledDelegate_NoOp == null)
             {
-                yb = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, UnityEngine.Vector2 param1, float param2) =>
+                EnhancedUI_EnhancedScroller_ScrollerScrolledDelegate_NoOp = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, UnityEngine.Vector2 param1, float param2) =>
                 {
                 };
             }
 
-            return yb;
+            return EnhancedUI_EnhancedScroller_ScrollerScrolledDelegate_NoOp;
         }
 
         // Only flag chooses the path. With flag false, self is dropped even when it is non-null.
@@ -71,21 +71,21 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for ScrollerSnappedDelegate. The shared no-op, cached in yc, takes the
+    /// Same three paths for ScrollerSnappedDelegate. The shared no-op, cached in EnhancedUI_EnhancedScroller_ScrollerSnappedDelegate_NoOp, takes the
     /// scroller and two ints and ignores them.
     /// </summary>
     public EnhancedUI.EnhancedScroller.ScrollerSnappedDelegate EnhancedUI_EnhancedScroller_ScrollerSnappedDelegate(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yc == null)
+            if (EnhancedUI_EnhancedScroller_ScrollerSnappedDelegate_NoOp == null)
             {
-                yc = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, int param1, int param2) =>
+                EnhancedUI_EnhancedScroller_ScrollerSnappedDelegate_NoOp = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, int param1, int param2) =>
                 {
                 };
             }
 
-            return yc;
+            return EnhancedUI_EnhancedScroller_ScrollerSnappedDelegate_NoOp;
         }
 
         if (flag == false)
@@ -115,21 +115,21 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for ScrollerScrollingChangedDelegate. Its no-op is cached in yd and takes
+    /// Same three paths for ScrollerScrollingChangedDelegate. Its no-op is cached in EnhancedUI_EnhancedScroller_ScrollerScrollingChangedDelegate_NoOp and takes
     /// the scroller and a bool.
     /// </summary>
     public EnhancedUI.EnhancedScroller.ScrollerScrollingChangedDelegate EnhancedUI_EnhancedScroller_ScrollerScrollingChangedDelegate(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yd == null)
+            if (EnhancedUI_EnhancedScroller_ScrollerScrollingChangedDelegate_NoOp == null)
             {
-                yd = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, bool param1) =>
+                EnhancedUI_EnhancedScroller_ScrollerScrollingChangedDelegate_NoOp = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, bool param1) =>
                 {
                 };
             }
 
-            return yd;
+            return EnhancedUI_EnhancedScroller_ScrollerScrollingChangedDelegate_NoOp;
         }
 
         if (flag == false)
@@ -160,21 +160,21 @@ public partial class DelegateFactory
 
     /// <summary>
     /// ScrollerTweeningChangedDelegate has the same parameter list as the scrolling-changed
-    /// delegate, but it is a separate type with its own cache in ye. The two no-ops are never the
+    /// delegate, but it is a separate type with its own cache in EnhancedUI_EnhancedScroller_ScrollerTweeningChangedDelegate_NoOp. The two no-ops are never the
     /// same object and cannot stand in for each other.
     /// </summary>
     public EnhancedUI.EnhancedScroller.ScrollerTweeningChangedDelegate EnhancedUI_EnhancedScroller_ScrollerTweeningChangedDelegate(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (ye == null)
+            if (EnhancedUI_EnhancedScroller_ScrollerTweeningChangedDelegate_NoOp == null)
             {
-                ye = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, bool param1) =>
+                EnhancedUI_EnhancedScroller_ScrollerTweeningChangedDelegate_NoOp = (EnhancedUI.EnhancedScroller.EnhancedScroller param0, bool param1) =>
                 {
                 };
             }
 
-            return ye;
+            return EnhancedUI_EnhancedScroller_ScrollerTweeningChangedDelegate_NoOp;
         }
 
         if (flag == false)
@@ -204,21 +204,21 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for UnityAction&lt;string, int, int&gt;. The no-op cached in yf ignores the
+    /// Same three paths for UnityAction&lt;string, int, int&gt;. The no-op cached in UnityEngine_Events_UnityAction_string_int_int_NoOp ignores the
     /// string and both ints.
     /// </summary>
     public UnityEngine.Events.UnityAction<string, int, int> UnityEngine_Events_UnityAction_string_int_int(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yf == null)
+            if (UnityEngine_Events_UnityAction_string_int_int_NoOp == null)
             {
-                yf = (string param0, int param1, int param2) =>
+                UnityEngine_Events_UnityAction_string_int_int_NoOp = (string param0, int param1, int param2) =>
                 {
                 };
             }
 
-            return yf;
+            return UnityEngine_Events_UnityAction_string_int_int_NoOp;
         }
 
         if (flag == false)
@@ -248,20 +248,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for UnityAction&lt;Vector3&gt;. The no-op cached in yg ignores the vector.
+    /// Same three paths for UnityAction&lt;Vector3&gt;. The no-op cached in UnityEngine_Events_UnityAction_UnityEngine_Vector3_NoOp ignores the vector.
     /// </summary>
     public UnityEngine.Events.UnityAction<UnityEngine.Vector3> UnityEngine_Events_UnityAction_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yg == null)
+            if (UnityEngine_Events_UnityAction_UnityEngine_Vector3_NoOp == null)
             {
-                yg = (UnityEngine.Vector3 param0) =>
+                UnityEngine_Events_UnityAction_UnityEngine_Vector3_NoOp = (UnityEngine.Vector3 param0) =>
                 {
                 };
             }
 
-            return yg;
+            return UnityEngine_Events_UnityAction_UnityEngine_Vector3_NoOp;
         }
 
         if (flag == false)
@@ -291,21 +291,21 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for calrivio.GameObjectFetchCallback. The no-op in yh takes a string, a
+    /// Same three paths for calrivio.GameObjectFetchCallback. The no-op in calrivio_GameObjectFetchCallback_NoOp takes a string, a
     /// GameObject and an object and does nothing with any of them.
     /// </summary>
     public calrivio.GameObjectFetchCallback calrivio_GameObjectFetchCallback(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yh == null)
+            if (calrivio_GameObjectFetchCallback_NoOp == null)
             {
-                yh = (string param0, UnityEngine.GameObject param1, object param2) =>
+                calrivio_GameObjectFetchCallback_NoOp = (string param0, UnityEngine.GameObject param1, object param2) =>
                 {
                 };
             }
 
-            return yh;
+            return calrivio_GameObjectFetchCallback_NoOp;
         }
 
         if (flag == false)
@@ -335,20 +335,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for Action&lt;bool&gt;. The no-op is cached in yi.
+    /// Same three paths for Action&lt;bool&gt;. The no-op is cached in System_Action_bool_NoOp.
     /// </summary>
     public Action<bool> System_Action_bool(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yi == null)
+            if (System_Action_bool_NoOp == null)
             {
-                yi = (bool param0) =>
+                System_Action_bool_NoOp = (bool param0) =>
                 {
                 };
             }
 
-            return yi;
+            return System_Action_bool_NoOp;
         }
 
         if (flag == false)
@@ -378,20 +378,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for Action&lt;string, string&gt;. The no-op is cached in yj.
+    /// Same three paths for Action&lt;string, string&gt;. The no-op is cached in System_Action_string_string_NoOp.
     /// </summary>
     public Action<string, string> System_Action_string_string(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yj == null)
+            if (System_Action_string_string_NoOp == null)
             {
-                yj = (string param0, string param1) =>
+                System_Action_string_string_NoOp = (string param0, string param1) =>
                 {
                 };
             }
 
-            return yj;
+            return System_Action_string_string_NoOp;
         }
 
         if (flag == false)
@@ -421,21 +421,21 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same three paths for calrivio.AssetLoadCallbck. The no-op in yk receives the string, the
+    /// Same three paths for calrivio.AssetLoadCallbck. The no-op in calrivio_AssetLoadCallbck_NoOp receives the string, the
     /// IAssetHandle and the object and drops them.
     /// </summary>
     public calrivio.AssetLoadCallbck calrivio_AssetLoadCallbck(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yk == null)
+            if (calrivio_AssetLoadCallbck_NoOp == null)
             {
-                yk = (string param0, calrivio.IAssetHandle param1, object param2) =>
+                calrivio_AssetLoadCallbck_NoOp = (string param0, calrivio.IAssetHandle param1, object param2) =>
                 {
                 };
             }
 
-            return yk;
+            return calrivio_AssetLoadCallbck_NoOp;
         }
 
         if (flag == false)
@@ -466,20 +466,20 @@ public partial class DelegateFactory
 
     /// <summary>
     /// Same three paths for the skill-effect action taking a long, an AnimationEventStruct and an
-    /// EntitySkillEffectContext. The no-op is cached in yl.
+    /// EntitySkillEffectContext. The no-op is cached in System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext_NoOp.
     /// </summary>
     public Action<long, AnimationEventStruct, calrivio.EntitySkillEffectContext> System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yl == null)
+            if (System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext_NoOp == null)
             {
-                yl = (long param0, AnimationEventStruct param1, calrivio.EntitySkillEffectContext param2) =>
+                System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext_NoOp = (long param0, AnimationEventStruct param1, calrivio.EntitySkillEffectContext param2) =>
                 {
                 };
             }
 
-            return yl;
+            return System_Action_long_AnimationEventStruct_calrivio_EntitySkillEffectContext_NoOp;
         }
 
         if (flag == false)
@@ -510,20 +510,20 @@ public partial class DelegateFactory
 
     /// <summary>
     /// Same three paths for calrivio.LongRunCallback, whose single argument is an object. The no-op
-    /// is cached in ym.
+    /// is cached in calrivio_LongRunCallback_NoOp.
     /// </summary>
     public calrivio.LongRunCallback calrivio_LongRunCallback(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (ym == null)
+            if (calrivio_LongRunCallback_NoOp == null)
             {
-                ym = (object param0) =>
+                calrivio_LongRunCallback_NoOp = (object param0) =>
                 {
                 };
             }
 
-            return ym;
+            return calrivio_LongRunCallback_NoOp;
         }
 
         if (flag == false)
@@ -554,20 +554,20 @@ public partial class DelegateFactory
 
     /// <summary>
     /// Same three paths for the voice OnError delegate, which takes an int and a string. The no-op
-    /// is cached in yn.
+    /// is cached in calrivio_gcloud_voice_sdk_OnError_NoOp.
     /// </summary>
     public calrivio.gcloud_voice_sdk.OnError calrivio_gcloud_voice_sdk_OnError(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yn == null)
+            if (calrivio_gcloud_voice_sdk_OnError_NoOp == null)
             {
-                yn = (int param0, string param1) =>
+                calrivio_gcloud_voice_sdk_OnError_NoOp = (int param0, string param1) =>
                 {
                 };
             }
 
-            return yn;
+            return calrivio_gcloud_voice_sdk_OnError_NoOp;
         }
 
         if (flag == false)
@@ -598,20 +598,20 @@ public partial class DelegateFactory
 
     /// <summary>
     /// Same three paths for OnApplyMessageKeyComplete, which takes a bool and an int. The no-op is
-    /// cached in yo.
+    /// cached in calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete_NoOp.
     /// </summary>
     public calrivio.gcloud_voice_sdk.OffLineVoice.OnApplyMessageKeyComplete calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yo == null)
+            if (calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete_NoOp == null)
             {
-                yo = (bool param0, int param1) =>
+                calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete_NoOp = (bool param0, int param1) =>
                 {
                 };
             }
 
-            return yo;
+            return calrivio_gcloud_voice_sdk_OffLineVoice_OnApplyMessageKeyComplete_NoOp;
         }
 
         if (flag == false)
@@ -642,20 +642,20 @@ public partial class DelegateFactory
 
     /// <summary>
     /// Same three paths for OnUploadReccordFileComplete, which takes a bool and two strings. The
-    /// no-op is cached in yp.
+    /// no-op is cached in calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete_NoOp.
     /// </summary>
     public calrivio.gcloud_voice_sdk.OffLineVoice.OnUploadReccordFileComplete calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yp == null)
+            if (calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete_NoOp == null)
             {
-                yp = (bool param0, string param1, string param2) =>
+                calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete_NoOp = (bool param0, string param1, string param2) =>
                 {
                 };
             }
 
-            return yp;
+            return calrivio_gcloud_voice_sdk_OffLineVoice_OnUploadReccordFileComplete_NoOp;
         }
 
         if (flag == false)
@@ -691,21 +691,21 @@ public partial class DelegateFactory
 
     /// <summary>
     /// OnDownloadRecordFileComplete has the same parameter list as the upload callback above, but
-    /// it is a distinct type with its own cache in yq. A no-op from one is never returned for the
+    /// it is a distinct type with its own cache in calrivio_gcloud_voice_sdk_OffLineVoice_OnDownloadRecordFileComplete_NoOp. A no-op from one is never returned for the
     /// other.
     /// </summary>
     public calrivio.gcloud_voice_sdk.OffLineVoice.OnDownloadRecordFileComplete calrivio_gcloud_voice_sdk_OffLineVoice_OnDownloadRecordFileComplete(LuaFunction func, LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (yq == null)
+            if (calrivio_gcloud_voice_sdk_OffLineVoice_OnDownloadRecordFileComplete_NoOp == null)
             {
-                yq = (bool param0, string param1, string param2) =>
+                calrivio_gcloud_voice_sdk_OffLineVoice_OnDownloadRecordFileComplete_NoOp = (bool param0, string param1, string param2) =>
                 {
                 };
             }
 
-            return yq;
+            return calrivio_gcloud_voice_sdk_OffLineVoice_OnDownloadRecordFileComplete_NoOp;
         }
 
         if (flag == false)

@@ -22,16 +22,16 @@ public partial class DelegateFactory {
 		// the caller always receives a non-null delegate.
 		if (func == null)
         {
-			if (wx == null)
+			if (DG_Tweening_Core_DOGetter_string_NoOp == null)
 			{
 				// Built on the first call with a null function and reused afterwards, so every
 				// missing string getter shares this one delegate. It returns null, so a tween
 				// reading through it gets a null string.
-				wx = new DG.Tweening.Core.DOGetter<System.String>(()=> {
+				DG_Tweening_Core_DOGetter_string_NoOp = new DG.Tweening.Core.DOGetter<System.String>(()=> {
 					return null;
 				});
 			}
-			return wx;
+			return DG_Tweening_Core_DOGetter_string_NoOp;
 		}
 	
 		// With flag false, self is ignored and only func is wrapped. With flag true, the event
@@ -77,16 +77,16 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (wy == null)
+			if (DG_Tweening_Core_DOSetter_string_NoOp == null)
 			{
 				// The no-op setter discards the value it is given, so a tween driving it changes
 				// nothing. One instance is created on first need and shared by all later
 				// null-function requests.
-				wy = new DG.Tweening.Core.DOSetter<System.String>((String pNewValue)=> {
+				DG_Tweening_Core_DOSetter_string_NoOp = new DG.Tweening.Core.DOSetter<System.String>((String pNewValue)=> {
 					return;
 				});
 			}
-			return wy;
+			return DG_Tweening_Core_DOSetter_string_NoOp;
 		}
 	
 		if (!flag)
@@ -126,13 +126,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (wz == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_Vector2_NoOp == null)
 			{
-				wz = new DG.Tweening.Core.DOGetter<UnityEngine.Vector2>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_Vector2_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.Vector2>(()=> {
 					return new UnityEngine.Vector2();
 				});
 			}
-			return wz;
+			return DG_Tweening_Core_DOGetter_UnityEngine_Vector2_NoOp;
 		}
 	
 		if (!flag)
@@ -170,13 +170,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xa == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_Vector2_NoOp == null)
 			{
-				xa = new DG.Tweening.Core.DOSetter<UnityEngine.Vector2>((UnityEngine.Vector2 pNewValue)=> {
+				DG_Tweening_Core_DOSetter_UnityEngine_Vector2_NoOp = new DG.Tweening.Core.DOSetter<UnityEngine.Vector2>((UnityEngine.Vector2 pNewValue)=> {
 					return;
 				});
 			}
-			return xa;
+			return DG_Tweening_Core_DOSetter_UnityEngine_Vector2_NoOp;
 		}
 	
 		if (!flag)
@@ -214,13 +214,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xb == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_Vector3_NoOp == null)
 			{
-				xb = new DG.Tweening.Core.DOGetter<UnityEngine.Vector3>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_Vector3_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.Vector3>(()=> {
 					return new UnityEngine.Vector3();
 				});
 			}
-			return xb;
+			return DG_Tweening_Core_DOGetter_UnityEngine_Vector3_NoOp;
 		}
 	
 		if (!flag)
@@ -258,13 +258,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xc == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_Vector3_NoOp == null)
 			{
-				xc = new DG.Tweening.Core.DOSetter<UnityEngine.Vector3>((UnityEngine.Vector3 pNewValue)=> {
+				DG_Tweening_Core_DOSetter_UnityEngine_Vector3_NoOp = new DG.Tweening.Core.DOSetter<UnityEngine.Vector3>((UnityEngine.Vector3 pNewValue)=> {
 					return;
 				});
 			}
-			return xc;
+			return DG_Tweening_Core_DOSetter_UnityEngine_Vector3_NoOp;
 		}
 	
 		if (!flag)
@@ -302,13 +302,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xd == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_Vector4_NoOp == null)
 			{
-				xd = new DG.Tweening.Core.DOGetter<UnityEngine.Vector4>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_Vector4_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.Vector4>(()=> {
 					return new UnityEngine.Vector4();
 				});
 			}
-			return xd;
+			return DG_Tweening_Core_DOGetter_UnityEngine_Vector4_NoOp;
 		}
 	
 		if (!flag)
@@ -346,13 +346,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xe == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_Vector4_NoOp == null)
 			{
-				xe = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>((UnityEngine.Vector4 pNewValue)=> {
+				DG_Tweening_Core_DOSetter_UnityEngine_Vector4_NoOp = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>((UnityEngine.Vector4 pNewValue)=> {
 					return;
 				});
 			}
-			return xe;
+			return DG_Tweening_Core_DOSetter_UnityEngine_Vector4_NoOp;
 		}
 	
 		if (!flag)
@@ -390,13 +390,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xf == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_NoOp == null)
 			{
-				xf = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(()=> {
 					return new UnityEngine.Quaternion();
 				});
 			}
-			return xf;
+			return DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_NoOp;
 		}
 	
 		if (!flag)
@@ -435,13 +435,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xg == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_NoOp == null)
 			{
-				xg = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>((UnityEngine.Quaternion pNewValue)=> {
+				DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_NoOp = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>((UnityEngine.Quaternion pNewValue)=> {
 					return;
 				});
 			}
-			return xg;
+			return DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_NoOp;
 		}
 	
 		if (!flag)
@@ -479,15 +479,15 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xh == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_Color_NoOp == null)
 			{
-				xh = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_Color_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(()=> {
 					// new Color() is (0,0,0,0), which is fully transparent black, not opaque
 					// white.
 					return new UnityEngine.Color();
 				});
 			}
-			return xh;
+			return DG_Tweening_Core_DOGetter_UnityEngine_Color_NoOp;
 		}
 	
 		if (!flag)
@@ -525,13 +525,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xi == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_Color_NoOp == null)
 			{
-				xi = new DG.Tweening.Core.DOSetter<UnityEngine.Color>((UnityEngine.Color pNewValue)=> {
+				DG_Tweening_Core_DOSetter_UnityEngine_Color_NoOp = new DG.Tweening.Core.DOSetter<UnityEngine.Color>((UnityEngine.Color pNewValue)=> {
 					return;
 				});
 			}
-			return xi;
+			return DG_Tweening_Core_DOSetter_UnityEngine_Color_NoOp;
 		}
 	
 		if (!flag)
@@ -569,13 +569,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xj == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_Rect_NoOp == null)
 			{
-				xj = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_Rect_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(()=> {
 					return new UnityEngine.Rect();
 				});
 			}
-			return xj;
+			return DG_Tweening_Core_DOGetter_UnityEngine_Rect_NoOp;
 		}
 	
 		if (!flag)
@@ -613,13 +613,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xk == null)
+			if (DG_Tweening_Core_DOSetter_UnityEngine_Rect_NoOp == null)
 			{
-				xk = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>((UnityEngine.Rect pNewValue)=> {
+				DG_Tweening_Core_DOSetter_UnityEngine_Rect_NoOp = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>((UnityEngine.Rect pNewValue)=> {
 					return;
 				});
 			}
-			return xk;
+			return DG_Tweening_Core_DOSetter_UnityEngine_Rect_NoOp;
 		}
 	
 		if (!flag)
@@ -654,13 +654,13 @@ public partial class DelegateFactory {
 	{
 		if (func == null)
         {
-			if (xm == null)
+			if (DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_NoOp == null)
 			{
-				xm = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(()=> {
+				DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_NoOp = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(()=> {
 					return null;
 				});
 			}
-			return xm;
+			return DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_NoOp;
 		}
 	
 		if (!flag)

@@ -28,15 +28,15 @@ public partial class DelegateFactory
             // The no-op is built on the first null request and kept in the field. Every later null
             // request returns that same instance, so adding it to an event and later removing it
             // match up.
-            if (wf == null)
+            if (calrivio_UtilVoteHandler_NoOp == null)
             {
                 // With no script function, every vote is answered false, whatever the argument.
-                wf = (param0) => {
+                calrivio_UtilVoteHandler_NoOp = (param0) => {
                     return false;
                 };
             }
 
-            return wf;
+            return calrivio_UtilVoteHandler_NoOp;
         }
 
         // When flag is false, self is not used and the wrapper holds only the function.
@@ -84,15 +84,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wg == null)
+            if (UnityEngine_Video_VideoPlayer_EventHandler_NoOp == null)
             {
                 // Discards the player argument, so events raised with no script function have no
                 // effect.
-                wg = (param0) => {
+                UnityEngine_Video_VideoPlayer_EventHandler_NoOp = (param0) => {
                 };
             }
 
-            return wg;
+            return UnityEngine_Video_VideoPlayer_EventHandler_NoOp;
         }
 
         if (flag == false)
@@ -128,15 +128,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wh == null)
+            if (UnityEngine_Video_VideoPlayer_ErrorEventHandler_NoOp == null)
             {
                 // Takes both arguments and discards them, so a playback error is dropped without
                 // notice when no script function is set.
-                wh = (param0, param1) => {
+                UnityEngine_Video_VideoPlayer_ErrorEventHandler_NoOp = (param0, param1) => {
                 };
             }
 
-            return wh;
+            return UnityEngine_Video_VideoPlayer_ErrorEventHandler_NoOp;
         }
 
         if (flag == false)
@@ -173,14 +173,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wi == null)
+            if (UnityEngine_Video_VideoPlayer_FrameReadyEventHandler_NoOp == null)
             {
                 // Discards both arguments; no frame data is passed anywhere.
-                wi = (param0, param1) => {
+                UnityEngine_Video_VideoPlayer_FrameReadyEventHandler_NoOp = (param0, param1) => {
                 };
             }
 
-            return wi;
+            return UnityEngine_Video_VideoPlayer_FrameReadyEventHandler_NoOp;
         }
 
         if (flag == false)
@@ -216,14 +216,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wj == null)
+            if (UnityEngine_Video_VideoPlayer_TimeEventHandler_NoOp == null)
             {
                 // Both arguments are ignored.
-                wj = (param0, param1) => {
+                UnityEngine_Video_VideoPlayer_TimeEventHandler_NoOp = (param0, param1) => {
                 };
             }
 
-            return wj;
+            return UnityEngine_Video_VideoPlayer_TimeEventHandler_NoOp;
         }
 
         if (flag == false)
@@ -260,14 +260,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wk == null)
+            if (System_Action_string_NoOp == null)
             {
                 // Ignores the string, whether it is null, empty or any other text.
-                wk = (param0) => {
+                System_Action_string_NoOp = (param0) => {
                 };
             }
 
-            return wk;
+            return System_Action_string_NoOp;
         }
 
         if (flag == false)
@@ -304,16 +304,16 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wl == null)
+            if (DG_Tweening_Core_DOGetter_float_NoOp == null)
             {
                 // With no script function the current value always reads as 0f. A tween built on
                 // this getter therefore starts from 0, whatever the real value is.
-                wl = () => {
+                DG_Tweening_Core_DOGetter_float_NoOp = () => {
                     return default(float);
                 };
             }
 
-            return wl;
+            return DG_Tweening_Core_DOGetter_float_NoOp;
         }
 
         if (flag == false)
@@ -350,15 +350,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wm == null)
+            if (DG_Tweening_Core_DOSetter_float_NoOp == null)
             {
                 // Every interpolated value is thrown away, so the tween runs its timing with no
                 // visible effect.
-                wm = (param0) => {
+                DG_Tweening_Core_DOSetter_float_NoOp = (param0) => {
                 };
             }
 
-            return wm;
+            return DG_Tweening_Core_DOSetter_float_NoOp;
         }
 
         if (flag == false)
@@ -394,15 +394,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wn == null)
+            if (DG_Tweening_Core_DOGetter_double_NoOp == null)
             {
-                wn = () => {
+                DG_Tweening_Core_DOGetter_double_NoOp = () => {
                     // Reads as 0.0 when no script function is given.
                     return default(double);
                 };
             }
 
-            return wn;
+            return DG_Tweening_Core_DOGetter_double_NoOp;
         }
 
         if (flag == false)
@@ -438,14 +438,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wo == null)
+            if (DG_Tweening_Core_DOSetter_double_NoOp == null)
             {
                 // Values written are discarded.
-                wo = (param0) => {
+                DG_Tweening_Core_DOSetter_double_NoOp = (param0) => {
                 };
             }
 
-            return wo;
+            return DG_Tweening_Core_DOSetter_double_NoOp;
         }
 
         if (flag == false)
@@ -481,15 +481,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wp == null)
+            if (DG_Tweening_Core_DOGetter_int_NoOp == null)
             {
-                wp = () => {
+                DG_Tweening_Core_DOGetter_int_NoOp = () => {
                     // default(int) is 0, so a tween from this getter starts at 0.
                     return default(int);
                 };
             }
 
-            return wp;
+            return DG_Tweening_Core_DOGetter_int_NoOp;
         }
 
         if (flag == false)
@@ -525,14 +525,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wq == null)
+            if (DG_Tweening_Core_DOSetter_int_NoOp == null)
             {
                 // Discards the value; nothing is stored.
-                wq = (param0) => {
+                DG_Tweening_Core_DOSetter_int_NoOp = (param0) => {
                 };
             }
 
-            return wq;
+            return DG_Tweening_Core_DOSetter_int_NoOp;
         }
 
         if (flag == false)
@@ -568,14 +568,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wr == null)
+            if (DG_Tweening_Core_DOGetter_uint_NoOp == null)
             {
-                wr = () => {
+                DG_Tweening_Core_DOGetter_uint_NoOp = () => {
                     return default(uint);
                 };
             }
 
-            return wr;
+            return DG_Tweening_Core_DOGetter_uint_NoOp;
         }
 
         if (flag == false)
@@ -611,13 +611,13 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (ws == null)
+            if (DG_Tweening_Core_DOSetter_uint_NoOp == null)
             {
-                ws = (param0) => {
+                DG_Tweening_Core_DOSetter_uint_NoOp = (param0) => {
                 };
             }
 
-            return ws;
+            return DG_Tweening_Core_DOSetter_uint_NoOp;
         }
 
         if (flag == false)
@@ -653,14 +653,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wt == null)
+            if (DG_Tweening_Core_DOGetter_long_NoOp == null)
             {
-                wt = () => {
+                DG_Tweening_Core_DOGetter_long_NoOp = () => {
                     return default(long);
                 };
             }
 
-            return wt;
+            return DG_Tweening_Core_DOGetter_long_NoOp;
         }
 
         if (flag == false)
@@ -696,13 +696,13 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wu == null)
+            if (DG_Tweening_Core_DOSetter_long_NoOp == null)
             {
-                wu = (param0) => {
+                DG_Tweening_Core_DOSetter_long_NoOp = (param0) => {
                 };
             }
 
-            return wu;
+            return DG_Tweening_Core_DOSetter_long_NoOp;
         }
 
         if (flag == false)
@@ -738,14 +738,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (wv == null)
+            if (DG_Tweening_Core_DOGetter_ulong_NoOp == null)
             {
-                wv = () => {
+                DG_Tweening_Core_DOGetter_ulong_NoOp = () => {
                     return default(ulong);
                 };
             }
 
-            return wv;
+            return DG_Tweening_Core_DOGetter_ulong_NoOp;
         }
 
         if (flag == false)
@@ -782,13 +782,13 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (ww == null)
+            if (DG_Tweening_Core_DOSetter_ulong_NoOp == null)
             {
-                ww = (param0) => {
+                DG_Tweening_Core_DOSetter_ulong_NoOp = (param0) => {
                 };
             }
 
-            return ww;
+            return DG_Tweening_Core_DOSetter_ulong_NoOp;
         }
 
         if (flag == false)

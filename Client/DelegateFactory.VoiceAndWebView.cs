@@ -248,14 +248,14 @@ public partial class DelegateFactory
         {
             // The empty delegate is built on the first null request, and every later null request
             // returns that same instance, so repeated requests allocate nothing new.
-            if (yr == null)
+            if (calrivio_gcloud_voice_sdk_OffLineVoice_OnPlayRecordFileComplete_NoOp == null)
             {
-                yr = delegate (bool param0, string param1)
+                calrivio_gcloud_voice_sdk_OffLineVoice_OnPlayRecordFileComplete_NoOp = delegate (bool param0, string param1)
                 {
                 };
             }
 
-            return yr;
+            return calrivio_gcloud_voice_sdk_OffLineVoice_OnPlayRecordFileComplete_NoOp;
         }
 
         // flag alone decides the form, not whether self is null. With flag false, any self that is
@@ -302,14 +302,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (ys == null)
+            if (calrivio_gcloud_voice_sdk_OffLineVoice_OnSpeechToText_NoOp == null)
             {
-                ys = delegate (bool param0, string param1, string param2)
+                calrivio_gcloud_voice_sdk_OffLineVoice_OnSpeechToText_NoOp = delegate (bool param0, string param1, string param2)
                 {
                 };
             }
 
-            return ys;
+            return calrivio_gcloud_voice_sdk_OffLineVoice_OnSpeechToText_NoOp;
         }
 
         if (!flag)
@@ -345,14 +345,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yt == null)
+            if (calrivio_gcloud_voice_sdk_RealTimeVoice_OnJoinRoomComplete_NoOp == null)
             {
-                yt = delegate (bool param0, string param1, int param2)
+                calrivio_gcloud_voice_sdk_RealTimeVoice_OnJoinRoomComplete_NoOp = delegate (bool param0, string param1, int param2)
                 {
                 };
             }
 
-            return yt;
+            return calrivio_gcloud_voice_sdk_RealTimeVoice_OnJoinRoomComplete_NoOp;
         }
 
         if (!flag)
@@ -389,14 +389,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yu == null)
+            if (calrivio_gcloud_voice_sdk_RealTimeVoice_OnQuitRoomComplete_NoOp == null)
             {
-                yu = delegate (bool param0, string param1, int param2)
+                calrivio_gcloud_voice_sdk_RealTimeVoice_OnQuitRoomComplete_NoOp = delegate (bool param0, string param1, int param2)
                 {
                 };
             }
 
-            return yu;
+            return calrivio_gcloud_voice_sdk_RealTimeVoice_OnQuitRoomComplete_NoOp;
         }
 
         if (!flag)
@@ -433,14 +433,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yv == null)
+            if (calrivio_gcloud_voice_sdk_RealTimeVoice_OnMemberVoice_NoOp == null)
             {
-                yv = delegate (int[] param0, int param1)
+                calrivio_gcloud_voice_sdk_RealTimeVoice_OnMemberVoice_NoOp = delegate (int[] param0, int param1)
                 {
                 };
             }
 
-            return yv;
+            return calrivio_gcloud_voice_sdk_RealTimeVoice_OnMemberVoice_NoOp;
         }
 
         if (!flag)
@@ -477,14 +477,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yw == null)
+            if (UniWebView_PageStartedDelegate_NoOp == null)
             {
-                yw = delegate (UniWebView param0, string param1)
+                UniWebView_PageStartedDelegate_NoOp = delegate (UniWebView param0, string param1)
                 {
                 };
             }
 
-            return yw;
+            return UniWebView_PageStartedDelegate_NoOp;
         }
 
         if (!flag)
@@ -521,14 +521,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yx == null)
+            if (UniWebView_PageFinishedDelegate_NoOp == null)
             {
-                yx = delegate (UniWebView param0, int param1, string param2)
+                UniWebView_PageFinishedDelegate_NoOp = delegate (UniWebView param0, int param1, string param2)
                 {
                 };
             }
 
-            return yx;
+            return UniWebView_PageFinishedDelegate_NoOp;
         }
 
         if (!flag)
@@ -565,14 +565,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yy == null)
+            if (UniWebView_PageErrorReceivedDelegate_NoOp == null)
             {
-                yy = delegate (UniWebView param0, int param1, string param2)
+                UniWebView_PageErrorReceivedDelegate_NoOp = delegate (UniWebView param0, int param1, string param2)
                 {
                 };
             }
 
-            return yy;
+            return UniWebView_PageErrorReceivedDelegate_NoOp;
         }
 
         if (!flag)
@@ -609,14 +609,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (yz == null)
+            if (UniWebView_MessageReceivedDelegate_NoOp == null)
             {
-                yz = delegate (UniWebView param0, UniWebViewMessage param1)
+                UniWebView_MessageReceivedDelegate_NoOp = delegate (UniWebView param0, UniWebViewMessage param1)
                 {
                 };
             }
 
-            return yz;
+            return UniWebView_MessageReceivedDelegate_NoOp;
         }
 
         if (!flag)
@@ -655,17 +655,17 @@ public partial class DelegateFactory
         {
             // Unlike the other defaults this one has a return value, false, so with no script
             // function every close query is answered with false.
-            if (za == null)
+            if (UniWebView_ShouldCloseDelegate_NoOp == null)
             {
                 // Must return a bool to match ShouldCloseDelegate, unlike the void defaults
                 // elsewhere in this class.
-                za = delegate (UniWebView param0)
+                UniWebView_ShouldCloseDelegate_NoOp = delegate (UniWebView param0)
                 {
                     return false;
                 };
             }
 
-            return za;
+            return UniWebView_ShouldCloseDelegate_NoOp;
         }
 
         if (!flag)
@@ -701,14 +701,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (zb == null)
+            if (UniWebView_KeyCodeReceivedDelegate_NoOp == null)
             {
-                zb = delegate (UniWebView param0, int param1)
+                UniWebView_KeyCodeReceivedDelegate_NoOp = delegate (UniWebView param0, int param1)
                 {
                 };
             }
 
-            return zb;
+            return UniWebView_KeyCodeReceivedDelegate_NoOp;
         }
 
         if (!flag)
@@ -744,14 +744,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (zc == null)
+            if (UniWebView_OrientationChangedDelegate_NoOp == null)
             {
-                zc = delegate (UniWebView param0, UnityEngine.ScreenOrientation param1)
+                UniWebView_OrientationChangedDelegate_NoOp = delegate (UniWebView param0, UnityEngine.ScreenOrientation param1)
                 {
                 };
             }
 
-            return zc;
+            return UniWebView_OrientationChangedDelegate_NoOp;
         }
 
         if (!flag)
@@ -788,14 +788,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (zd == null)
+            if (UniWebView_OnWebContentProcessTerminatedDelegate_NoOp == null)
             {
-                zd = delegate (UniWebView param0)
+                UniWebView_OnWebContentProcessTerminatedDelegate_NoOp = delegate (UniWebView param0)
                 {
                 };
             }
 
-            return zd;
+            return UniWebView_OnWebContentProcessTerminatedDelegate_NoOp;
         }
 
         if (!flag)
@@ -831,14 +831,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (ze == null)
+            if (System_Action_UniWebViewNativeResultPayload_NoOp == null)
             {
-                ze = delegate (UniWebViewNativeResultPayload param0)
+                System_Action_UniWebViewNativeResultPayload_NoOp = delegate (UniWebViewNativeResultPayload param0)
                 {
                 };
             }
 
-            return ze;
+            return System_Action_UniWebViewNativeResultPayload_NoOp;
         }
 
         if (!flag)
