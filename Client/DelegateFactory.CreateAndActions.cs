@@ -188,10 +188,10 @@ public partial class DelegateFactory
         }
 
          // The self variant binds CallWithSelf, so the event object must keep self.
-         DelegateFactory.DG_Tweening_TweenCallback_Event target5 = new DelegateFactory.DG_Tweening_TweenCallback_Event(func, self);
-         DG.Tweening.TweenCallback result5 = new DG.Tweening.TweenCallback(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.DG_Tweening_TweenCallback_Event selfTarget = new DelegateFactory.DG_Tweening_TweenCallback_Event(func, self);
+         DG.Tweening.TweenCallback selfResult = new DG.Tweening.TweenCallback(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     /// <summary>
@@ -235,10 +235,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.System_Action_Event target5 = new DelegateFactory.System_Action_Event(func, self);
-         System.Action result5 = new System.Action(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.System_Action_Event selfTarget = new DelegateFactory.System_Action_Event(func, self);
+         System.Action selfResult = new System.Action(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_System_Action(System.IntPtr L, int pos)
@@ -276,10 +276,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_Event(func, self);
-         UnityEngine.Events.UnityAction result5 = new UnityEngine.Events.UnityAction(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_Event(func, self);
+         UnityEngine.Events.UnityAction selfResult = new UnityEngine.Events.UnityAction(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction(System.IntPtr L, int pos)
@@ -319,10 +319,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.System_Predicate_int_Event target5 = new DelegateFactory.System_Predicate_int_Event(func, self);
-         System.Predicate<int> result5 = new System.Predicate<int>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.System_Predicate_int_Event selfTarget = new DelegateFactory.System_Predicate_int_Event(func, self);
+         System.Predicate<int> selfResult = new System.Predicate<int>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_System_Predicate_int(System.IntPtr L, int pos)
@@ -360,10 +360,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.System_Action_int_Event target5 = new DelegateFactory.System_Action_int_Event(func, self);
-         System.Action<int> result5 = new System.Action<int>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.System_Action_int_Event selfTarget = new DelegateFactory.System_Action_int_Event(func, self);
+         System.Action<int> selfResult = new System.Action<int>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_System_Action_int(System.IntPtr L, int pos)
@@ -403,10 +403,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.System_Comparison_int_Event target5 = new DelegateFactory.System_Comparison_int_Event(func, self);
-         System.Comparison<int> result5 = new System.Comparison<int>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.System_Comparison_int_Event selfTarget = new DelegateFactory.System_Comparison_int_Event(func, self);
+         System.Comparison<int> selfResult = new System.Comparison<int>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_System_Comparison_int(System.IntPtr L, int pos)
@@ -446,10 +446,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.System_Func_int_int_Event target6 = new DelegateFactory.System_Func_int_int_Event(func, self);
-         System.Func<int, int> result6 = new System.Func<int, int>(target6.CallWithSelf);
-        target6.method = result6.Method;
-        return result6;
+         DelegateFactory.System_Func_int_int_Event selfTarget = new DelegateFactory.System_Func_int_int_Event(func, self);
+         System.Func<int, int> selfResult = new System.Func<int, int>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_System_Func_int_int(System.IntPtr L, int pos)
@@ -489,10 +489,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_Event target5 = new DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_Event(func, self);
-         System.Func<calrivio.EntitySkillEffectContext, bool> result5 = new System.Func<calrivio.EntitySkillEffectContext, bool>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_Event selfTarget = new DelegateFactory.System_Func_calrivio_EntitySkillEffectContext_bool_Event(func, self);
+         System.Func<calrivio.EntitySkillEffectContext, bool> selfResult = new System.Func<calrivio.EntitySkillEffectContext, bool>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_System_Func_calrivio_EntitySkillEffectContext_bool(System.IntPtr L, int pos)
@@ -530,10 +530,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_bool_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_bool_Event(func, self);
-         UnityEngine.Events.UnityAction<bool> result5 = new UnityEngine.Events.UnityAction<bool>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_bool_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_bool_Event(func, self);
+         UnityEngine.Events.UnityAction<bool> selfResult = new UnityEngine.Events.UnityAction<bool>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_bool(System.IntPtr L, int pos)
@@ -571,10 +571,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_int_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_int_Event(func, self);
-         UnityEngine.Events.UnityAction<int> result5 = new UnityEngine.Events.UnityAction<int>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_int_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_int_Event(func, self);
+         UnityEngine.Events.UnityAction<int> selfResult = new UnityEngine.Events.UnityAction<int>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_int(System.IntPtr L, int pos)
@@ -612,10 +612,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_float_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_float_Event(func, self);
-         UnityEngine.Events.UnityAction<float> result5 = new UnityEngine.Events.UnityAction<float>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_float_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_float_Event(func, self);
+         UnityEngine.Events.UnityAction<float> selfResult = new UnityEngine.Events.UnityAction<float>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_float(System.IntPtr L, int pos)
@@ -653,10 +653,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_string_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_string_Event(func, self);
-         UnityEngine.Events.UnityAction<string> result5 = new UnityEngine.Events.UnityAction<string>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_string_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_string_Event(func, self);
+         UnityEngine.Events.UnityAction<string> selfResult = new UnityEngine.Events.UnityAction<string>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_string(System.IntPtr L, int pos)
@@ -694,10 +694,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_Event(func, self);
-         UnityEngine.Events.UnityAction<UnityEngine.Vector2> result5 = new UnityEngine.Events.UnityAction<UnityEngine.Vector2>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_Vector2_Event(func, self);
+         UnityEngine.Events.UnityAction<UnityEngine.Vector2> selfResult = new UnityEngine.Events.UnityAction<UnityEngine.Vector2>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_UnityEngine_Vector2(System.IntPtr L, int pos)
@@ -735,10 +735,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_Event(func, self);
-         UnityEngine.Events.UnityAction<UnityEngine.GameObject> result5 = new UnityEngine.Events.UnityAction<UnityEngine.GameObject>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_GameObject_Event(func, self);
+         UnityEngine.Events.UnityAction<UnityEngine.GameObject> selfResult = new UnityEngine.Events.UnityAction<UnityEngine.GameObject>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_UnityEngine_GameObject(System.IntPtr L, int pos)
@@ -777,10 +777,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_Event(func, self);
-         UnityEngine.Events.UnityAction<LuaInterface.LuaTable> result5 = new UnityEngine.Events.UnityAction<LuaInterface.LuaTable>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_Event(func, self);
+         UnityEngine.Events.UnityAction<LuaInterface.LuaTable> selfResult = new UnityEngine.Events.UnityAction<LuaInterface.LuaTable>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_LuaInterface_LuaTable(System.IntPtr L, int pos)
@@ -819,10 +819,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_Event target5 = new DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_Event(func, self);
-         UnityEngine.Events.UnityAction<LuaInterface.LuaTable, bool> result5 = new UnityEngine.Events.UnityAction<LuaInterface.LuaTable, bool>(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_Event selfTarget = new DelegateFactory.UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool_Event(func, self);
+         UnityEngine.Events.UnityAction<LuaInterface.LuaTable, bool> selfResult = new UnityEngine.Events.UnityAction<LuaInterface.LuaTable, bool>(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     bool Check_UnityEngine_Events_UnityAction_LuaInterface_LuaTable_bool(System.IntPtr L, int pos)
@@ -860,10 +860,10 @@ public partial class DelegateFactory
             return result;
         }
 
-         DelegateFactory.calrivio_UtilEventHandler_Event target5 = new DelegateFactory.calrivio_UtilEventHandler_Event(func, self);
-         calrivio.UtilEventHandler result5 = new calrivio.UtilEventHandler(target5.CallWithSelf);
-        target5.method = result5.Method;
-        return result5;
+         DelegateFactory.calrivio_UtilEventHandler_Event selfTarget = new DelegateFactory.calrivio_UtilEventHandler_Event(func, self);
+         calrivio.UtilEventHandler selfResult = new calrivio.UtilEventHandler(selfTarget.CallWithSelf);
+        selfTarget.method = selfResult.Method;
+        return selfResult;
     }
 
     /// <summary>
