@@ -191,8 +191,8 @@ public static class QQGamePcPlatformSDK
     {
         // The payload is decoded as ASCII only for logging; the handlers below receive the raw
         // bytes.
-        string ssss = System.Text.ASCIIEncoding.ASCII.GetString(data);
-        calrivioLogUtil.GLog("OnReceiveMsg : {0} , {1} ", cmd, ssss);
+        string text = System.Text.ASCIIEncoding.ASCII.GetString(data);
+        calrivioLogUtil.GLog("OnReceiveMsg : {0} , {1} ", cmd, text);
 
         // Command ids that are not listed are logged and then ignored.
         switch (cmd)

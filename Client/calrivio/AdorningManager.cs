@@ -499,16 +499,16 @@ namespace calrivio
                 return false;
             }
 
-            var mrer = ren.GetComponent<MeshFilter>();
-            if (null == mrer || null == mrer.sharedMesh) {
+            var meshFilter = ren.GetComponent<MeshFilter>();
+            if (null == meshFilter || null == meshFilter.sharedMesh) {
                 return false;
             }
 
-            if (mrer.sharedMesh.subMeshCount > 1) {
+            if (meshFilter.sharedMesh.subMeshCount > 1) {
                 return false;
             }
 
-            if (mrer.sharedMesh.vertexCount > 1000) {
+            if (meshFilter.sharedMesh.vertexCount > 1000) {
                 return false;
             }
 
@@ -520,7 +520,7 @@ namespace calrivio
                 m_SmallMeshCombinerList[mat] = combiner;
             }
 
-            if (combiner.AddMeshFilter(mrer)) {
+            if (combiner.AddMeshFilter(meshFilter)) {
                 combined = true;
             }
 
@@ -533,8 +533,8 @@ namespace calrivio
                 return;
             }
 
-            var mrer = ren.GetComponent<MeshFilter>();
-            if (null == mrer) {
+            var meshFilter = ren.GetComponent<MeshFilter>();
+            if (null == meshFilter) {
                 return;
             }
 
@@ -545,7 +545,7 @@ namespace calrivio
                 return;
             }
 
-            combiner.RemoveMeshFilter(mrer);
+            combiner.RemoveMeshFilter(meshFilter);
         }
 
         private List<AdorningLoadInfo> m_LoadingFiles = new List<AdorningLoadInfo>();
@@ -801,7 +801,7 @@ namespace calrivio
                 return;
             }
 
-            AdorningManager aktm = TMonoSingleton<AdorningManager>.Me;
+            AdorningManager adorningManager = TMonoSingleton<AdorningManager>.Me;
             if (null == TMonoSingleton<AdorningManager>.Me || null == userData) {
                 GResources.Unload(assetPath);
                 return;
@@ -809,24 +809,24 @@ namespace calrivio
 
             LightmapLoadUserData loadUserData = (LightmapLoadUserData)userData;
 
-            if (loadUserData.AdorningMgrInstanceId != aktm.m_cachedInstanceID) {
+            if (loadUserData.AdorningMgrInstanceId != adorningManager.m_cachedInstanceID) {
                 GResources.Unload(assetPath);
                 return;
             }
             int dataIdx = loadUserData.LightmapDataIndex;
-            if (dataIdx >= aktm.m_sceneLightmapRecords.Count || aktm.m_Stoped) {
+            if (dataIdx >= adorningManager.m_sceneLightmapRecords.Count || adorningManager.m_Stoped) {
                 GResources.Unload(assetPath);
                 return;
             }
-            SceneLightmapRecord slr = aktm.m_sceneLightmapRecords[dataIdx];
+            SceneLightmapRecord slr = adorningManager.m_sceneLightmapRecords[dataIdx];
             if (slr.currColorTexPath != assetPath) {
                 GResources.Unload(assetPath);
                 return;
             }
 
-            AssetRefComponent arc = AssetRefComponent.GetOrAttach(aktm.gameObject);
-            string oldSubAssetPath = arc.GetSubAssetPath(aktm, typeof(Texture2D), ASSET_REF_LightmapColorTex_ + dataIdx.ToString());
-            arc.AssignSubAsset(aktm, typeof(Texture2D), asset, ASSET_REF_LightmapColorTex_ + dataIdx.ToString());
+            AssetRefComponent arc = AssetRefComponent.GetOrAttach(adorningManager.gameObject);
+            string oldSubAssetPath = arc.GetSubAssetPath(adorningManager, typeof(Texture2D), ASSET_REF_LightmapColorTex_ + dataIdx.ToString());
+            arc.AssignSubAsset(adorningManager, typeof(Texture2D), asset, ASSET_REF_LightmapColorTex_ + dataIdx.ToString());
             if (!string.IsNullOrEmpty(oldSubAssetPath)) {
                 GResources.Unload(oldSubAssetPath);
             }
@@ -842,7 +842,7 @@ namespace calrivio
                 return;
             }
 
-            AdorningManager aktm = TMonoSingleton<AdorningManager>.Me;
+            AdorningManager adorningManager = TMonoSingleton<AdorningManager>.Me;
             if (null == TMonoSingleton<AdorningManager>.Me || null == userData) {
                 GResources.Unload(assetPath);
                 return;
@@ -850,25 +850,25 @@ namespace calrivio
 
             LightmapLoadUserData loadUserData = (LightmapLoadUserData)userData;
 
-            if (loadUserData.AdorningMgrInstanceId != aktm.m_cachedInstanceID) {
+            if (loadUserData.AdorningMgrInstanceId != adorningManager.m_cachedInstanceID) {
                 GResources.Unload(assetPath);
                 return;
             }
             int dataIdx = loadUserData.LightmapDataIndex;
-            if (dataIdx >= aktm.m_sceneLightmapRecords.Count || aktm.m_Stoped) {
+            if (dataIdx >= adorningManager.m_sceneLightmapRecords.Count || adorningManager.m_Stoped) {
                 GResources.Unload(assetPath);
                 return;
             }
 
-            SceneLightmapRecord slr = aktm.m_sceneLightmapRecords[dataIdx];
+            SceneLightmapRecord slr = adorningManager.m_sceneLightmapRecords[dataIdx];
             if (slr.currDirTexPath != assetPath) {
                 GResources.Unload(assetPath);
                 return;
             }
 
-            AssetRefComponent arc = AssetRefComponent.GetOrAttach(aktm.gameObject);
-            string oldSubAssetPath = arc.GetSubAssetPath(aktm, typeof(Texture2D), ASSET_REF_LightmapDirTex_ + dataIdx.ToString());
-            arc.AssignSubAsset(aktm, typeof(Texture2D), assetPath, ASSET_REF_LightmapDirTex_ + dataIdx.ToString());
+            AssetRefComponent arc = AssetRefComponent.GetOrAttach(adorningManager.gameObject);
+            string oldSubAssetPath = arc.GetSubAssetPath(adorningManager, typeof(Texture2D), ASSET_REF_LightmapDirTex_ + dataIdx.ToString());
+            arc.AssignSubAsset(adorningManager, typeof(Texture2D), assetPath, ASSET_REF_LightmapDirTex_ + dataIdx.ToString());
             if (!string.IsNullOrEmpty(oldSubAssetPath)) {
                 GResources.Unload(oldSubAssetPath);
             }
