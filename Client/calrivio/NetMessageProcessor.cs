@@ -142,39 +142,39 @@ namespace calrivio
         {
             switch (type)
             {
-                case 0:
+                case protocol.FieldType.TypeInt:
                     {
                         return BitConverter.ToInt32(buf, offset);
                     }
-                case 1:
+                case protocol.FieldType.TypeUInt:
                     {
                         return (int)BitConverter.ToUInt32(buf, offset);
                     }
-                case 2:
+                case protocol.FieldType.TypeByte:
                     {
                         return buf[offset];
                     }
-                case 3:
+                case protocol.FieldType.TypeInt16:
                     {
                         return BitConverter.ToInt16(buf, offset);
                     }
-                case 4:
+                case protocol.FieldType.TypeUInt16:
                     {
                         return BitConverter.ToUInt16(buf, offset);
                     }
-                case 5:
+                case protocol.FieldType.TypeInt64:
                     {
                         return (int)BitConverter.ToInt64(buf, offset);
                     }
-                case 6:
+                case protocol.FieldType.TypeUInt64:
                     {
                         return (int)BitConverter.ToUInt64(buf, offset);
                     }
-                case 8:
+                case protocol.FieldType.TypeFloat:
                     {
                         return (int)BitConverter.ToSingle(buf, offset);
                     }
-                case 9:
+                case protocol.FieldType.TypeDouble:
                     {
                         return (int)BitConverter.ToDouble(buf, offset);
                     }
@@ -186,44 +186,44 @@ namespace calrivio
         {
             switch (type)
             {
-                case 0:
+                case protocol.FieldType.TypeInt:
                     {
                         return 4;
                     }
-                case 1:
+                case protocol.FieldType.TypeUInt:
                     {
                         return 4;
                     }
-                case 2:
+                case protocol.FieldType.TypeByte:
                     {
                         return 1;
                     }
-                case 3:
+                case protocol.FieldType.TypeInt16:
                     {
                         return 2;
                     }
-                case 4:
+                case protocol.FieldType.TypeUInt16:
                     {
                         return 2;
                     }
-                case 5:
+                case protocol.FieldType.TypeInt64:
                     {
                         return 8;
                     }
-                case 6:
+                case protocol.FieldType.TypeUInt64:
                     {
                         return 8;
                     }
-                case 8:
+                case protocol.FieldType.TypeFloat:
                     {
                         return 4;
                     }
-                case 9:
+                case protocol.FieldType.TypeDouble:
                     {
                         return 8;
                     }
 
-                case 7:
+                case protocol.FieldType.TypeBool:
                     {
                         return 1;
                     }
@@ -246,7 +246,7 @@ namespace calrivio
                     }
                     if (0 != count)
                     {
-                        if (field.cpp_type == 11)
+                        if (field.cpp_type == protocol.FieldType.TypeStruct)
                         {
                             for (int j = 0; j < count; ++j)
                             {
@@ -265,7 +265,7 @@ namespace calrivio
                 }
                 else
                 {
-                    if (field.cpp_type == 11)
+                    if (field.cpp_type == protocol.FieldType.TypeStruct)
                     {
                         int sz = GetStructSize(field.struct_type, buf, offset);
                         size += sz;
@@ -304,7 +304,7 @@ namespace calrivio
                     }
                     if (0 != count)
                     {
-                        if (field.cpp_type == 11)
+                        if (field.cpp_type == protocol.FieldType.TypeStruct)
                         {
                             for (int j = 0; j < count; ++j)
                             {
@@ -319,7 +319,7 @@ namespace calrivio
                 }
                 else
                 {
-                    if (field.cpp_type == 11)
+                    if (field.cpp_type == protocol.FieldType.TypeStruct)
                     {
                         offset += GetStructSize(field.struct_type, buf, offset);
                     }
@@ -335,67 +335,67 @@ namespace calrivio
         {
             switch (field.cpp_type)
             {
-                case 0:
+                case protocol.FieldType.TypeInt:
                     {
                         L.LuaPushInteger(System.BitConverter.ToInt32(buf, offset));
                         offset += 4;
                     }
                     break;
-                case 1:
+                case protocol.FieldType.TypeUInt:
                     {
                         L.LuaPushNumber(System.BitConverter.ToUInt32(buf, offset));
                         offset += 4;
                     }
                     break;
-                case 2:
+                case protocol.FieldType.TypeByte:
                     {
                         L.LuaPushInteger(buf[offset]);
                         offset += 1;
                     }
                     break;
-                case 3:
+                case protocol.FieldType.TypeInt16:
                     {
                         L.LuaPushInteger(System.BitConverter.ToInt16(buf, offset));
                         offset += 2;
                     }
                     break;
-                case 4:
+                case protocol.FieldType.TypeUInt16:
                     {
                         L.LuaPushInteger(System.BitConverter.ToUInt16(buf, offset));
                         offset += 2;
                     }
                     break;
-                case 5:
+                case protocol.FieldType.TypeInt64:
                     {
                         L.Push(System.BitConverter.ToInt64(buf, offset));
                         offset += 8;
                     }
                     break;
-                case 6:
+                case protocol.FieldType.TypeUInt64:
                     {
                         L.Push(System.BitConverter.ToUInt64(buf, offset));
                         offset += 8;
                     }
                     break;
-                case 7:
+                case protocol.FieldType.TypeBool:
                     {
                         L.LuaPushBoolean(System.BitConverter.ToBoolean(buf, offset));
                         offset += 1;
                     }
                     break;
-                case 8:
+                case protocol.FieldType.TypeFloat:
                     {
                         L.LuaPushNumber(System.BitConverter.ToSingle(buf, offset));
                         offset += 4;
                     }
                     break;
-                case 9:
+                case protocol.FieldType.TypeDouble:
                     {
                         L.LuaPushNumber(System.BitConverter.ToDouble(buf, offset));
                         offset += 8;
                     }
                     break;
-                case 10:
+                case protocol.FieldType.TypeVector3:
                     {
                         float x = BitConverter.ToSingle(buf, offset);
                         float y = BitConverter.ToSingle(buf, offset + 4);
@@ -404,7 +404,7 @@ namespace calrivio
                         offset += 12;
                     }
                     break;
-                case 11:
+                case protocol.FieldType.TypeStruct:
                     {
                         LuaTable tbl = LuaTableExtension.CreateLuaTable(L, 0, 0);
                         // 然后创建结构体
@@ -438,7 +438,7 @@ namespace calrivio
             }
             switch (field.cpp_type)
             {
-                case 0:
+                case protocol.FieldType.TypeInt:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -447,7 +447,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 1:
+                case protocol.FieldType.TypeUInt:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -456,7 +456,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 2:
+                case protocol.FieldType.TypeByte:
                     {
                         if (field.STRING)
                         {
@@ -480,7 +480,7 @@ namespace calrivio
                         offset += count;
                         return count;
                     }
-                case 3:
+                case protocol.FieldType.TypeInt16:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -489,7 +489,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 4:
+                case protocol.FieldType.TypeUInt16:
                     {
                         if (field.STRING)
                         {
@@ -506,7 +506,7 @@ namespace calrivio
                         return count;
 
                     }
-                case 5:
+                case protocol.FieldType.TypeInt64:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -515,7 +515,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 6:
+                case protocol.FieldType.TypeUInt64:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -524,7 +524,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 7:
+                case protocol.FieldType.TypeBool:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -533,7 +533,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 8:
+                case protocol.FieldType.TypeFloat:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -542,7 +542,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 9:
+                case protocol.FieldType.TypeDouble:
                     {
                         for (int i = 0; i < count; ++i)
                         {
@@ -551,7 +551,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 10:
+                case protocol.FieldType.TypeVector3:
                     {
                         IntPtr ptr = L.nativePointer;
                         for (int i = 0; i < count; ++i)
@@ -564,7 +564,7 @@ namespace calrivio
                         }
                         return count;
                     }
-                case 11:
+                case protocol.FieldType.TypeStruct:
                     {
                         protocol.StructDescriptor desc = ProtocolCenter.FindStructDescriptor(field.struct_type);
                         if (null == desc)

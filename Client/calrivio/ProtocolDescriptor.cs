@@ -149,7 +149,7 @@ namespace calrivio
                 sb.Append("    ");
                 // A cpp_type of 11 marks a struct field. Its type name comes from struct_type
                 // rather than FieldType.
-                if (cpp_type != 11)
+                if (cpp_type != FieldType.TypeStruct)
                 {
                     sb.Append(FieldType.ToString(cpp_type));
                 }
@@ -308,7 +308,7 @@ namespace calrivio
                     // Nested structs are initialized recursively. A struct that ends up containing
                     // itself would recurse without limit here, because mInitialized is only set
                     // once the scan finishes.
-                    if (fields[i].cpp_type == 11)
+                    if (fields[i].cpp_type == FieldType.TypeStruct)
                     {
                         StructDescriptor another = ProtocolCenter.FindStructDescriptor(fields[i].struct_type);
                         if (another != null)

@@ -93,29 +93,29 @@ namespace calrivio.protocol {
 		{
 			switch (cpp_type)
 			{
-				case -1:
+				case FieldType.TypeInvalid:
 					return svalue;
-				case 0:
+				case FieldType.TypeInt:
 					return ((int)lvalue).ToString();
-				case 1:
+				case FieldType.TypeUInt:
 					return ((uint)lvalue).ToString();
-				case 2:
+				case FieldType.TypeByte:
 					return ((byte)lvalue).ToString();
-				case 3:
+				case FieldType.TypeInt16:
 					return ((short)lvalue).ToString();
-				case 4:
+				case FieldType.TypeUInt16:
 					return ((ushort)lvalue).ToString();
-				case 5:
+				case FieldType.TypeInt64:
 					return lvalue.ToString();
-				case 6:
+				case FieldType.TypeUInt64:
 					return lvalue.ToString();
-				case 7:
+				case FieldType.TypeBool:
 					return 1L == lvalue ? "true" : "false";
-				case 8:
+				case FieldType.TypeFloat:
 					return dvalue.ToString() + "f";
-				case 9:
+				case FieldType.TypeDouble:
 					return dvalue.ToString();
-				case 12:
+				case FieldType.TypeString:
 					return svalue;
 			}
 			return svalue;
