@@ -362,18 +362,17 @@ public sealed class csvSkill
 					string text = skill.WaitBreak[i];
 					if (text == "move")
 					{
-						// Bit numbers match the WaitBreak_move, WaitBreak_skill and
-						// WaitBreak_combo constants. Unknown tokens are ignored, and so are null
-						// entries, because == on strings handles null.
-						skill.WaitBreakMask = MathTools.set_bit(skill.WaitBreakMask, 1);
+						// Unknown tokens are ignored, and so are null entries, because == on
+						// strings handles null.
+						skill.WaitBreakMask = MathTools.set_bit(skill.WaitBreakMask, WaitBreak_move);
 					}
 					else if (text == "skill")
 					{
-						skill.WaitBreakMask = MathTools.set_bit(skill.WaitBreakMask, 2);
+						skill.WaitBreakMask = MathTools.set_bit(skill.WaitBreakMask, WaitBreak_skill);
 					}
 					else if (text == "combo")
 					{
-						skill.WaitBreakMask = MathTools.set_bit(skill.WaitBreakMask, 3);
+						skill.WaitBreakMask = MathTools.set_bit(skill.WaitBreakMask, WaitBreak_combo);
 					}
 					i++;
 				}

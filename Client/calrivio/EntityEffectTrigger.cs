@@ -1028,7 +1028,7 @@ namespace calrivio
                 for (int i = 0; i < targets.Length; ++i)
                 {
                     // The fixed id counts as the local player here, as its inline note says.
-                    if (targets[i] == myself || targets[i] == 20000000001L/*分身加入混血目标判定*/)
+                    if (targets[i] == myself || targets[i] == EntityUtil.Editor_EffectTargetId/*分身加入混血目标判定*/)
                     {
                         withSelf = true;
                         break;
@@ -1042,7 +1042,7 @@ namespace calrivio
             }
             else if (detail.CasterIsMainPlayer)
             {
-                if (!this.m_EntityEffect.Owner.IsMainPlayer && this.m_EntityEffect.Owner.EntityID != 10000000001)
+                if (!this.m_EntityEffect.Owner.IsMainPlayer && this.m_EntityEffect.Owner.EntityID != EntityUtil.Editor_EffectCasterId)
                 {
                     return;
                 }

@@ -148,7 +148,7 @@ public class SDEntityMaterialChangeInfo
 		{
 			// Only on Start, a material below queue 3000 is moved to AlphaRenderQuque so it
 			// renders after opaque geometry while fading. Looping keeps whatever queue it has.
-			if (this.state == SDEntityMaterialChangeInfo.State.Start && mat.renderQueue < 3000)
+			if (this.state == SDEntityMaterialChangeInfo.State.Start && mat.renderQueue < kTransparentRenderQueue)
 			{
 				mat.renderQueue = this.AlphaRenderQuque;
 			}

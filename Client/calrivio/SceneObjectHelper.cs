@@ -86,9 +86,8 @@ namespace calrivio
 			}
 			float realtimeSinceStartup = Time.realtimeSinceStartup;
 			// Throttle: at most one hit effect per 0.3 s of real time, so a hit at 10.0 s blocks
-			// further hits until 10.3 s. This uses the literal rather than
-			// HIT_EFFECT_TRIGGER_INTERVAL, so changing the constant alone has no effect here.
-			if (realtimeSinceStartup - this.m_LastHitEffectTriggerTime < 0.3f)
+			// further hits until 10.3 s.
+			if (realtimeSinceStartup - this.m_LastHitEffectTriggerTime < HIT_EFFECT_TRIGGER_INTERVAL)
 			{
 				return;
 			}

@@ -815,7 +815,7 @@ namespace calrivio
             // Bit 1 of WaitBreakMask tells the script that movement breaks the segment.
             bool f = this.mSkill.CanMove || this.run_background;
             LuaHelper.INVOKE("EntitySkillStageUtil.EVENT_SKILL_SEGMENT_ENABLE_MOVE").Call<bool>(f);
-            if (MathTools.has_bit(this.mSkill.WaitBreakMask, 1))
+            if (MathTools.has_bit(this.mSkill.WaitBreakMask, csvSkill.WaitBreak_move))
             {
                 LuaHelper.INVOKE("EntitySkillStageUtil.EVENT_SKILL_SEGMENT_MOVE_BREAK").Call();
             }
@@ -1114,7 +1114,7 @@ namespace calrivio
             if (this.m_wait_is_waiting)
             {
                 bool flag = false;
-                if (MathTools.has_bit(this.mSkill.WaitBreakMask, 2))
+                if (MathTools.has_bit(this.mSkill.WaitBreakMask, csvSkill.WaitBreak_skill))
                 {
                     flag = true;
                 }

@@ -368,7 +368,7 @@ namespace calrivio.RealtimeBatching
 				if (this.m_TempVertices == null)
 				{
 					int vertexCount = this.VertexCount;
-					int num2 = Mathf.Min(vertexCount + extraCapacity, 30000);
+					int num2 = Mathf.Min(vertexCount + extraCapacity, MAX_CAPACITY_PER_BATCH);
 					this.m_TempVertices = MemoryPool<Vector3>.Alloc(num2);
 					if (vertexCount != 0)
 					{
