@@ -151,7 +151,7 @@ namespace calrivio {
             CLuaConnection conn = LuaHelper.INVOKE("EntityMessageUtil.GetNetworkConnection").Invoke<LuaTable, CLuaConnection>(mOwner.entityView.logicEntity);
             // The numeric arguments are protocol routing values that must match the server's
             // handler for this message.
-            ProtocolCenter.SendMessage(conn, msg, 3, 249, 1, 5);
+            ProtocolCenter.SendMessage(conn, msg, 3, MSG_ACTIONID.MSG_ACTION_SEARCH_AND_TRIGGER_CS, 1, 5);
 
             return emSkillRunStep.Animate;
         }
@@ -215,7 +215,7 @@ namespace calrivio {
             msg.clientCalcDriftDest = LuaHelper.INVOKE("EntitySkillStageUtil.ClientCalcDriftDistanceInAdvance").Invoke<LuaTable, Vector3>(luaStage);
             CLuaConnection conn = LuaHelper.INVOKE("EntityMessageUtil.GetNetworkConnection").Invoke<LuaTable, CLuaConnection>(mOwner.entityView.logicEntity);
             // Same routing arguments as the trigger message, with a different message code.
-            ProtocolCenter.SendMessage(conn, msg, 3, 247, 1, 5);
+            ProtocolCenter.SendMessage(conn, msg, 3, MSG_ACTIONID.MSG_ACTION_SEND_SKILL_CS, 1, 5);
             if (CoreUtility.HasDebugOption(2)) {
                 calrivioLogUtil.GLog("Send Skill : {0} , {1} , {2}", msg.context.skillId, msg.context.skillSubId, msg.context.server_no);
             }

@@ -1144,7 +1144,7 @@ public class SkillSyncEntity
             msg.szAttacker = clear_data.ToArray();
 
             var conn = LuaHelper.INVOKE("EntityMessageUtil.GetNetworkConnection").Invoke<LuaInterface.LuaTable, CLuaConnection>(entityView.logicEntity);
-            ProtocolCenter.SendMessage(conn, msg, 3, 284, 1, 5);
+            ProtocolCenter.SendMessage(conn, msg, 3, torvefen.MSG_ACTIONID.MSG_ACTION_CLEAR_FEEDBACK, 1, 5);
         }
     }
     // 受击方收到清除反胃的请求或者企图清除已经在某个流水中记录的反馈
