@@ -11,10 +11,9 @@ public class calrivioOperaEntityChangeAnimatorControllerEvent : CinemaActorEvent
     public override void Initialize()
     {
         base.Initialize();
-        // Starts both loads ahead of time so they are ready when Trigger switches the controller;
-        // -300 is passed straight to the loader.
-        GResources.LoadAsync(m_AnimatorControllerPath, typeof(RuntimeAnimatorController), null, null, -300);
-        GResources.LoadAsync(m_AnimationEventPath, typeof(TextAsset), null, null, -300);
+        // Starts both loads ahead of time so they are ready when Trigger switches the controller.
+        GResources.LoadAsync(m_AnimatorControllerPath, typeof(RuntimeAnimatorController), null, null, AssetLoadPriority.OperaNormal);
+        GResources.LoadAsync(m_AnimationEventPath, typeof(TextAsset), null, null, AssetLoadPriority.OperaNormal);
     }
 
     public override void Trigger(GameObject Actor)

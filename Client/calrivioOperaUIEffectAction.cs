@@ -36,7 +36,7 @@ public class calrivioOperaUIEffectAction : CinemaDirector.CinemaActorAction
 				// The load is asynchronous and mUIEffect stays null until the callback runs. A
 				// second Trigger before then starts another load.
 				mTriggered = true;
-				GResources.FetchGameObjectAsync(pathName, Static_OnUIEffectPrefabLoaded, this, -300, false);
+				GResources.FetchGameObjectAsync(pathName, Static_OnUIEffectPrefabLoaded, this, AssetLoadPriority.OperaNormal, false);
 			}
 		} else {
 			// An effect that already exists is reactivated instead of reloaded.

@@ -281,61 +281,61 @@ public class calrivioOperaEntityViewAgent : MonoBehaviour
             bool bHighModel = (int)QualityInfluenceable.GetCurrentQualityLevel() > 1;
             if (bHighModel && !string.IsNullOrEmpty(SkeletonPathHighModel))
             {
-                GResources.LoadAsync(SkeletonPathHighModel, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(SkeletonPathHighModel, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             if (!string.IsNullOrEmpty(SkeletonPath))
             {
-                GResources.LoadAsync(SkeletonPath, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(SkeletonPath, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
 
             if (!string.IsNullOrEmpty(AnimationEventPath))
             {
-                GResources.LoadAsync(AnimationEventPath, typeof(TextAsset), null, null, -300);
+                GResources.LoadAsync(AnimationEventPath, typeof(TextAsset), null, null, AssetLoadPriority.OperaNormal);
             }
 
             if (bHighModel && !string.IsNullOrEmpty(BodyMeshPathHighModel))
             {
-                GResources.LoadAsync(BodyMeshPathHighModel, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(BodyMeshPathHighModel, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             if (!string.IsNullOrEmpty(BodyMeshPath))
             {
-                GResources.LoadAsync(BodyMeshPath, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(BodyMeshPath, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
 
             if (bHighModel && !string.IsNullOrEmpty(FaceMeshPathHighModel))
             {
-                GResources.LoadAsync(FaceMeshPathHighModel, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(FaceMeshPathHighModel, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             if (!string.IsNullOrEmpty(FaceMeshPath))
             {
-                GResources.LoadAsync(FaceMeshPath, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(FaceMeshPath, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             
             if (bHighModel && !string.IsNullOrEmpty(HairMeshPathHighModel))
             {
-                GResources.LoadAsync(HairMeshPathHighModel, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(HairMeshPathHighModel, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             if (!string.IsNullOrEmpty(HairMeshPath))
             {
-                GResources.LoadAsync(HairMeshPath, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(HairMeshPath, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
 
             if (bHighModel && !string.IsNullOrEmpty(LeftWeaponPathHighModel))
             {
-                GResources.LoadAsync(LeftWeaponPathHighModel, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(LeftWeaponPathHighModel, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             if (!string.IsNullOrEmpty(LeftWeaponPath))
             {
-                GResources.LoadAsync(LeftWeaponPath, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(LeftWeaponPath, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
 
             if (bHighModel && !string.IsNullOrEmpty(RightWeaponPathHighModel))
             {
-                GResources.LoadAsync(RightWeaponPathHighModel, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(RightWeaponPathHighModel, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
             if (!string.IsNullOrEmpty(RightWeaponPath))
             {
-                GResources.LoadAsync(RightWeaponPath, typeof(GameObject), null, null, -300);
+                GResources.LoadAsync(RightWeaponPath, typeof(GameObject), null, null, AssetLoadPriority.OperaNormal);
             }
         }
     }
