@@ -240,7 +240,7 @@ public class BaseHelper : ILuaConst
             content = JsonMapper.ToObject(System.Text.Encoding.UTF8.GetString(buffer));
             if (content.Keys.Contains("version"))
             {
-                version = ((object)content["version"]).ToString();
+                version = content["version"].ToString();
             }
             calrivioLogUtil.GLog("version = {0}", version);
         }

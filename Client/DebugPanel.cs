@@ -410,11 +410,11 @@ public class DebugPanel : MonoBehaviour {
         fontStyle.fontSize = 40;       //字体大小
         if( isTarget )
         {
-            GUI.Label(new Rect((float)(Screen.width / 2 - 400), 0, 200, 200), "is j3pro", fontStyle);
+            GUI.Label(new Rect(Screen.width / 2 - 400, 0, 200, 200), "is j3pro", fontStyle);
         }
         else
         {
-            GUI.Label(new Rect((float)(Screen.width / 2 - 400), 0, 200, 200), "FPS: " + m_FPS, fontStyle);
+            GUI.Label(new Rect(Screen.width / 2 - 400, 0, 200, 200), "FPS: " + m_FPS, fontStyle);
         }
 
 		// Only the FPS label and this one button are drawn; the other toggles here are never

@@ -15,7 +15,7 @@ public class DrawCircle : MaskableGraphic
 	protected override void OnPopulateMesh( VertexHelper vh)
 	{
 		// The half size gives the x and y radii.
-		Vector2 size=(GetComponent<RectTransform>() as RectTransform).rect.size/2;
+		Vector2 size=GetComponent<RectTransform>().rect.size/2;
 		vh.Clear();
 		int i=0;
 

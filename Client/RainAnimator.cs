@@ -25,7 +25,7 @@ public class RainAnimator : MonoBehaviour
 			// Wraps to 32 frames, e.g. time 2.5 s at 16 fps gives frame 40, index 8, offset 0.25.
 			index = index % 32;
 
-			float uOffset = (float)index / 32.0f;
+			float uOffset = index / 32.0f;
 			GetComponent<Renderer>().material.SetFloat("_SplashesUOffset", uOffset);
 
 			GetComponent<Renderer>().material.SetFloat("_WaveOffset", Time.time * waveSpeed * 0.01f);

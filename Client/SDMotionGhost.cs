@@ -205,7 +205,7 @@ public class SDMotionGhost : NcEffectAniBehaviour
 		for (int i = 0; i < evt.Infos.Length; i++)
 		{
 			var info = evt.Infos[i];
-			var go = Object.Instantiate(m_PartGhostTemplate) as GameObject;
+			var go = Object.Instantiate(m_PartGhostTemplate);
 			m_GhostsGameObjs.Add(go);
 
 			go.transform.position = info.node.position;

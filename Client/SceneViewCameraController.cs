@@ -35,7 +35,7 @@ public class SceneViewCameraController : MonoBehaviour
 	void Start ()
 	{
         //文字设置
-        NcDrawFpsRect mFps = (NcDrawFpsRect)this.GetComponent<NcDrawFpsRect>();
+        NcDrawFpsRect mFps = this.GetComponent<NcDrawFpsRect>();
         mFps.startRect = new Rect(0,0,200,80);
 
         m_LastMousePosition = Input.mousePosition;

@@ -223,7 +223,7 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
         {
             // Sampled at index/Number. For Number 5 that is 0, 0.2, 0.4, 0.6 and 0.8, so the curve
             // end at 1 is never reached.
-            go.transform.localScale = Vector3.one * ScaleCurve.Evaluate((float)m_SpawnIndex / (float)Number);
+            go.transform.localScale = Vector3.one * ScaleCurve.Evaluate(m_SpawnIndex / (float)Number);
         }
     }
 
@@ -233,7 +233,7 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
         {
             // Steps forward by LineDistance per index. For LineDistance 2, index 3 sits 6 units
             // ahead.
-            pos = this.transform.position + this.transform.forward * LineDistance * (float)m_SpawnIndex;
+            pos = this.transform.position + this.transform.forward * LineDistance * m_SpawnIndex;
             if (AlignToAxis)
             {
                 rot = Quaternion.LookRotation(this.transform.forward);
@@ -247,7 +247,7 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
         {
             // Each local axis gets LineDistance × index, so copies step along the (1,1,1)
             // diagonal.
-            pos = Vector3.one * LineDistance * (float)m_SpawnIndex;
+            pos = Vector3.one * LineDistance * m_SpawnIndex;
             if (AlignToAxis)
             {
                 rot = Quaternion.identity;
@@ -271,19 +271,19 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
             if (CircleAxis == NcBillboard.AXIS.Y)
             {
                 OffsetPos = this.transform.rotation *
-                    Quaternion.Euler(0.0f, CircleAngle * (float)m_SpawnIndex, 0.0f) *
+                    Quaternion.Euler(0.0f, CircleAngle * m_SpawnIndex, 0.0f) *
                     Vector3.forward * CircleRadius;
             }
             else if (CircleAxis == NcBillboard.AXIS.X)
             {
                 OffsetPos = this.transform.rotation *
-                    Quaternion.Euler(CircleAngle * (float)m_SpawnIndex, 0.0f, 0.0f) *
+                    Quaternion.Euler(CircleAngle * m_SpawnIndex, 0.0f, 0.0f) *
                     Vector3.up * CircleRadius;
             }
             else if (CircleAxis == NcBillboard.AXIS.Z)
             {
                 OffsetPos = this.transform.rotation *
-                    Quaternion.Euler(0, 0, CircleAngle * (float)m_SpawnIndex) *
+                    Quaternion.Euler(0, 0, CircleAngle * m_SpawnIndex) *
                     Vector3.up * CircleRadius;
             }
             pos = this.transform.position + OffsetPos;
@@ -303,19 +303,19 @@ public class calrivioGameObjectSpawner : NcEffectBehaviour
             if (CircleAxis == NcBillboard.AXIS.Y)
             {
                 pos = this.transform.localRotation *
-                    Quaternion.Euler(0.0f, CircleAngle * (float)m_SpawnIndex, 0.0f) *
+                    Quaternion.Euler(0.0f, CircleAngle * m_SpawnIndex, 0.0f) *
                     Vector3.forward * CircleRadius;
             }
             else if (CircleAxis == NcBillboard.AXIS.X)
             {
                 pos = this.transform.localRotation *
-                    Quaternion.Euler(CircleAngle * (float)m_SpawnIndex, 0.0f, 0.0f) *
+                    Quaternion.Euler(CircleAngle * m_SpawnIndex, 0.0f, 0.0f) *
                     Vector3.up * CircleRadius;
             }
             else if (CircleAxis == NcBillboard.AXIS.Z)
             {
                 pos = this.transform.localRotation *
-                    Quaternion.Euler(0, 0, CircleAngle * (float)m_SpawnIndex) *
+                    Quaternion.Euler(0, 0, CircleAngle * m_SpawnIndex) *
                     Vector3.up * CircleRadius;
             }
             if (AlignToAxis)

@@ -156,7 +156,7 @@ public class calrivioOperaCPAnimatorList : CinemaActorAction
 				case AnimationModes.pingPong:
 				{
 					float percentageDelta = deltaTime * (1.0f/m_fPathTime);
-					m_fPercentage += percentageDelta * (float)pingPongDirection;
+					m_fPercentage += percentageDelta * pingPongDirection;
 					if (m_fPercentage >= 1.0f) {
 						// On bounce the percentage is mirrored one step inside the end, so the
 						// frame after a turn never sits exactly on 1 or 0.

@@ -77,7 +77,7 @@ public class calrivioOperaEntityAnimatorAction : CinemaActorAction
 				Animator ani = agent.GetEntityPartAnimator((EntityBodyPart)BodyPart);
 				if (null != ani)
 				{
-					ani.CrossFade(AnimationName, transitionDuration, (int)AnimStateLayer, (float)normalizedTime);
+					ani.CrossFade(AnimationName, transitionDuration, AnimStateLayer, normalizedTime);
 				}
 				break;
 			}

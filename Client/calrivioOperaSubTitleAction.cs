@@ -166,7 +166,7 @@ public class calrivioOperaSubTitleAction : CinemaDirector.CinemaActorAction
             using (LuaFunction m_lua_Show_Remove_Sub_Title_Method = LuaHelper.GetGlobalMethod("calrivioOperaSystem.RemoveSubTitleContent"))
             {
                 if(null != m_lua_Show_Remove_Sub_Title_Method) {
-                    m_lua_Show_Remove_Sub_Title_Method.Call((int)m_SubTitleMode, (Transform)AttachTarget);
+                    m_lua_Show_Remove_Sub_Title_Method.Call((int)m_SubTitleMode, AttachTarget);
                 }
             }
         }

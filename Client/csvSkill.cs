@@ -482,7 +482,7 @@ public sealed class csvSkill
 		// Composite cache key: skill id, then sub id in four decimal digits, then segment id in
 		// two. Example: skill 12, sub 3, segment 1 gives (12*10000+3)*100+1 = 1200000301. Sub ids
 		// of 10000 or more, or segment ids of 100 or more, can collide with other keys.
-		long num = ((long)skillId * 10000L + (long)skillSubId) * 100L + (long)SegId;
+		long num = (skillId * 10000L + skillSubId) * 100L + SegId;
 		csvSkill result = null;
 		if (csvSkill.cachedTable.TryGetValue(num, out result))
 		{

@@ -57,7 +57,7 @@ namespace calrivio
                         ToAnimator.SetInteger(data.nameHash, data.bDataInt);
                         break;
                     case AnimatorControllerParameterType.Float:
-                        ToAnimator.SetFloat(data.nameHash, (float)data.bDataFloat);
+                        ToAnimator.SetFloat(data.nameHash, data.bDataFloat);
                         break;
                     case AnimatorControllerParameterType.Bool:
                         ToAnimator.SetBool(data.nameHash, data.bDataBool);

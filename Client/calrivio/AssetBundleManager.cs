@@ -1445,7 +1445,7 @@ namespace calrivio
                 string bundleName = enumerate.Key as string;
                 JsonData v = enumerate.Value as JsonData;
 
-                foreach (JsonData v1 in v as IEnumerable)
+                foreach (JsonData v1 in v)
                 {
                     string assetPath = (string)v1;
                     m_Asset2BundleMap[assetPath] = bundleName;

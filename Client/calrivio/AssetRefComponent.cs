@@ -513,12 +513,12 @@ namespace calrivio
 
         public static AssetRefComponent Get(GameObject go)
         {
-            return (AssetRefComponent)ClientHelper.GetAssetRef(go);
+            return ClientHelper.GetAssetRef(go);
         }
 
         public static AssetRefComponent GetOrAttach(GameObject go)
         {
-            return (AssetRefComponent)ClientHelper.GetOrAttachAssetRef(go);
+            return ClientHelper.GetOrAttachAssetRef(go);
         }
 
         public static AssetRefComponent GetInParent(GameObject go)

@@ -81,7 +81,7 @@ namespace calrivio
                     ++loadedBundleCount;
                 }
 
-                return 0.5f * ((float)loadedBundleCount / (float)totalBundleCount);
+                return 0.5f * (loadedBundleCount / (float)totalBundleCount);
             }
         }
 

@@ -529,7 +529,7 @@ namespace calrivio
                 if (m_RunningList.Count >= MaxCount)
                     break;
 
-                IAssetWorkerItem item = m_WaittingList[0] as IAssetWorkerItem;
+                IAssetWorkerItem item = m_WaittingList[0];
                 m_WaittingList.RemoveAt(0);
 
                 RefCountUnityObject refItem = item as RefCountUnityObject;

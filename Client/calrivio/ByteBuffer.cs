@@ -148,7 +148,7 @@ namespace calrivio
 
         public int Capacity
         {
-            get { return (int)stream.Capacity; }
+            get { return stream.Capacity; }
             set { stream.Capacity = value; }
         }
 
@@ -183,37 +183,37 @@ namespace calrivio
 
         public void WriteByte(byte v)
         {
-            writer.Write((byte)v);
+            writer.Write(v);
         }
 
         public void WriteInt(int v)
         {
-            writer.Write((int)v);
+            writer.Write(v);
         }
 
         public void WriteUInt(uint v)
         {
-            writer.Write((uint)v);
+            writer.Write(v);
         }
 
         public void WriteInt16(short v)
         {
-            writer.Write((short)v);
+            writer.Write(v);
         }
 
         public void WriteUInt16(ushort v)
         {
-            writer.Write((ushort)v);
+            writer.Write(v);
         }
 
         public void WriteInt64(long v)
         {
-            writer.Write((long)v);
+            writer.Write(v);
         }
 
         public void WriteUInt64(ulong v)
         {
-            writer.Write((ulong)v);
+            writer.Write(v);
         }
 
         public void WriteFloat(float v)

@@ -1171,7 +1171,7 @@ namespace calrivio
             EntityMoveComponent MoveComp = m_EntityEffect.Owner.CachedEntityMover;
             // Returns early while the mover has any FollowMode other than 0, so pathfinding
             // movement is not overridden by the stand animation.
-            if (MoveComp && (int)MoveComp.FollowMode != 0)
+            if (MoveComp && MoveComp.FollowMode != 0)
             {
                 return;
             }

@@ -85,7 +85,7 @@ namespace calrivio {
         }
 
         private static ulong ReadOffset(JsonData d) {
-            return d.IsLong ? (ulong)(long)d : (ulong)(uint)(int)d;
+            return d.IsLong ? (ulong)(long)d : (uint)(int)d;
         }
 
         private void LoadDownloadInfo() {

@@ -574,7 +574,7 @@ namespace calrivio
 
 			for (int i = 0; i < intervalCount; i++)
 			{
-				Vector3 p = Vector3.Lerp(origin, des, (float)i / intervalCount);
+				Vector3 p = Vector3.Lerp(origin, des, i / intervalCount);
 				// Each point becomes a diagonal pair offset by PathPointSize; the polygon draws
 				// between consecutive pairs.
 				Vector3 a = new Vector3(p.x - PathPointSize, p.y - PathPointSize, p.z);

@@ -212,14 +212,14 @@ namespace calrivio
             public uint flag;
             public bool GetFlag(uint f)
             {
-                return (flag & (uint)f) != 0;
+                return (flag & f) != 0;
             }
             public void SetFlag( uint f , bool enable )
             {
                 if( enable )
-                    flag |= (uint)f;
+                    flag |= f;
                 else
-                    flag &= (uint)(~(uint)f);
+                    flag &= ~f;
             }
             public int MODE
             {

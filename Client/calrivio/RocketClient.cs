@@ -543,7 +543,7 @@ namespace calrivio
             {
                 _paths[0] = effect;
                 GResources.SetReleaseWaitTime(_paths, releaseWaitTime);
-                GResources.LoadAsync(effect, typeof(GameObject), (LuaInterface.LuaFunction)null, null, 400);
+                GResources.LoadAsync(effect, typeof(GameObject), null, null, 400);
             }
         }
 
@@ -870,7 +870,7 @@ namespace calrivio
                     {
                         Debug.Log("OnMotionCurveLoaded: successful! -> " + assetpath);
                         // userdata is the curveid passed to LoadAsync, so the cast to int holds.
-                        callback((Dictionary<string, AnimationCurveInfo>)animInfoDic, (int)userdata);
+                        callback(animInfoDic, (int)userdata);
                         Debug.Log("LoadMotionCurve()调用完callback");
                     }
                     GResources.Unload(assetpath);

@@ -1150,7 +1150,7 @@ public class SkillSyncEntity
     // 受击方收到清除反胃的请求或者企图清除已经在某个流水中记录的反馈
     public void ClearTargetFeedback(long targetUID, uint server_no, int segment)
     {
-        var beat = (int)0; // 清除只有这帧的一个耻辱受击动画
+        var beat = 0; // 清除只有这帧的一个耻辱受击动画
         if (beatGetUpFunc.TryGetValue(targetUID, out beat))
         {
             if (beat != 0)
@@ -1371,7 +1371,7 @@ public class SkillSyncEntity
         }
         else
         {
-            var anim = SkillStatement.beatAnim[(int)feedback.feedbackType];
+            var anim = SkillStatement.beatAnim[feedback.feedbackType];
             if (!string.IsNullOrEmpty(anim) && target.Property._AnimAbortCondMask == 0 && !SkillStatement.is_feedback_with_fall((emAttackFeedback)target.Property.HitFeedbackType) && !target.Property.IsDead )
             {
                 var context = new EntitySkillEffectContext();

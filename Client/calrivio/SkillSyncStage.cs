@@ -444,7 +444,7 @@ namespace calrivio
                             LuaHelper.INVOKE("EntitySkillSyncUtil.show_name_hp").Call<LuaInterface.LuaTable>(this.mOwner.entityView.logicEntity);
                         }
                     }
-                }, (float)this.mSkill.ShowArgs_HideNameHPTick * 0.001f, "hide_name_hp");
+                }, mSkill.ShowArgs_HideNameHPTick * 0.001f, "hide_name_hp");
             }
             if (this.mSkill.ShowArgs_ChangeRes > 0 && null != this.mOwner.entityView.logicEntity)
             {
@@ -841,7 +841,7 @@ namespace calrivio
             // The end tick is the begin tick plus the period in the same tick units, computed in
             // long and then truncated to uint. Near the top of the uint range it wraps, and
             // OnTickWait's plain less-than test would then end the wait on the next tick.
-            this.m_wait_expect_end_tick = (uint)((long)nowTickCount + waitTime);
+            this.m_wait_expect_end_tick = (uint)(nowTickCount + waitTime);
         }
 
         public virtual void ClearWait()
@@ -1121,7 +1121,7 @@ namespace calrivio
                 else if (this.mSkill.Combo != null)
                 {
                     int num = 0;
-                    if (this.mSkill.Combo.TryGetValue((int)msg.originalID, out num) && num == msg.skillId)
+                    if (this.mSkill.Combo.TryGetValue(msg.originalID, out num) && num == msg.skillId)
                     {
                         flag = true;
                     }
@@ -1204,7 +1204,7 @@ namespace calrivio
             {
                 this.effect_context.HitedTargetList = null;
             }
-            csvSkill csvSkill = csvSkill.Find((int)hitInfo.skillId, (int)hitInfo.skillSubId, (int)hitInfo.byProgressSegment);
+            csvSkill csvSkill = csvSkill.Find(hitInfo.skillId, hitInfo.skillSubId, hitInfo.byProgressSegment);
             if (csvSkill == null)
             {
                 return;
@@ -1232,11 +1232,11 @@ namespace calrivio
                             // has already passed than the dynamic value, the end tick is left
                             // alone.
                             uint num = nowTickCount - this.m_wait_begin_tick;
-                            if (hitInfo.nDynamicWaitTime > (long)num)
+                            if (hitInfo.nDynamicWaitTime > num)
                             {
                                 // The cast through long keeps the sum from wrapping in int before
                                 // it is truncated back to the uint tick range.
-                                this.m_wait_expect_end_tick = (uint)((long)nowTickCount + (hitInfo.nDynamicWaitTime - (long)num));
+                                this.m_wait_expect_end_tick = (uint)(nowTickCount + (hitInfo.nDynamicWaitTime - num));
                             }
                         }
                     }
@@ -1291,7 +1291,7 @@ namespace calrivio
                 {
                     // For a hero on a client stage, the script may take over the self move. A true
                     // result skips the C# move.
-                    bool flag4 = LuaHelper.INVOKE("EntitySkillStageUtil.HandleHeroSelfFeedback").Invoke<LuaInterface.LuaTable, int, int, uint, int, Vector3, bool>(skillClientStage.luaStage, num, moveTick, speed, (int)hitInfo.byProgressSegment, targetPos);
+                    bool flag4 = LuaHelper.INVOKE("EntitySkillStageUtil.HandleHeroSelfFeedback").Invoke<LuaInterface.LuaTable, int, int, uint, int, Vector3, bool>(skillClientStage.luaStage, num, moveTick, speed, hitInfo.byProgressSegment, targetPos);
                     if (flag4)
                     {
                         return;
@@ -1304,7 +1304,7 @@ namespace calrivio
                 calrivioGTimer.DelayCall(delegate
                 {
                     this.mOwner.StartTeleportMove(true, speed, moveTick, targetPos);
-                }, (float)num * 0.001f, null);
+                }, num * 0.001f, null);
             }
             else
             {
@@ -1324,7 +1324,7 @@ namespace calrivio
             bool flag = false;
             // If the owner's view has already reported the hit for this segment and hit index,
             // feedback is applied right away instead of waiting for the animation event.
-            if (hitInfo.targetNum > 0 && this.mSkill.ShowArgs_SegmentHitIndex >= 0 && this.mOwner.IsEntityViewTargetHited(this.server_no, this.skill_id, (int)hitInfo.byProgressSegment, this.mSkill.ShowArgs_SegmentHitIndex))
+            if (hitInfo.targetNum > 0 && this.mSkill.ShowArgs_SegmentHitIndex >= 0 && this.mOwner.IsEntityViewTargetHited(this.server_no, this.skill_id, hitInfo.byProgressSegment, this.mSkill.ShowArgs_SegmentHitIndex))
             {
                 flag = true;
             }
@@ -1340,7 +1340,7 @@ namespace calrivio
                     }
                     else if (skillTargetHitInfo.feedbackType != 0 || skillTargetHitInfo.bMoveStep)
                     {
-                        SkillTargetKey key = SkillStatement.make_async_feedback_key((uint)hitInfo.server_no, (int)hitInfo.byProgressSegment, skillTargetHitInfo.uidTarget);
+                        SkillTargetKey key = SkillStatement.make_async_feedback_key((uint)hitInfo.server_no, hitInfo.byProgressSegment, skillTargetHitInfo.uidTarget);
                         // When the key is already present, the animation event came first, so the
                         // feedback is applied now and the entry is consumed. Otherwise it is
                         // stored until the event or the segment flush arrives. Entities in lite
@@ -1373,7 +1373,7 @@ namespace calrivio
                         {
                             this.RunTaskFeedbacks();
                         }
-                    }, (float)hitInfo.hitTicks * 0.001f, null);
+                    }, hitInfo.hitTicks * 0.001f, null);
                 }
             }
             if (this.isClientStage)
@@ -1410,7 +1410,7 @@ namespace calrivio
                     if (skillSyncEntity != null)
                     {
                         Vector3 position = new Vector3(skillTargetHitInfo.dstposX, skillTargetHitInfo.dstposY, skillTargetHitInfo.dstposZ);
-                        skillSyncEntity.OnHitFeedback((emAttackFeedback)skillTargetHitInfo.feedbackType, (int)skillTargetHitInfo.recovert, position, skillTargetHitInfo.bMoveStep);
+                        skillSyncEntity.OnHitFeedback((emAttackFeedback)skillTargetHitInfo.feedbackType, skillTargetHitInfo.recovert, position, skillTargetHitInfo.bMoveStep);
                     }
                 }
                 index++;
@@ -1420,13 +1420,13 @@ namespace calrivio
 
         private void HandleTimeOutFeedbacks(SkillTargetHitInfo targetHitInfo, EntityView target, uint server_no, bool pauseFrame = false)
         {
-            if (this.mOwner.IsFeedbackDisabled(targetHitInfo.uidTarget, server_no, (int)targetHitInfo.byProgressSegment))
+            if (this.mOwner.IsFeedbackDisabled(targetHitInfo.uidTarget, server_no, targetHitInfo.byProgressSegment))
             {
                 return;
             }
             // Feedback is looked up by the hit's own skill row, so it can apply after this stage
             // has moved on to other segments.
-            csvSkill csvSkill = csvSkill.Find(targetHitInfo.skillId, (int)targetHitInfo.skillLevel, (int)targetHitInfo.byProgressSegment);
+            csvSkill csvSkill = csvSkill.Find(targetHitInfo.skillId, targetHitInfo.skillLevel, targetHitInfo.byProgressSegment);
             if (csvSkill == null)
             {
                 return;
@@ -1434,14 +1434,14 @@ namespace calrivio
             emAttackFeedback feedback = (emAttackFeedback)targetHitInfo.feedbackType;
             SkillSyncEntity skillSyncEntity = target.GetSkillSyncEntity(true);
             Vector3 position = new Vector3(targetHitInfo.dstposX, targetHitInfo.dstposY, targetHitInfo.dstposZ);
-            skillSyncEntity.OnHitFeedback(feedback, (int)targetHitInfo.recovert, position, targetHitInfo.bMoveStep);
+            skillSyncEntity.OnHitFeedback(feedback, targetHitInfo.recovert, position, targetHitInfo.bMoveStep);
             // Knockback moves only when there are move ticks and the hit is not a move-step that
             // does not move. Only targets using a normal follow mode stop the owner's movement for
             // the recovery time.
             bool flag = targetHitInfo.moveTick > 0 && !targetHitInfo.bMoveStepButNoMove;
             if (flag && SkillStatement.is_normal_move_type((EntityFollowMode)target.Property.EntityFollowMode))
             {
-                this.mOwner.StopMoveOnFeedback((int)targetHitInfo.recovert);
+                this.mOwner.StopMoveOnFeedback(targetHitInfo.recovert);
             }
             bool flag2 = SkillStatement.is_feedback_with_fall(feedback);
             emAttackFeedback hitFeedbackType = (emAttackFeedback)target.Property.HitFeedbackType;
@@ -1488,7 +1488,7 @@ namespace calrivio
             }
             if (flag2 && exhibit != null)
             {
-                this.mOwner.SetFeedbackAndStartBeatGetUp(target, (emAttackFeedback)targetHitInfo.feedbackType, (int)targetHitInfo.recovert);
+                this.mOwner.SetFeedbackAndStartBeatGetUp(target, (emAttackFeedback)targetHitInfo.feedbackType, targetHitInfo.recovert);
             }
         }
 
@@ -1551,7 +1551,7 @@ namespace calrivio
             {
                 // Indexed by the server's segment byte, which must be below the array's 10
                 // entries.
-                this.skill_target_pos_group[(int)msg.byProgressSegment] = msg.saved_pos;
+                this.skill_target_pos_group[msg.byProgressSegment] = msg.saved_pos;
             }
             if (msg.nTargetNum == 0)
             {

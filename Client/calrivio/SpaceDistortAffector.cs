@@ -30,7 +30,7 @@ namespace calrivio
                 if (null == DistortMaterial) { return null; }
                 if (null == m_runningMaterial)
                 {
-                    m_runningMaterial = new Material[] { ((UnityEngine.Material)Material.Instantiate(DistortMaterial)) };
+                    m_runningMaterial = new Material[] { Material.Instantiate(DistortMaterial) };
                 }
                 return m_runningMaterial;
             }

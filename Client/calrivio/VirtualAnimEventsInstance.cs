@@ -232,7 +232,7 @@ namespace calrivio
                 currentQuality = m_EventTrigger.Owner.Property.ExhibitQualityLevel;
             }
 
-            bool shouldShow = ((ushort)0 != ((uint)aes.quality_mask & (uint)(1 << currentQuality)));
+            bool shouldShow = (0 != ((uint)aes.quality_mask & (uint)(1 << currentQuality)));
             if (!shouldShow)
             {
                 return;

@@ -213,7 +213,7 @@ namespace torvefen
             byFeedbackType = buf.ReadByte();
             moveTick = buf.ReadInt();
             revised_speed = buf.ReadFloat();
-            targets = new SkillTargetHitInfo[(int)targetNum];
+            targets = new SkillTargetHitInfo[targetNum];
             for (int i = 0; i < targetNum; ++i)
             {
                 SkillTargetHitInfo info = new SkillTargetHitInfo();

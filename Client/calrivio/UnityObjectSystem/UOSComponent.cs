@@ -201,7 +201,7 @@ namespace calrivio.UnityObjectSystem
                     GetOrAttachAssetRef_for_UOS(target.gameObject).AssignSubAsset(target, typeof(Mesh), asset, "MeshFilter.sharedMesh");
                     if(null != onFinished)
                         onFinished(assetData);
-                }, (object)null, loadPriority);
+                }, null, loadPriority);
         }
 
         public static void RemoveMeshForMeshFilter(UOSRefAssetData assetData)
@@ -256,7 +256,7 @@ namespace calrivio.UnityObjectSystem
                     GetOrAttachAssetRef_for_UOS(target.gameObject).AssignSubAsset(target, typeof(Mesh), asset, "MeshCollider.sharedMesh");
                     if (null != onFinished)
                         onFinished(assetData);
-                }, (object)null, loadPriority);
+                }, null, loadPriority);
         }
 
         public static void RemoveMeshForMeshCollider(UOSRefAssetData assetData)
@@ -301,7 +301,7 @@ namespace calrivio.UnityObjectSystem
                     GetOrAttachAssetRef_for_UOS(target.gameObject).AssignSubAsset(target, typeof(Material), asset, "Renderer.sharedMaterial_" + assetData.intData);
                     if (null != onFinished)
                         onFinished(assetData);
-                }, (object)null, loadPriority -1);
+                }, null, loadPriority -1);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace calrivio.UnityObjectSystem
         /// </summary>
         public static void AddTemplate(int id, UnityGameObjectTemplate template)
         {
-            if (id <= (int)0 || template == null)
+            if (id <= 0 || template == null)
             {
                 throw new Exception("UnityGameObjectTemplate.AddTemplate : args error!");
             }
@@ -90,7 +90,7 @@ namespace calrivio.UnityObjectSystem
                 }
                 if (!value.Keys.Contains("TemplateID")) continue;
                 JsonData jsonData = value["TemplateID"];
-                if (null == jsonData || (int)jsonData <= (int)0)
+                if (null == jsonData || (int)jsonData <= 0)
                 {
                     continue;
                 }

@@ -125,7 +125,7 @@ namespace calrivio.UnityObjectSystem
             audio.spatialize = au.Spatialize;
             audio.spatializePostEffects = au.SpatializePostEffects;
             audio.priority = au.Priority;
-            audio.dopplerLevel = (float)au.DopplerLevel;
+            audio.dopplerLevel = au.DopplerLevel;
             audio.rolloffMode = (AudioRolloffMode)au.rolloffMode;
             audio.minDistance = au.MinDistance;
             audio.maxDistance = au.MaxDistance;
