@@ -708,9 +708,7 @@ namespace calrivio
             {
                 // Binaries that are not tracked are read directly from the binary folder, and no
                 // AssetBinaryObject is created for them.
-                byte[] strBuf = ReadFile(AssetBinaryObject.binaryPath + "/" + path);
-
-                return strBuf;
+                return ReadFile(AssetBinaryObject.binaryPath + "/" + path);
             }
         }
 

@@ -83,8 +83,7 @@ namespace calrivio
 
         public int AddReferenceCount(string path)
         {
-            int count = TSingleton<AssetBundleManager>.Me.AddReferenceCount(path);
-            return count;
+            return TSingleton<AssetBundleManager>.Me.AddReferenceCount(path);
         }
 
         public void DecReferenceCount(string path, int releaseWaitTime = 0)

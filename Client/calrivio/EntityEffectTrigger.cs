@@ -95,8 +95,7 @@ namespace calrivio
                 {
                     return 0;
                 }
-                int hash = UnityEngine.Animator.StringToHash(m_Context.AnimName);
-                return hash;
+                return UnityEngine.Animator.StringToHash(m_Context.AnimName);
             }
         }
 

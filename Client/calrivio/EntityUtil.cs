@@ -183,8 +183,7 @@ namespace calrivio
                         // path end.
                         if (Vector3.Angle(dir, resultDir) < 20f)
                         {
-                            Vector3 resultPos = src + resultDir * dist;
-                            return resultPos;
+                            return src + resultDir * dist;
                         }
                     }
                 }

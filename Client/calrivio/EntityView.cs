@@ -643,8 +643,7 @@ namespace calrivio
             {
                 return null;
             }
-            Transform t = m_Entity.CachedEntityAvatar.GetVirtualNode((EntityBodyPart)bodyPart, node_name);
-            return t;
+            return m_Entity.CachedEntityAvatar.GetVirtualNode((EntityBodyPart)bodyPart, node_name);
         }
 
         public void SetCollider(Vector3 center, Vector3 size, bool bSetbox = false)
@@ -2645,9 +2644,7 @@ namespace calrivio
 
         private static IEntityViewComponent BuildEntity(IEntityViewComponent entity, long entityId, string[] parts)
         {
-            IEntityViewComponent newEntity = ClientHelper.BuildEntity(entity, entityId, parts);
-
-            return newEntity;
+            return ClientHelper.BuildEntity(entity, entityId, parts);
         }
 
         public static Vector4[] HeroLongPath = null;

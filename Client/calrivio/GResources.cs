@@ -347,9 +347,7 @@ namespace calrivio
         /// <returns></returns>
         public static GameObject FetchGameObject(string path)
         {
-            GameObject go = RecycleSystem.Me.FetchGameObject(path);
-
-            return go;
+            return RecycleSystem.Me.FetchGameObject(path);
         }
 
         /// <summary>
@@ -402,9 +400,7 @@ namespace calrivio
         {
             using (new ProfLog("InstantiateGameObject"))
             {
-                GameObject go = GameObject.Instantiate<GameObject>(origin);
-
-                return go;
+                return GameObject.Instantiate<GameObject>(origin);
             }
         }
 
@@ -412,9 +408,7 @@ namespace calrivio
         {
             using (new ProfLog("InstantiateGameObject"))
             {
-                GameObject go = GameObject.Instantiate<GameObject>(origin, parent, false);
-
-                return go;
+                return GameObject.Instantiate<GameObject>(origin, parent, false);
             }
         }
 

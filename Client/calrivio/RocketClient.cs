@@ -88,8 +88,7 @@ namespace calrivio
             }
             try
             {
-                var value = jo.Call<float>("GetScreenDPI");
-                return value;
+                return jo.Call<float>("GetScreenDPI");
             }
             catch (Exception exp)
             {
@@ -134,8 +133,7 @@ namespace calrivio
             }
             try
             {
-                var value = jo.Call<string>("GetSystemParameter", type);
-                return value;
+                return jo.Call<string>("GetSystemParameter", type);
             }
             catch (Exception exp)
             {

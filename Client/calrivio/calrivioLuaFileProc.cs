@@ -34,8 +34,7 @@ namespace calrivio
                 calrivioLogUtil.GError("calrivioLuaFileProc_Zip : can't read script pack {0}", file);
                 return null;
             }
-            calrivioZipFile zip = new calrivioZipFile(plain);
-            return zip;
+            return new calrivioZipFile(plain);
         }
 
         public void AddCalrivioZipFile(calrivioZipFile zip)
