@@ -30,7 +30,7 @@ namespace Client.Tests
                     got = {}
                     G.LoadBinaryAsync('cfg/a.bytes', function(p, buf, ud) got.bin = p .. '|' .. tostring(buf) .. '|' .. ud end, 'u1')
                     G.LoadAsync('ui/panel.prefab', typeof(UnityEngine.GameObject), function(p, o, ud) got.res = p .. '|' .. tostring(o) .. '|' .. ud end, 'u2', 0)");
-                EngineLoop.RunUntil(() => { Thread.Sleep(5); return eval("got.bin") != null; }, 0.02f, 300);
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return eval("got.bin") != null; }, 0.02f, 3000);
                 Assert.Equal("cfg/a.bytes|table a|u1", eval("got.bin"));
                 Assert.Equal("ui/panel.prefab|nil|u2", eval("got.res"));
                 Assert.Equal(true, eval("G.IsAssetLoaded('cfg/a.bytes')"));

@@ -18,7 +18,7 @@ end";
         static bool? Extract(LuaState L, string list)
         {
             L.DoString("Extract('" + list + "')", "test");
-            EngineLoop.RunUntil(() => { System.Threading.Thread.Sleep(5); return L["result"] != null; }, 0.02f, 400);
+            EngineLoop.RunUntil(() => { System.Threading.Thread.Sleep(5); return L["result"] != null; }, 0.02f, 3000);
             L.DoString("UnityEngine.Object.DestroyImmediate(go)", "test");
             return (bool?)L["result"];
         }

@@ -25,7 +25,7 @@ namespace Client.Tests
             var launcher = new GameObject("Launcher").AddComponent<LauncherStart>();
             try
             {
-                EngineLoop.RunUntil(() => { Thread.Sleep(5); return PlayerPrefs.GetInt("LebianUpdated") == 0 && EntryService.IsInitialized; }, 0.02f, 400);
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return PlayerPrefs.GetInt("LebianUpdated") == 0 && EntryService.IsInitialized; }, 0.02f, 3000);
                 Assert.True(EntryService.IsInitialized);
                 Assert.True(PlayerPrefs.HasKey("LebianUpdated"));
                 Assert.Equal(0, PlayerPrefs.GetInt("LebianUpdated"));

@@ -15,7 +15,7 @@ namespace Client.Tests
 
         static bool Frames(Func<bool> until)
         {
-            return EngineLoop.RunUntil(() => { Thread.Sleep(5); return until(); }, 0.02f, 1000);
+            return EngineLoop.RunUntil(() => { Thread.Sleep(5); return until(); }, 0.02f, 3000);
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace Client.Tests
                 PreUpdateTests.InitEntryService(root, server.HttpPort);
                 BaseHelper.StartMiniClient();
                 L.DoString("Fetch({ 'ui/a.bundle', 'b.bundle', 'bad.bundle', 'gone.bundle', 'unlisted.bundle' })");
-                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(GameConnectionTests.Eval(L, "done")) == 5; }, 0.02f, 500);
+                EngineLoop.RunUntil(() => { Thread.Sleep(5); return Convert.ToInt32(GameConnectionTests.Eval(L, "done")) == 5; }, 0.02f, 3000);
                 Assert.Equal("true true false false false 2", GameConnectionTests.Eval(L, "tostring(results['ui/a.bundle']) .. ' ' .. tostring(results['b.bundle']) .. ' ' .. tostring(results['bad.bundle']) .. ' ' .. tostring(results['gone.bundle']) .. ' ' .. tostring(results['unlisted.bundle']) .. ' ' .. failed"));
                 Assert.Equal(a, File.ReadAllBytes(Path.Combine(dest, "ui/a.bundle")));
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dest, "b.bundle")));

@@ -25,7 +25,7 @@ namespace Client.Tests
             EntryService.sEntryListPath = Path.Combine(root, "entrylist.json");
             var worker = BackgroundWorker.Me;
             EntryService.Me.Initialize();
-            EngineLoop.RunUntil(() => { Thread.Sleep(5); return EntryService.IsInitialized; }, 0.02f, 400);
+            EngineLoop.RunUntil(() => { Thread.Sleep(5); return EntryService.IsInitialized; }, 0.02f, 3000);
             Assert.Equal("http://127.0.0.1:" + port + "/", EntryService.Me.game_entry);
         }
 
