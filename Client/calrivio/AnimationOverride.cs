@@ -87,6 +87,8 @@ namespace calrivio
 
             if (m_animReplaceRecordId != animRecordId)
             {
+                if (m_animReplaceRecordId > 0)
+                    AnimOverrideAssetManager.Me.RemoveObserver(m_animReplaceRecordId, this);
                 ClearAllAnimtions();
                 m_AnimInfoDict = null;
                 m_preloadAnimSet = null;
