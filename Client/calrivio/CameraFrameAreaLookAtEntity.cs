@@ -179,20 +179,8 @@ namespace calrivio
                 float curFov = currentCamera.fieldOfView;
                 // m_FovVelocity carries SmoothDamp's velocity between frames.
                 fov = Mathf.SmoothDamp(curFov, fov, ref m_FovVelocity, Time.smoothDeltaTime);
-
-                float actualMoving = Mathf.Abs(fov - curFov);
-                float expectedMoving = Mathf.Abs(fov - curFov);
-
-                if (expectedMoving <= actualMoving)
-                {
-                    curFov = fov;
-                }
-                else
-                {
-                    curFov = Mathf.Lerp(curFov, fov, actualMoving / expectedMoving);
-                }
-                if (curFov != currentCamera.fieldOfView)
-                    currentCamera.fieldOfView = curFov;
+                if (fov != curFov)
+                    currentCamera.fieldOfView = fov;
             }
         }
     }
