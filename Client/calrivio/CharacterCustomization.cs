@@ -66,7 +66,7 @@ namespace calrivio
                 return;
             List<string> staleKeys = new List<string>();
             foreach (KeyValuePair<string, ShapeUnit> kvp in customizationDict)
-                if (EqualityComparer<EntityBodyPart>.Default.Equals(kvp.Value.meshPart, part))
+                if (kvp.Value.meshPart == part)
                     staleKeys.Add(kvp.Key);
             foreach (string key in staleKeys)
                 customizationDict.Remove(key);
