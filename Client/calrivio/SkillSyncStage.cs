@@ -1234,8 +1234,8 @@ namespace calrivio
                             uint num = nowTickCount - this.m_wait_begin_tick;
                             if (hitInfo.nDynamicWaitTime > num)
                             {
-                                // The cast through long keeps the sum from wrapping in int before
-                                // it is truncated back to the uint tick range.
+                                // The uint and int operands widen the sum to long, so it does not
+                                // wrap before it is truncated back to the uint tick range.
                                 this.m_wait_expect_end_tick = (uint)(nowTickCount + (hitInfo.nDynamicWaitTime - num));
                             }
                         }
