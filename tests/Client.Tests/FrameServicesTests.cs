@@ -11,7 +11,7 @@ namespace Client.Tests
         const string Chunk = @"
 order = {}
 local Exec = calrivio.LongRunningExecutor
-Exec.AddExec(function() local t = os.clock() while os.clock() - t < 0.008 do end order[#order + 1] = 'slow' end)
+Exec.AddExec(function() local t = CoreUtility.NowTickCount while CoreUtility.NowTickCount - t < 20 do end order[#order + 1] = 'slow' end)
 Exec.AddExec(function() error('test boom') end)
 local id = Exec.AddExec(function() order[#order + 1] = 'removed' end)
 Exec.AddExec(function() order[#order + 1] = 'last' end)
