@@ -365,6 +365,8 @@ namespace calrivio
             {
                 calrivioLogUtil.GLog("Connect End.");
                 m_Socket.EndConnect(iar);
+                // Set before the event is queued: the handler may send as soon as it is dispatched.
+                m_bConnected = true;
 
                 if (m_pEventHandler != null)
                 {
@@ -373,7 +375,6 @@ namespace calrivio
 
                 calrivioLogUtil.GLog("Begin Receive Data.");
                 m_Socket.BeginReceive(m_RecvData, m_nDataCurLen, m_RecvData.Length - m_nDataCurLen, SocketFlags.None, new AsyncCallback(OnRecvData), m_Socket);
-                m_bConnected = true;
             }
             catch (SocketException E)
             {
