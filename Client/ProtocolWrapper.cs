@@ -692,7 +692,7 @@ public class ProtocolWrapper {
 		int offset = LuaDLL.luaL_checkinteger (L, 1);
 		int size = (count > 1 && !LuaDLL.lua_isnil (L, 2) ? LuaDLL.luaL_checkinteger (L, 2) : 1);
 		for (int i = 0; i < size; ++i) {
-			LuaDLL.lua_pushnumber (L, BitConverter.ToInt64 (s_MsgBuf, base_offset+offset));
+			ToLua.Push (L, BitConverter.ToInt64 (s_MsgBuf, base_offset+offset));
 			offset += 8;
 		}
 		LuaDLL.lua_pushinteger (L, offset);
@@ -708,7 +708,7 @@ public class ProtocolWrapper {
 		int offset = LuaDLL.luaL_checkinteger (L, 1);
 		int size = (count > 1 && !LuaDLL.lua_isnil (L, 2) ? LuaDLL.luaL_checkinteger (L, 2) : 1);
 		for (int i = 0; i < size; ++i) {
-			LuaDLL.lua_pushnumber (L, BitConverter.ToUInt64 (s_MsgBuf, base_offset+offset));
+			ToLua.Push (L, BitConverter.ToUInt64 (s_MsgBuf, base_offset+offset));
 			offset += 8;
 		}
 		LuaDLL.lua_pushinteger (L, offset);

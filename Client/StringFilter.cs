@@ -191,8 +191,8 @@ public static class StringFilter
                 // numMatched : 匹配的枝叶数量
                 // match      : 命中的字符数量
                 if (cb != null) {
-                    // The third argument is numMatched, which FilterResult reads as the level.
-                    cb(i, match, numMatched);
+                    // The third argument is the matched word's level, which FilterResult reports.
+                    cb(i, match, filterTrie[new string(__chars, i, match)]);
                 }
 
                 // 再次处理
@@ -215,7 +215,7 @@ public static class StringFilter
                         // 处理正确
 
                         if (cb != null) {
-                            cb(i, match, numMatched);
+                            cb(i, match, filterTrie[new string(__chars, i, match)]);
                         }
 
                         i += match;

@@ -178,9 +178,8 @@ public sealed class calrivioZipFile
 		{
 			int size = entry.Size;
 			var result = new byte[size];
-			// A single Read may return fewer than Size bytes, which would leave the tail of the
-			// result zeroed.
-			stream.Read(result, 0, result.Length);
+			// A single Read may return fewer than Size bytes, so reads go on until Size or the end.
+			stream.ReadAtLeast(result, result.Length, false);
 			return result;
 		}
 	}
@@ -248,7 +247,7 @@ public sealed class calrivioZipFile
 					continue;
 				using (var stream = newFile.m_ZipFile.GetInputStream(entry))
 				{
-					len = stream.Read(buf, 0, (int)entry.Size);
+					len = stream.ReadAtLeast(buf, (int)entry.Size, false);
 				}
 			}
 			else
@@ -258,7 +257,7 @@ public sealed class calrivioZipFile
 					continue;
 				using (var stream = oldFile.m_ZipFile.GetInputStream(entry))
 				{
-					len = stream.Read(buf, 0, (int)entry.Size);
+					len = stream.ReadAtLeast(buf, (int)entry.Size, false);
 				}
 			}
 

@@ -55,6 +55,18 @@ namespace AlgoLib
             node.value = value;
         }
 
+        /// <summary>
+        /// The value of the word, or default when the word is not in the trie.
+        /// </summary>
+        public T this[string key]
+        {
+            get
+            {
+                Node node = string.IsNullOrEmpty(key) ? null : FindNode(key);
+                return node != null && node.isKey ? node.value : default(T);
+            }
+        }
+
         public bool ContainsKey(string key)
         {
             if (string.IsNullOrEmpty(key))

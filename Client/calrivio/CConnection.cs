@@ -418,6 +418,12 @@ namespace calrivio
                     m_InfoList.Push(EMNetErrorCode.NetErrorCode_Send);
                 }
             }
+            catch (Exception E)
+            {
+                // a send that ends after a local Close or Release (disposed socket, released info
+                // list): logged as in OnRecvData
+                calrivioLogUtil.GException(E, "CConnection::OnSendData on a closed connection ");
+            }
         }
 
         //接收数据完成回调

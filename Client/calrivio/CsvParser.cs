@@ -641,9 +641,10 @@ namespace calrivio
         }
         public int getIndexOf(int idxId, string val)
         {
-            // Ignores idxId and searches the whole string pool, so it expects mStrTable to be
-            // sorted ordinal-compatible with Array.BinarySearch.
-            return Array.BinarySearch(mStrTable, val);
+            // The string's place in the pool, which expects mStrTable to be sorted
+            // ordinal-compatible with Array.BinarySearch, is then looked up in the column's index
+            // table like an int.
+            return Array.BinarySearch(mIndices[idxId], Array.BinarySearch(mStrTable, val));
         }
 		public int getFieldIndex(string name)
 		{

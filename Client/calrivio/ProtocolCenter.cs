@@ -56,8 +56,8 @@ namespace calrivio
 		static private void AddStructName( ushort module , ushort action , string name ){
 			uint key = ((uint)module) << 16 ;
 			key += action ;
-			// Dictionary.Add throws on a duplicate key, so mapping the same module/action twice
-			// aborts FillModuleKeyList partway.
+			// Dictionary.Add throws on a duplicate key; FillModuleKeyList clears the map first, so
+			// only a pair listed twice in one fill does.
 			m_ProtocolMap.Add (key, name );
 		}
 
@@ -156,6 +156,7 @@ namespace calrivio
 		//	这个函数中有Lua数据访问，所以不能在2个线程中使用Lua，因此需要底层回收Lua数据，通知逻辑层重新调用这个过程
 		static public void FillModuleKeyList( LuaTable list ){
 
+			m_ProtocolMap.Clear () ;
 			Dictionary<ushort,LuaTable> modules = new Dictionary<ushort, LuaTable>() ;
 
 			LuaState ls = list.GetLuaState ();
@@ -644,6 +645,7 @@ namespace calrivio
 			} else {
 				lt = ProtocolCenter.CreateLuaTable ( 0 , desc.fields.Length ) ;
 			}
+			int top = ls.LuaGetTop () ;
 			lt.Push () ;
 
 			try{
@@ -654,9 +656,10 @@ namespace calrivio
 			} catch (Exception e) {
 				Debug.LogException( e ) ;
 				Debug.LogErrorFormat ("Deserialize Protocol Exception ：#< {0} ># #< {1} ># #< {2} >#" , head.KeyModule , head.KeyAction , desc.name ) ;
+				return null ;
 			} finally {
-				// Pops the table in every path, including the early return of null inside try.
-				ls.LuaPop( 1 ) ;
+				// Drops the table, and whatever a failed read left above it, in every path.
+				ls.LuaSetTop( top ) ;
 			}
 
 			if (LuaTableExtension.ExpectionRaised) {
@@ -1091,6 +1094,8 @@ namespace calrivio
 						} catch (Exception e) {
 							Debug.LogException (e);
 							Debug.LogErrorFormat ("Protocol Serialize Exception ：#< {0} ># #< {1} ># #< {2} >#" , msgHead.KeyModule , msgHead.KeyAction , name ) ;
+							ByteBuffer.Release ( buffer ) ;
+							return null ;
 						}
 					}else{
 						//	miss body but structure is not empty !
@@ -1115,6 +1120,7 @@ namespace calrivio
 			if (bytes.Length > 65535 ) {
 				Debug.LogErrorFormat("the Send Package is to large : #< {0} ># #< {1} ># , len := {2} , structName := {3}" ,
 				                     msgHead.KeyModule , msgHead.KeyAction , bytes.Length , name ) ;
+				return null ;
 			}
 
 			//	fill length 
@@ -1160,6 +1166,7 @@ namespace calrivio
 			ByteBuffer.Release ( buffer ) ;
 			if (bytes.Length > 65535 ) {
 				Debug.LogErrorFormat("the Send Package is to large : #< {0} ># #< {1} ># , len := {2} , structName := {3}" , msgHead.KeyModule , msgHead.KeyAction , bytes.Length , msg.GetType().Name ) ;
+				return false ;
 			}
 
 			//	fill length 

@@ -40,6 +40,37 @@ namespace Client.Tests
             return body.ToArray();
         }
 
+        // A "DBC\n" table keyed by an indexed string: rows hold 1-byte slots into an index table of string-pool places.
+        static byte[] NameTable()
+        {
+            var body = new MemoryStream();
+            var w = new BinaryWriter(body);
+            int[] h = new int[27];
+            w.Write(Encoding.ASCII.GetBytes("DBC\n\0\0\0\0"));
+            w.Write(new byte[27 * 4]);
+            h[1] = (int)body.Position; h[11] = 1;
+            w.Write("name"); w.Write("name"); w.Write((byte)CsvParser.Types.TYPE_STRING); w.Write((byte)(0x80 | 0x40)); w.Write((ushort)(1 << 13)); w.Write(0);
+            h[3] = (int)body.Position; h[12] = 2; h[13] = 1;
+            w.Write(new byte[] { 0, 1 });
+            h[5] = (int)body.Position; h[10] = 1;
+            w.Write(1); w.Write(0); w.Write(2); w.Write(new byte[] { 1, 1, 2 });
+            h[7] = (int)body.Position; h[9] = 3;
+            w.Write("a"); w.Write("fire"); w.Write("ice");
+            body.Position = 8;
+            foreach (int v in h) w.Write(v);
+            return body.ToArray();
+        }
+
+        [Fact]
+        public void FindByAnIndexedStringKeyGivesTheRowOfThatString()
+        {
+            var table = new CsvParser();
+            Assert.True(table.loadBuffer(NameTable()));
+            Assert.Equal(1, table.find("ice"));
+            Assert.Equal("fire", table.getString(table.find("fire"), 0));
+            Assert.True(table.find("a") < 0);
+        }
+
         [Fact]
         public void LuaLoadsDbcTableAndFindsRowsByIntAndFloatKeys()
         {

@@ -82,6 +82,9 @@ namespace Client.Tests
             WithClient((L, server) =>
             {
                 LoadChatAndPing(L);
+                // a body shorter than its layout gives no table
+                ProtocolCenter.ToLuaTable(new byte[] { 2, 1, 213, 0, 7, 0, 42, 0 }, out _, out LuaTable part, out _, out _, out _);
+                Assert.Null(part);
                 L.DoString(@"
                     CLuaConnection = require 'calrivio.CLuaConnection'
                     Net = { got = {} }

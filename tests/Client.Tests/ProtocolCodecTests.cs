@@ -40,8 +40,8 @@ namespace Client.Tests
         {
             LuaState L = BoundLua.New();
             L.DoString("protos = { [31] = { [2] = 'TestMsg' } }");
-            if (ProtocolCenter.FindStructName(31, 2) == "")
-                ProtocolCenter.FillModuleKeyList(L.GetTable("protos"));
+            // each test fills the map again, as the logic layer does after a reload
+            ProtocolCenter.FillModuleKeyList(L.GetTable("protos"));
             return L;
         }
 
@@ -91,6 +91,11 @@ namespace Client.Tests
                 ProtocolWrapper.Register(L);
                 L.DoString("local X = calrivio.XBuffer local h = X.CreateBuffer('abcdef', 2) r = table.concat({ X.GetLength(h), X.PeekByte(h), X.ReadByte(h) }, ',') X.CloseBuffer(h)");
                 Assert.Equal("4,99,99", L["r"]);
+
+                // a 64-bit field read from the message buffer keeps every digit
+                ProtocolWrapper.SetBuffer(BitConverter.GetBytes((1L << 53) + 1), 0);
+                L.DoString("r = tostring(calrivio.protocol.ReadInt64(0))");
+                Assert.Equal("9007199254740993", L["r"]);
             }
             finally
             {
@@ -108,6 +113,8 @@ namespace Client.Tests
                 // a missing struct array fails like a short one, instead of leaving the packet shorter than its layout
                 Assert.Null(Encode(L, "{ id = 1, n = 0, name = 'x', wname = 'y' }"));
                 Assert.Null(Encode(L, "{ id = 1, n = 0, name = 'x', wname = 'y', subs = { { a = 1, b = 2 } } }"));
+                // a body too long for the 16-bit length field fails too, instead of a wrapped length
+                Assert.Null(Encode(L, "{ id = 1, n = 40000, items = {}, name = 'x', wname = 'y', subs = { { a = 1, b = 2 }, { a = 3, b = 4 } } }"));
                 byte[] good = Encode(L, "{ id = 1, n = 1, items = { 5 }, name = 'x', wname = 'y', subs = { { a = 1, b = 2 }, { a = 3, b = 4 } } }")[2..];
                 Assert.True(Decode(L, good));
                 // an array length beyond the received bytes, or a wide string cut short, fails the decode

@@ -30,7 +30,7 @@ namespace Client.Tests
                     digits, runs = StringFilter.FilterContinuityNumber('qq 12345 ab 12', 3, nil)
                     spaces = tostring(StringFilter.CheckMoreSpaceStr('a   b', 3)) .. tostring(StringFilter.CheckMoreSpaceStr('a  b c', 3))");
                 Assert.Equal("a ####### and #### ##!", L["masked"]);
-                Assert.Equal("so *******|2|badword", L["lvl"]);
+                Assert.Equal("so *******|1|badword", L["lvl"]);
                 Assert.Equal(1L, System.Convert.ToInt64(L["single"]));
                 Assert.Equal(true, L["has"]);
                 Assert.Equal("evil", L["word"]);
