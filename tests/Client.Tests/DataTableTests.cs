@@ -10,56 +10,57 @@ namespace Client.Tests
 {
     public class DataTableTests
     {
-        // A "DBC\n" table: id int key (4 bytes), rate float key (2-byte slot into the float index), name string (2-byte slot).
-        static byte[] SkillTable()
+        // A "DBC\n" file: magic, the 27 header ints that the sections fill in (offsets from At), then the sections.
+        static byte[] Dbc(Action<BinaryWriter, int[]> sections)
         {
             var body = new MemoryStream();
             var w = new BinaryWriter(body);
             int[] h = new int[27];
             w.Write(Encoding.ASCII.GetBytes("DBC\n\0\0\0\0"));
             w.Write(new byte[27 * 4]);
-            h[1] = (int)body.Position; h[11] = 3;
-            void Field(string key, CsvParser.Types t, int flag, int width, int at)
-            {
-                w.Write(key); w.Write(key); w.Write((byte)t); w.Write((byte)flag); w.Write((ushort)(width << 13 | at)); w.Write(0);
-            }
-            Field("id", CsvParser.Types.TYPE_INT, 0x80, 4, 0);
-            Field("rate", CsvParser.Types.TYPE_FLOAT, 0x80 | 0x40, 2, 4);
-            Field("name", CsvParser.Types.TYPE_STRING, 0, 2, 6);
-            h[3] = (int)body.Position; h[12] = 3; h[13] = 8;
-            foreach (var (id, rate, name) in new[] { (1, 0, 0), (1, 1, 1), (2, 0, 0xFFFF) })
-            {
-                w.Write(id); w.Write((ushort)rate); w.Write((ushort)name);
-            }
-            h[7] = (int)body.Position; h[9] = 2;
-            w.Write("fire"); w.Write("ice");
-            h[17] = (int)body.Position; h[18] = 16; h[19] = 1;
-            w.Write(0); w.Write(2); w.Write(0.5f); w.Write(1.25f);
+            sections(w, h);
             body.Position = 8;
             foreach (int v in h) w.Write(v);
             return body.ToArray();
         }
 
-        // A "DBC\n" table keyed by an indexed string: rows hold 1-byte slots into an index table of string-pool places.
-        static byte[] NameTable()
+        static int At(BinaryWriter w) => (int)w.BaseStream.Position;
+
+        static void Field(BinaryWriter w, string key, CsvParser.Types t, int flag, int width, int at)
         {
-            var body = new MemoryStream();
-            var w = new BinaryWriter(body);
-            int[] h = new int[27];
-            w.Write(Encoding.ASCII.GetBytes("DBC\n\0\0\0\0"));
-            w.Write(new byte[27 * 4]);
-            h[1] = (int)body.Position; h[11] = 1;
-            w.Write("name"); w.Write("name"); w.Write((byte)CsvParser.Types.TYPE_STRING); w.Write((byte)(0x80 | 0x40)); w.Write((ushort)(1 << 13)); w.Write(0);
-            h[3] = (int)body.Position; h[12] = 2; h[13] = 1;
-            w.Write(new byte[] { 0, 1 });
-            h[5] = (int)body.Position; h[10] = 1;
-            w.Write(1); w.Write(0); w.Write(2); w.Write(new byte[] { 1, 1, 2 });
-            h[7] = (int)body.Position; h[9] = 3;
-            w.Write("a"); w.Write("fire"); w.Write("ice");
-            body.Position = 8;
-            foreach (int v in h) w.Write(v);
-            return body.ToArray();
+            w.Write(key); w.Write(key); w.Write((byte)t); w.Write((byte)flag); w.Write((ushort)(width << 13 | at)); w.Write(0);
         }
+
+        // id int key (4 bytes), rate float key (2-byte slot into the float index), name string (2-byte slot).
+        static byte[] SkillTable() => Dbc((w, h) =>
+        {
+            h[1] = At(w); h[11] = 3;
+            Field(w, "id", CsvParser.Types.TYPE_INT, 0x80, 4, 0);
+            Field(w, "rate", CsvParser.Types.TYPE_FLOAT, 0x80 | 0x40, 2, 4);
+            Field(w, "name", CsvParser.Types.TYPE_STRING, 0, 2, 6);
+            h[3] = At(w); h[12] = 3; h[13] = 8;
+            foreach (var (id, rate, name) in new[] { (1, 0, 0), (1, 1, 1), (2, 0, 0xFFFF) })
+            {
+                w.Write(id); w.Write((ushort)rate); w.Write((ushort)name);
+            }
+            h[7] = At(w); h[9] = 2;
+            w.Write("fire"); w.Write("ice");
+            h[17] = At(w); h[18] = 16; h[19] = 1;
+            w.Write(0); w.Write(2); w.Write(0.5f); w.Write(1.25f);
+        });
+
+        // Keyed by an indexed string: rows hold 1-byte slots into an index table of string-pool places.
+        static byte[] NameTable() => Dbc((w, h) =>
+        {
+            h[1] = At(w); h[11] = 1;
+            Field(w, "name", CsvParser.Types.TYPE_STRING, 0x80 | 0x40, 1, 0);
+            h[3] = At(w); h[12] = 2; h[13] = 1;
+            w.Write(new byte[] { 0, 1 });
+            h[5] = At(w); h[10] = 1;
+            w.Write(1); w.Write(0); w.Write(2); w.Write(new byte[] { 1, 1, 2 });
+            h[7] = At(w); h[9] = 3;
+            w.Write("a"); w.Write("fire"); w.Write("ice");
+        });
 
         [Fact]
         public void FindByAnIndexedStringKeyGivesTheRowOfThatString()
